@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+/// <summary>
+/// Holds the geometry and text canvases that a profile drawing is rendered into; both are kept as
+/// given.
+/// </summary>
+public class CDrawProfileRef
+{
+	private Canvas m_pGeomCanvas;
+
+	private Canvas m_pTextCanvas;
+
+	public CDrawProfileRef(Canvas pGeomCanvas, Canvas pTextCanvas)
+	{
+		m_pGeomCanvas = pGeomCanvas;
+		m_pTextCanvas = pTextCanvas;
+	}
+}

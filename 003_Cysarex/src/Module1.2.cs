@@ -1,0 +1,1307 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Security;
+using System.Security.Permissions;
+
+using Autodesk.Revit.UI;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using Autodesk.Revit.DB.ExternalService;
+using Autodesk.Revit.DB.Events;
+using Autodesk.Revit.UI.Events;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.UI.Selection;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Allocates a raw 272-byte buffer and constructs a copy from source in it. The finally block
+	/// frees the buffer only if construction threw, so the buffer is released exactly once and
+	/// ownership passes to the caller otherwise.
+	/// </summary>
+	internal  static unsafe CGrElement* CloneElementBlock(CGrElementBlock* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrElementBlock* copy;
+		CGrElementBlock* memory = (CGrElementBlock*)@new(272uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aahk(memory, source);
+				// Set after the constructor returns, so a throwing constructor leaves it false and
+				// the buffer is freed below.
+				constructed = true;
+			}
+			else
+			{
+				// A failed allocation returns null rather than throwing. Construction is still
+				// marked done, so there is nothing to free.
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 272uL);
+			}
+		}
+		// The id is copied only after construction has finished. CopyIdIfRequested is given the
+		// copy even when the copy is null.
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe CTsElement* ElementBlockToTsElement(CGrElementBlock* block)
+	{
+		return (CTsElement*)aaho(block);
+	}
+
+	/// <summary>
+	/// Copies the 8-byte handle value without clearing source, so both locations then hold the same
+	/// handle.
+	/// </summary>
+	internal  static unsafe NativeLayouts.StdHandleRef* CopyGpPointer(NativeLayouts.StdHandleSource* source, NativeLayouts.StdHandleRef* destination)
+	{
+		*(long*)destination = *(long*)source;
+		return destination;
+	}
+
+	internal  static unsafe void RegisterExitCleanupA()
+	{
+		_atexit_m((delegate*<void>)(&aaiw));
+	}
+
+	internal  static unsafe void DestroyRevitFactory(CGrRevitFactory* factory)
+	{
+		abci((CGrFactory*)factory);
+	}
+
+	/// <summary>
+	/// Builds a native element from a host element by its exact runtime type, so subclasses of
+	/// DetailLine, DetailArc, Group or TextNote are not matched. Any other type, or any exception,
+	/// yields null.
+	/// </summary>
+	internal  static unsafe CGrElement* CreateElementFromRevit(CGrRevitFactory* factory, Element pElement)
+	{
+		CGrElement* result = default;
+		try
+		{
+			Type type = ((object)pElement).GetType();
+			Curve geometryCurve;
+			TextNote textNote;
+			Group group;
+			if (type.Equals(typeof(DetailLine)))
+			{
+				Curve lineCurve = ((CurveElement)(object)pElement).GeometryCurve;
+				CGrLine* lineMemory = (CGrLine*)@new(208uL);
+				bool lineConstructed = false;
+				CGrLine* line;
+				try
+				{
+					if (lineMemory != null)
+					{
+						line = aaof(lineMemory, pElement,  lineCurve);
+					}
+					else
+					{
+						line = null;
+					}
+					lineConstructed = true;
+				}
+				finally
+				{
+					if (!lineConstructed)
+					{
+						delete(lineMemory, 208uL);
+					}
+				}
+				result = (CGrElement*)line;
+			}
+			else if (type.Equals(typeof(DetailArc)))
+			{
+				// An unbound curve on a DetailArc is a full circle, so it becomes a circle element
+				// instead of an arc.
+				geometryCurve = ((CurveElement)(object)pElement).GeometryCurve;
+				if (geometryCurve.IsBound)
+				{
+					GraphicArc* arcMemory = (GraphicArc*)@new(208uL);
+					bool arcConstructed = false;
+					GraphicArc* arc;
+					try
+					{
+						if (arcMemory != null)
+						{
+							arc = aauv(arcMemory, pElement,  geometryCurve);
+						}
+						else
+						{
+							arc = null;
+						}
+						arcConstructed = true;
+					}
+					finally
+					{
+						if (!arcConstructed)
+						{
+							delete(arcMemory, 208uL);
+						}
+					}
+					result = (CGrElement*)arc;
+				}
+				else
+				{
+					CGrCircle* circleMemory = (CGrCircle*)@new(208uL);
+					bool circleConstructed = false;
+					CGrCircle* circle;
+					try
+					{
+						if (circleMemory != null)
+						{
+							circle = aath(circleMemory, pElement,  geometryCurve);
+						}
+						else
+						{
+							circle = null;
+						}
+						circleConstructed = true;
+					}
+					finally
+					{
+						if (!circleConstructed)
+						{
+							delete(circleMemory, 208uL);
+						}
+					}
+					result = (CGrElement*)circle;
+				}
+			}
+			else if (type.Equals(typeof(Group)))
+			{
+				group = (Group)(object)pElement;
+				// The 272-byte block size must match the one used by CloneElementBlock, since both
+				// construct the same type with aahk.
+				CGrElementBlock* blockMemory = (CGrElementBlock*)@new(272uL);
+				bool blockConstructed = false;
+				CGrElementBlock* block;
+				try
+				{
+					if (blockMemory != null)
+					{
+						block = aahk(blockMemory,  group);
+					}
+					else
+					{
+						block = null;
+					}
+					blockConstructed = true;
+				}
+				finally
+				{
+					if (!blockConstructed)
+					{
+						delete(blockMemory, 272uL);
+					}
+				}
+				result = (CGrElement*)block;
+			}
+			else if (type.Equals(typeof(TextNote)))
+			{
+				textNote = (TextNote)(object)pElement;
+				CGrText* textMemory = (CGrText*)@new(240uL);
+				bool textConstructed = false;
+				CGrText* text;
+				try
+				{
+					if (textMemory != null)
+					{
+						text = aarx(textMemory,  textNote);
+					}
+					else
+					{
+						text = null;
+					}
+					textConstructed = true;
+				}
+				finally
+				{
+					if (!textConstructed)
+					{
+						delete(textMemory, 240uL);
+					}
+				}
+				result = (CGrElement*)text;
+			}
+		}
+		catch (Exception ex)
+		{
+			// Exceptions are swallowed here, so callers must treat a null result as a conversion
+			// failure.
+			ex.ToString();
+		}
+		return result;
+	}
+
+	internal  static unsafe int GetColorList(CGrRevitFactory* factory, NativeLayouts.NativeBlock18* colorList)
+	{
+		prf(colorList);
+		return 1;
+	}
+
+	/// <summary>
+	/// Same pattern with a 16-byte buffer. Returns null if allocation fails.
+	/// </summary>
+	internal  static unsafe CGrUnits* CreateUnits(CGrRevitFactory* factory)
+	{
+		CGrRevitUnits* memory = (CGrRevitUnits*)@new(16uL);
+		bool constructed = false;
+		CGrRevitUnits* units;
+		try
+		{
+			if (memory != null)
+			{
+				units = abgl(memory);
+				constructed = true;
+			}
+			else
+			{
+				units = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 16uL);
+			}
+		}
+		return (CGrUnits*)units;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe void FreeObjectHandleA(ObjectHandleA* handlePointer)
+	{
+		// The stored 8-byte value is a GCHandle. It is freed and then zeroed, so a later Free on
+		// this slot would act on a zero handle rather than a released one.
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeObjectHandleB(ObjectHandleB* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Document GetDocument(DocumentHandle* handlePointer)
+	{
+		// Reinterprets the stored value as a GCHandle and casts its target. A null target gives
+		// null, and a target of another type throws InvalidCastException.
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Document)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeDocumentHandle(DocumentHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Schema GetSchema(SchemaHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Schema)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe SchemaHandle* SetSchema(SchemaHandle* handlePointer, Schema target)
+	{
+		// Replaces the target of the existing handle in place, so the slot must already hold an
+		// allocated handle.
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = target;
+		return handlePointer;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe void FreeSchemaHandle(SchemaHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	/// <summary>
+	/// A move: destination takes the 8-byte value and source is zeroed, so only destination may
+	/// release it afterwards.
+	/// </summary>
+	internal  static unsafe NativeLayouts.StdHandleDest* MoveHandle(NativeLayouts.StdHandleMove* source, NativeLayouts.StdHandleDest* destination)
+	{
+		*(long*)destination = *(long*)source;
+		*(long*)source = 0L;
+		return destination;
+	}
+
+	internal  static unsafe Element GetDcElement(CGrRevitDc* dc)
+	{
+		return null;
+	}
+
+	internal  static unsafe NativeLayouts.ios_base* ApplyHex(NativeLayouts.ios_base* _Iosbase)
+	{
+		// Sets the hex flag (2048) within the base field mask (3584), which clears any decimal or
+		// octal flag.
+		abwa(_Iosbase, 2048, 3584);
+		return _Iosbase;
+	}
+
+	internal  static unsafe NativeLayouts.ios_base* ApplyUppercase(NativeLayouts.ios_base* _Iosbase)
+	{
+		// Adds the uppercase flag (4) so hex digits print as capitals.
+		abwa(_Iosbase, 4);
+		return _Iosbase;
+	}
+
+	internal  static unsafe NativeLayouts.StdValueDest* CopyValuePointer(NativeLayouts.NativeBlock20* source, NativeLayouts.StdValueDest* destination)
+	{
+		*(long*)destination = *(long*)source;
+		return destination;
+	}
+
+	internal  static void EmptyA()
+	{
+	}
+
+	internal  static unsafe void ClearIterator(NativeLayouts._Iterator_base12* iterator)
+	{
+	}
+
+	internal  static unsafe void DestroyStreamBuffer(NativeLayouts.StdStreamBuffer* buffer)
+	{
+	}
+
+	internal  static unsafe void DestroySentry(NativeLayouts.StdStreamHost.sentry* sentry)
+	{
+		aanm((NativeLayouts.StdStreamHost._Sentry_base*)sentry);
+	}
+
+	internal  static void EmptyB()
+	{
+	}
+
+	internal  static unsafe CGrElement.ElementType GetLineElementType(CGrLine* line)
+	{
+		return CGrElement.ElementType.EtLine;
+	}
+
+	internal  static unsafe IGrCurve.eCurveType GetLineCurveType(CGrLine* line)
+	{
+		return IGrCurve.eCurveType.eCurveLine;
+	}
+
+	internal  static unsafe CGrElement* CloneLine(CGrLine* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrLine* copy;
+		CGrLine* memory = (CGrLine*)@new(208uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aaof(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 208uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe CTsElement* LineToTsElement(CGrLine* line)
+	{
+		return (CTsElement*)aaoj(line);
+	}
+
+	internal  static unsafe CGrElement.ElementType GetPolylineElementType(CGrPolyline* polyline)
+	{
+		return CGrElement.ElementType.EtPolyline;
+	}
+
+	internal  static unsafe CGrElement* ClonePolyline(CGrPolyline* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrPolyline* copy;
+		CGrPolyline* memory = (CGrPolyline*)@new(192uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aaps(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 192uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe CTsElement* PolylineToTsElement(CGrPolyline* polyline)
+	{
+		return (CTsElement*)aapw(polyline);
+	}
+
+	internal  static unsafe NativeLayouts.StdBufferDestWd* CopyBufferPointer(NativeLayouts.NativeBlock02* source, NativeLayouts.StdBufferDestWd* destination)
+	{
+		*(long*)destination = *(long*)source;
+		return destination;
+	}
+
+	internal  static unsafe NativeLayouts.StdBufferDestWe* CopyBufferPointer(NativeLayouts.NativeBlock02* source, NativeLayouts.StdBufferDestWe* destination)
+	{
+		*(long*)destination = *(long*)source;
+		return destination;
+	}
+
+	internal  static unsafe void DestroyBuffer(NativeLayouts.NativeBlock02* buffer)
+	{
+		aarm(buffer);
+	}
+
+	internal  static unsafe CGrElement.ElementType GetTextElementType(CGrText* text)
+	{
+		return CGrElement.ElementType.EtText;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal  static unsafe bool TextContainsPoint(CGrText* text, CTsPoint* Pt, CTsPoint* root)
+	{
+		return false;
+	}
+
+	internal  static unsafe CGrElement* CloneText(CGrText* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrText* copy;
+		CGrText* memory = (CGrText*)@new(240uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aarx(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 240uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe CTsElement* TextToTsElement(CGrText* text)
+	{
+		return (CTsElement*)aasb(text);
+	}
+
+	internal  static unsafe CGrElement.ElementType GetCircleElementType(CGrCircle* circle)
+	{
+		return CGrElement.ElementType.EtCircle;
+	}
+
+	internal  static unsafe CGrElement* CloneCircle(CGrCircle* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrCircle* copy;
+		CGrCircle* memory = (CGrCircle*)@new(208uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aath(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 208uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe CTsElement* CircleToTsElement(CGrCircle* circle)
+	{
+		return (CTsElement*)aatl(circle);
+	}
+
+	internal  static unsafe int GetTextStyleName(CGrTextStyle* style, ATL.AtlStyleName* styleName)
+	{
+		return 0;
+	}
+
+	/// <summary>
+	/// Same pattern with a 40-byte buffer. Returns null if allocation fails.
+	/// </summary>
+	internal  static unsafe CGrTextStyle* CloneTextStyle(CGrTextStyle* source)
+	{
+		CGrTextStyle* memory = (CGrTextStyle*)@new(40uL);
+		bool constructed = false;
+		CGrTextStyle* result;
+		try
+		{
+			if (memory != null)
+			{
+				result = aaub(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				result = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 40uL);
+			}
+		}
+		return result;
+	}
+
+	internal  static unsafe int GetTextStyleId(CGrTextStyle* style)
+	{
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal  static unsafe bool IsTextStyleSet(CGrTextStyle* style)
+	{
+		return false;
+	}
+
+	internal  static unsafe CGrElement.ElementType GetArcElementType(GraphicArc* arc)
+	{
+		return CGrElement.ElementType.EtArc;
+	}
+
+	internal  static unsafe IGrCurve.eCurveType GetArcCurveType(GraphicArc* arc)
+	{
+		return IGrCurve.eCurveType.eCurveArc;
+	}
+
+	internal  static unsafe CTsElement* ArcToTsElement(GraphicArc* arc)
+	{
+		return (CTsElement*)aauy(arc);
+	}
+
+	internal  static unsafe CGrElement* CloneArc(GraphicArc* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		GraphicArc* copy;
+		GraphicArc* memory = (GraphicArc*)@new(208uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = aauv(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 208uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe void RegisterExitCleanupB()
+	{
+		_atexit_m((delegate*<void>)(&aawl));
+	}
+
+	/// <summary>
+	/// Maps palette indexes 1 to 8 to packed colour values. Any other index, 0 or negative
+	/// included, gives 0. IndexFromColor is the inverse for these eight values.
+	/// </summary>
+	internal  static unsafe uint ColorFromIndex(CGrColor* colorTable, int index)
+	{
+		if (index == 1)
+		{
+			return 255u;
+		}
+		if (index == 2)
+		{
+			return 65280u;
+		}
+		if (index == 3)
+		{
+			return 16711680u;
+		}
+		if (index == 4)
+		{
+			return 16776960u;
+		}
+		if (index == 5)
+		{
+			return 16711935u;
+		}
+		if (index == 6)
+		{
+			return 65535u;
+		}
+		if (index == 7)
+		{
+			return 16777215u;
+		}
+
+		return (index != 8) ? 0u : 8421504u;
+	}
+
+	/// <summary>
+	/// colorTable is not read, so the mapping is fixed whatever table is passed.
+	/// </summary>
+	internal  static unsafe int IndexFromColor(CGrColor* colorTable, uint color)
+	{
+		if (color == 255)
+		{
+			return 1;
+		}
+		if (color == 65280)
+		{
+			return 2;
+		}
+		if (color == 16711680)
+		{
+			return 3;
+		}
+		if (color == 16776960)
+		{
+			return 4;
+		}
+		if (color == 16711935)
+		{
+			return 5;
+		}
+		if (color == 65535)
+		{
+			return 6;
+		}
+		if (color == 16777215)
+		{
+			return 7;
+		}
+
+		// Colours outside the eight palette entries all map to 9, so the round trip loses them.
+		// For example, 123 gives 9, and 9 gives 0 back.
+		return (color != 8421504) ? 9 : 8;
+	}
+
+	internal  static unsafe NativeLayouts.StdHandleDestWk* MoveHandleWl(NativeLayouts.StdHandleMoveWl* source, NativeLayouts.StdHandleDestWk* destination)
+	{
+		*(long*)destination = *(long*)source;
+		*(long*)source = 0L;
+		return destination;
+	}
+
+	internal  static unsafe int GetElementFlag(CGrElement* element)
+	{
+		return 1;
+	}
+
+	/// <summary>
+	/// Copies the id from source onto pElement only when copyId is true; otherwise the copy keeps
+	/// whatever id its constructor gave it.
+	/// </summary>
+	internal  static unsafe void CopyIdIfRequested(CGrElement* source, [MarshalAs(UnmanagedType.U1)] bool copyId, CGrElement* pElement)
+	{
+		if (copyId)
+		{
+			aaxf(pElement, source);
+		}
+	}
+
+	internal  static unsafe void RegisterExitCleanupC()
+	{
+		_atexit_m((delegate*<void>)(&aays));
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Dictionary<string, GraphicsStyle> GetStyleDictionary(DictionaryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Dictionary<string, GraphicsStyle>)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeDictionaryHandle(DictionaryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe CategoryNameMap GetCategoryNameMap(CategoryNameMapHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (CategoryNameMap)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe CategoryNameMapHandle* SetCategoryNameMap(CategoryNameMapHandle* handlePointer, CategoryNameMap target)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = target;
+		return handlePointer;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeCategoryNameMapHandle(CategoryNameMapHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe CategoryNameMapHandle* AllocCategoryNameMapHandle(CategoryNameMapHandle* handlePointer)
+	{
+		// Allocates an empty strong handle and stores it in the slot. The slot owns it until the
+		// matching Free call.
+		global::System.IntPtr intPtr = (global::System.IntPtr)GCHandle.Alloc(null);
+		*(long*)handlePointer = (long)intPtr.ToPointer();
+		return handlePointer;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Category GetCategory(CategoryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Category)handle.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Category GetCategoryObject(CategoryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Category)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe CategoryHandle* SetCategory(CategoryHandle* handlePointer, Category target)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = target;
+		return handlePointer;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe void FreeCategoryHandle(CategoryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal  static unsafe CategoryHandle* AllocCategoryHandle(CategoryHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = (global::System.IntPtr)GCHandle.Alloc(null);
+		*(long*)handlePointer = (long)intPtr.ToPointer();
+		return handlePointer;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe Categories GetCategories(CategoriesHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (Categories)handle.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe CategoriesHandle* SetCategories(CategoriesHandle* handlePointer, Categories target)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = target;
+		return handlePointer;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeCategoriesHandle(CategoriesHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal  static unsafe CategoriesHandle* AllocCategoriesHandle(CategoriesHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = (global::System.IntPtr)GCHandle.Alloc(null);
+		*(long*)handlePointer = (long)intPtr.ToPointer();
+		return handlePointer;
+	}
+
+	internal  static unsafe void DeleteLineStyle(NativeLayouts.StdLineStyleHandle* owner)
+	{
+		// The slot holds a raw pointer to an 80-byte line style. A null slot is a no-op, and the
+		// slot is not cleared after deletion.
+		CGrRevitLineStyle* lineStyle = (CGrRevitLineStyle*)(*(long*)owner);
+		if (lineStyle != null)
+		{
+			aazr(lineStyle);
+			delete(lineStyle, 80uL);
+		}
+	}
+
+	internal  static unsafe NativeLayouts.StdStringBuffer* AssignStringBuffer(NativeLayouts.StdStringBuffer* target, NativeLayouts.StdStringBuffer* _Right)
+	{
+		// Self-assignment is skipped because target is cleared before copying, which would destroy
+		// the source data.
+		if (target != _Right)
+		{
+			vxr(target);
+			NativeLayouts.StdStringBuffer._Copy_tag copyTag = default;
+			aazv(target, _Right, copyTag);
+		}
+		return target;
+	}
+
+	internal  static unsafe NativeLayouts.StdHandleDestWo* MoveLineStyleHandle(NativeLayouts.StdLineStyleHandle* source, NativeLayouts.StdHandleDestWo* destination)
+	{
+		*(long*)destination = *(long*)source;
+		*(long*)source = 0L;
+		return destination;
+	}
+
+	internal  static unsafe void DestroyUnits(CGrUnits* units)
+	{
+	}
+
+	/// <summary>
+	/// Converts between inch, millimetre, foot, metre and centimetre through 25.4 mm per inch and
+	/// 12 inches per foot. For example, 1 foot gives 12 × 25.4 = 304.8 mm, and 2 m gives 2000 /
+	/// 25.4 ≈ 78.74 in. Any unit pair not handled returns value unchanged.
+	/// </summary>
+	internal  static double ConvertUnits(CGrUnits.eUnitType inUnitType, double value, CGrUnits.eUnitType outUnitType)
+	{
+		if (inUnitType == CGrUnits.eUnitType.EUT_inch)
+		{
+			switch (outUnitType)
+			{
+			case CGrUnits.eUnitType.EUT_inch:
+				return value;
+			case CGrUnits.eUnitType.EUT_millimeter:
+				return value * 25.4;
+			case CGrUnits.eUnitType.EUT_foot:
+				return value / 12.0;
+			case CGrUnits.eUnitType.EUT_meter:
+				return value * 25.4 / 1000.0;
+			case CGrUnits.eUnitType.EUT_centimeter:
+				return value * 25.4 / 10.0;
+			}
+		}
+		else if (inUnitType == CGrUnits.eUnitType.EUT_millimeter)
+		{
+			switch (outUnitType)
+			{
+			case CGrUnits.eUnitType.EUT_inch:
+				return value / 25.4;
+			case CGrUnits.eUnitType.EUT_millimeter:
+				return value;
+			case CGrUnits.eUnitType.EUT_foot:
+				return value / 12.0 / 25.4;
+			case CGrUnits.eUnitType.EUT_meter:
+				return value / 1000.0;
+			case CGrUnits.eUnitType.EUT_centimeter:
+				return value / 10.0;
+			}
+		}
+		else if (inUnitType == CGrUnits.eUnitType.EUT_foot)
+		{
+			switch (outUnitType)
+			{
+			case CGrUnits.eUnitType.EUT_inch:
+				return value * 12.0;
+			case CGrUnits.eUnitType.EUT_millimeter:
+				return value * 12.0 * 25.4;
+			case CGrUnits.eUnitType.EUT_foot:
+				return value;
+			case CGrUnits.eUnitType.EUT_meter:
+				return value * 12.0 * 25.4 / 1000.0;
+			case CGrUnits.eUnitType.EUT_centimeter:
+				return value * 12.0 * 25.4 / 10.0;
+			}
+		}
+		else if (inUnitType == CGrUnits.eUnitType.EUT_meter)
+		{
+			switch (outUnitType)
+			{
+			case CGrUnits.eUnitType.EUT_inch:
+				return value * 1000.0 / 25.4;
+			case CGrUnits.eUnitType.EUT_millimeter:
+				return value * 1000.0;
+			case CGrUnits.eUnitType.EUT_foot:
+				return value * 1000.0 / 25.4 / 12.0;
+			case CGrUnits.eUnitType.EUT_meter:
+				return value;
+			case CGrUnits.eUnitType.EUT_centimeter:
+				// 10000 / 100 equals 10, so 1 m gives 10 cm.
+				return value * 10000.0 / 100.0;
+			}
+		}
+		else if (inUnitType == CGrUnits.eUnitType.EUT_centimeter)
+		{
+			switch (outUnitType)
+			{
+			case CGrUnits.eUnitType.EUT_inch:
+				return value * 10.0 / 25.4;
+			case CGrUnits.eUnitType.EUT_millimeter:
+				return value * 10.0;
+			case CGrUnits.eUnitType.EUT_foot:
+				return value * 10.0 / 25.4 / 12.0;
+			case CGrUnits.eUnitType.EUT_meter:
+				return value * 10.0 / 1000.0;
+			case CGrUnits.eUnitType.EUT_centimeter:
+				return value;
+			}
+		}
+		// Reached for any unknown input unit, or an unknown output unit in a known branch, so such
+		// conversions come back as an identity.
+		return value;
+	}
+
+	/// <summary>
+	/// Same allocate, construct and free-on-throw pattern as the clone methods, with a 144-byte
+	/// buffer. The caller owns the result.
+	/// </summary>
+	internal  static unsafe CGrDcParams* CloneDcParams(CGrCliDcParams* source)
+	{
+		CGrCliDcParams* memory = (CGrCliDcParams*)@new(144uL);
+		bool constructed = false;
+		CGrCliDcParams* result;
+		try
+		{
+			if (memory != null)
+			{
+				result = abad(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				result = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 144uL);
+			}
+		}
+		return (CGrDcParams*)result;
+	}
+
+	[SecuritySafeCritical]
+	internal  static unsafe System.Windows.Controls.Canvas GetCanvas(CanvasHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		return (System.Windows.Controls.Canvas)handle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal  static unsafe void FreeCanvasHandle(CanvasHandle* handlePointer)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Free();
+		*(long*)handlePointer = 0L;
+	}
+
+	/// <summary>
+	/// Allocates a second handle to the same canvas, so destination and source must each be freed
+	/// on their own.
+	/// </summary>
+	[SpecialName]
+	internal  static unsafe CanvasHandle* CopyCanvasHandle(CanvasHandle* destination, CanvasHandle* source)
+	{
+		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)source);
+		GCHandle handle = (GCHandle)intPtr;
+		intPtr = ((global::System.IntPtr)GCHandle.Alloc(handle.Target));
+		*(long*)destination = (long)intPtr.ToPointer();
+		return destination;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal  static bool CheckElementType(CGrElement.ElementType type, int typeBitmap)
+	{
+		CGrElement.ElementTypeBitmap typeBit;
+		if (type == CGrElement.ElementType.EtText)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Text;
+		}
+		else if (type == CGrElement.ElementType.EtCircle)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Circle;
+		}
+		else if (type == CGrElement.ElementType.EtLine)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Line;
+		}
+		else if (type == CGrElement.ElementType.EtPolyline)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Polyline;
+		}
+		else if (type == CGrElement.ElementType.EtPolygon)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Polygon;
+		}
+		else if (type == CGrElement.ElementType.EtGroup)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Group;
+		}
+		else if (type == CGrElement.ElementType.EtSpline)
+		{
+			typeBit = CGrElement.ElementTypeBitmap.ETB_Spline;
+		}
+		else
+		{
+			// Arc is tested last, so any type not listed above maps to ETB_None.
+			typeBit = ((type != CGrElement.ElementType.EtArc) ? CGrElement.ElementTypeBitmap.ETB_None : CGrElement.ElementTypeBitmap.ETB_Arc);
+		}
+		// Each bit in typeBitmap selects one element type; any positive overlap counts as a match.
+		// Types with no bit, ETB_None included, never match unless ETB_None itself overlaps the
+		// mask.
+		return ((int)typeBit & typeBitmap) > 0;
+	}
+
+	internal  static unsafe CGrElement.ElementType GetGroupElementType(CGrGroup* group)
+	{
+		return CGrElement.ElementType.EtGroup;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal  static unsafe bool IsGroupContainer(CGrGroup* group)
+	{
+		return true;
+	}
+
+	internal  static unsafe CTsElement* GroupToTsElement(CGrGroup* group)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrElement* CloneGroup(CGrGroup* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	{
+		CGrGroup* copy;
+		CGrGroup* memory = (CGrGroup*)@new(184uL);
+		bool constructed = false;
+		try
+		{
+			if (memory != null)
+			{
+				copy = abav(memory, source);
+				constructed = true;
+			}
+			else
+			{
+				copy = null;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete(memory, 184uL);
+			}
+		}
+		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		return (CGrElement*)copy;
+	}
+
+	internal  static unsafe int DrawGroup(CGrGroup* group, CGrDcParams* pDcParams)
+	{
+		// Draws the group through the shared element routine with the boolean argument set to
+		// true.
+		return aaxj((CGrElement*)group, true, pDcParams);
+	}
+
+	internal  static unsafe void RegisterExitCleanupD()
+	{
+		_atexit_m((delegate*<void>)(&abcf));
+	}
+
+	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, AcDbObject* @object)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, int* elementDescr)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrElement* GetElementBySessionId(CGrFactory* factory, ulong sessionId)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrLine* GetLineBySessionId(CGrFactory* factory, ulong sessionId)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrElement* GetElementByPersistentId(CGrFactory* factory, ulong persistentId)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, CTsPoint* point)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateLineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrLine* pLine)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateArcDc(CGrFactory* factory, CGrDcParams* pDcParams, GraphicArc* pArc)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateCircleDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrCircle* pCircle)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreatePolylineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrPolyline* pPolyline)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateElementBlockDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrElementBlock* pElementBlock)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateGroupDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrGroup* pGroup)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateTextDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrText* pText)
+	{
+		return null;
+	}
+
+	internal  static unsafe GraphicDc* CreateHatchDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrHatch* pHatch)
+	{
+		return null;
+	}
+}

@@ -1,0 +1,1231 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Replaces the properties object whose address is stored in the first eight bytes of the app.
+    /// The old object is destroyed and freed before the new one is allocated, so the app never
+    /// points at freed memory once this returns.
+    /// </summary>
+    internal static unsafe void ResetAppProperties(CAtRevitApp* app, CAtRevitProperties* properties)
+    {
+        CAtRevitProperties* current = (CAtRevitProperties*)(*(long*)app);
+        // A null slot means no properties were attached yet, so there is nothing to release.
+        if (current != null)
+        {
+            whi(current);
+            // The size passed to delete must match the 8 bytes requested from @new for this type.
+            delete(current, 8uL);
+        }
+        // The new properties block is 8 bytes: one pointer-sized slot that CreatePropertiesFrom
+        // fills with a draw context address.
+        CAtRevitProperties* memory = (CAtRevitProperties*)@new(8uL);
+        // This flag stays false only if CreatePropertiesFrom throws. The finally block then frees
+        // the raw block, so a failed construction does not leak it.
+        bool constructed = false;
+        CAtRevitProperties* created;
+        try
+        {
+            if (memory != null)
+            {
+                created = CreatePropertiesFrom(memory, properties);
+                constructed = true;
+            }
+            else
+            {
+                // If allocation returned null, no constructor runs and the app slot is set to
+                // null, not left pointing at the old, already freed object.
+                created = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 8uL);
+            }
+        }
+        *(long*)app = (long)created;
+    }
+
+    /// <summary>
+    /// Both this handler and the open/create handlers pass only the sender on. The event arguments
+    /// are not read.
+    /// </summary>
+    internal static void OnDocumentChanged(object pObj, Autodesk.Revit.DB.Events.DocumentChangedEventArgs pArgs)
+    {
+        Module1.vna(pObj);
+    }
+
+    internal static void OnDocumentOpened(object pObj, Autodesk.Revit.DB.Events.DocumentOpenedEventArgs pArgs)
+    {
+        // Opened and created documents run aajv before vna; a plain change runs only vna. Keep
+        // this order if the handlers are merged.
+        Module1.aajv();
+        Module1.vna(pObj);
+    }
+
+    internal static void OnDocumentCreated(object pObj, Autodesk.Revit.DB.Events.DocumentCreatedEventArgs pArgs)
+    {
+        Module1.aajv();
+        Module1.vna(pObj);
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe ObjectHandleA* SetUiDocumentHandle(ObjectHandleA* holder, Autodesk.Revit.UI.UIDocument document)
+    {
+        // The holder stores a GCHandle as a 64-bit integer. Retargeting the existing handle keeps
+        // the same slot value, so native code holding the holder stays valid.
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = document;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe ObjectHandleB* SetApplicationHandle(ObjectHandleB* holder, Autodesk.Revit.ApplicationServices.Application application)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = application;
+        return holder;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe DocumentHandle* SetDocumentHandle(DocumentHandle* holder, Autodesk.Revit.DB.Document document)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = document;
+        return holder;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.CSplashScreenInferace GetSplashScreen(nw* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        // The cast throws InvalidCastException if the handle targets a different type, and returns
+        // null if no screen was set since allocation.
+        return (Cysarex.CSplashScreenInferace)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe nw* SetSplashScreen(nw* holder, Cysarex.CSplashScreenInferace screen)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = screen;
+        return holder;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeSplashScreenHandle(nw* holder)
+    {
+        // Free must be called exactly once per Alloc. Zeroing the slot afterwards lets a later
+        // read see an empty holder instead of a dangling handle value.
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe nw* AllocSplashScreenHandle(nw* holder)
+    {
+        // Allocates a normal (not pinned) handle with no target. Set* must be called before Get*
+        // returns anything useful.
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeTransactionHandle(er* holder)
+    {
+        // Frees the transaction handle only. The Transaction object itself is not disposed here.
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    internal static unsafe void ReleaseAppBuffer(NativeLayouts.nx* buffer)
+    {
+        // The buffer's first eight bytes hold the owned app pointer. A null pointer means
+        // ownership was already moved out, for example by TransferOwnership.
+        CAtRevitApp* app = (CAtRevitApp*)(*(long*)buffer);
+        if (app != null)
+        {
+            vmn(app);
+            // 64 bytes must match the size this app object was allocated with.
+            delete(app, 64uL);
+        }
+    }
+
+    internal static unsafe void DisposeLqBuffer(NativeLayouts.lq* buffer)
+    {
+        // The count of 1 and element size of 72 describe a single 72-byte node. They must agree
+        // with how the node was allocated.
+        pft((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    /// <summary>
+    /// Moves the pointer and zeroes the source, so only the target owns it afterwards. This keeps
+    /// ReleaseAppBuffer on the source from freeing it a second time.
+    /// </summary>
+    internal static unsafe NativeLayouts.nv* TransferOwnership(NativeLayouts.nx* source, NativeLayouts.nv* target)
+    {
+        *(long*)target = *(long*)source;
+        *(long*)source = 0L;
+        return target;
+    }
+
+    internal static unsafe void DeleteDocBuffer(CAtRevitDoc* doc)
+    {
+        delete((void*)(*(long*)doc), 16uL);
+    }
+
+    internal static unsafe void DisposeOeBuffer(NativeLayouts.oe* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 40uL);
+    }
+
+    /// <summary>
+    /// Copies the pointer only. Both slots then refer to the same memory, and only one of them may
+    /// be freed.
+    /// </summary>
+    internal static unsafe NativeLayouts.oc* CopyObPointer(NativeLayouts.StdStringBuffer* source, NativeLayouts.oc* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe NativeLayouts.oi* SetOiPointer(NativeLayouts.oi* holder, int* value)
+    {
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    /// <summary>
+    /// Allocates a 72-byte draw context and stores its address in the properties slot. On
+    /// allocation failure the slot receives null.
+    /// </summary>
+    internal static unsafe CAtRevitProperties* CreateProperties(CAtRevitProperties* properties)
+    {
+        CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
+        // Same guard as in ResetAppProperties: the raw block is freed only when construction
+        // throws.
+        bool constructed = false;
+        CAtRevitDrawContext* context;
+        try
+        {
+            if (memory != null)
+            {
+                context = vxd(memory);
+                constructed = true;
+            }
+            else
+            {
+                context = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 72uL);
+            }
+        }
+        *(long*)properties = (long)context;
+        return properties;
+    }
+
+    /// <summary>
+    /// Builds a new draw context from the one held by other. other keeps its own context, so each
+    /// properties object owns a separate one.
+    /// </summary>
+    internal static unsafe CAtRevitProperties* CreatePropertiesFrom(CAtRevitProperties* properties, CAtRevitProperties* other)
+    {
+        CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
+        bool constructed = false;
+        CAtRevitDrawContext* context;
+        try
+        {
+            if (memory != null)
+            {
+                // Reads the context address stored in the first slot of other, which must
+                // therefore already be initialised.
+                CAtRevitDrawContext* drawContext = (CAtRevitDrawContext*)(*(long*)other);
+                context = vxd(memory, drawContext);
+                constructed = true;
+            }
+            else
+            {
+                context = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 72uL);
+            }
+        }
+        *(long*)properties = (long)context;
+        return properties;
+    }
+
+    /// <summary>
+    /// Same as CreatePropertiesFrom, but takes the source draw context directly instead of reading
+    /// it out of a properties slot.
+    /// </summary>
+    internal static unsafe CAtRevitProperties* CreatePropertiesWithContext(CAtRevitProperties* properties, CAtRevitDrawContext* drawContext)
+    {
+        CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
+        bool constructed = false;
+        CAtRevitDrawContext* context;
+        try
+        {
+            if (memory != null)
+            {
+                context = vxd(memory, drawContext);
+                constructed = true;
+            }
+            else
+            {
+                context = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 72uL);
+            }
+        }
+        *(long*)properties = (long)context;
+        return properties;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.Security.CRevitAuthorizationViewRef GetAuthorizationView(oj* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Cysarex.Security.CRevitAuthorizationViewRef)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe oj* SetAuthorizationView(oj* holder, Cysarex.Security.CRevitAuthorizationViewRef view)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = view;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeAuthorizationView(oj* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe oj* AllocAuthorizationView(oj* holder)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.Security.CRevitMessageDlgRef GetMessageDialog(ok* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Cysarex.Security.CRevitMessageDlgRef)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe ok* SetMessageDialog(ok* holder, Cysarex.Security.CRevitMessageDlgRef dialog)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = dialog;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeMessageDialog(ok* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe ok* AllocMessageDialog(ok* holder)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.Security.IStringIdHandler GetStringIdHandler(om* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Cysarex.Security.IStringIdHandler)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe om* SetStringIdHandler(om* holder, Cysarex.Security.IStringIdHandler handler)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = handler;
+        return holder;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeStringIdHandler(om* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    /// <summary>
+    /// Allocates a new handle to the same target, so holder and other must each be freed
+    /// separately. The handler object itself is shared, not copied.
+    /// </summary>
+    internal static unsafe om* CloneStringIdHandler(om* holder, om* other)
+    {
+        GCHandle source = (GCHandle)new IntPtr(*(long*)other);
+        IntPtr value = (IntPtr)GCHandle.Alloc(source.Target);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.Security.IStringIdHandler ReadStringIdHandler(om* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Cysarex.Security.IStringIdHandler)handle.Target;
+    }
+
+    /// <summary>
+    /// These factory hooks always return null, so callers must handle the absence of a checkout,
+    /// upgrade, move or about view.
+    /// </summary>
+    internal static unsafe Cysarex.Security.ICheckoutView* NullCheckoutView(Cysarex.Security.CRevitViewFactory* factory)
+    {
+        return null;
+    }
+
+    internal static unsafe Cysarex.Security.IUpgradeLicenseView* NullUpgradeLicenseView(Cysarex.Security.CRevitViewFactory* factory)
+    {
+        return null;
+    }
+
+    internal static unsafe Cysarex.Security.IMoveProgramView* NullMoveProgramView(Cysarex.Security.CRevitViewFactory* factory)
+    {
+        return null;
+    }
+
+    internal static unsafe Cysarex.Security.ILicenseAboutView* NullLicenseAboutView(Cysarex.Security.CRevitViewFactory* factory)
+    {
+        return null;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Cysarex.Security.CRevitViewFactoryRef GetViewFactory(oo* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Cysarex.Security.CRevitViewFactoryRef)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe oo* SetViewFactory(oo* holder, Cysarex.Security.CRevitViewFactoryRef factory)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = factory;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeViewFactory(oo* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe oo* AllocViewFactory(oo* holder)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    internal static unsafe Cysarex.Security.IStringLookup* GetStringLookup()
+    {
+        return Module1.hrc;
+    }
+
+    /// <summary>
+    /// Lazily creates one presenter, stored in hsp, and returns it on every later call. The check
+    /// is unsynchronised, so first use is expected on a single thread.
+    /// </summary>
+    internal static unsafe CTsSecurityPresenter* GetSecurityPresenter()
+    {
+        if (Module1.hsp == null)
+        {
+            // 152 bytes must match the size passed to delete below.
+            CTsSecurityPresenter* memory = (CTsSecurityPresenter*)@new(152uL);
+            bool constructed = false;
+            CTsSecurityPresenter* presenter;
+            try
+            {
+                if (memory != null)
+                {
+                    presenter = wke(memory);
+                    constructed = true;
+                }
+                else
+                {
+                    presenter = null;
+                    constructed = true;
+                }
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    delete(memory, 152uL);
+                }
+            }
+            // If allocation returned null, hsp stays null and the next call tries again.
+            Module1.hsp = presenter;
+        }
+        return Module1.hsp;
+    }
+
+    /// <summary>
+    /// The presenter argument is not used here or in the other licence queries. Every query reads
+    /// the client returned by abvh.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsLicenseValid(CTsSecurityPresenter* presenter)
+    {
+        CTsSecurityClient* client = Module1.abvh();
+        // A null client counts as not valid. The other licence queries pass the abvh result on
+        // without this check.
+        return client != null && Module1.abuo(client) == 1;
+    }
+
+    internal static unsafe int GetLicenseType(CTsSecurityPresenter* presenter)
+    {
+        return (int)Module1.abul(Module1.abvh());
+    }
+
+    internal static unsafe int GetLicenseStatus(CTsSecurityPresenter* presenter)
+    {
+        return (int)Module1.abuk(Module1.abvh());
+    }
+
+    internal static unsafe int GetLicenseCount(CTsSecurityPresenter* presenter)
+    {
+        return Module1.abuj(Module1.abvh());
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HasFeature(CTsSecurityPresenter* presenter)
+    {
+        return Module1.abui(Module1.abvh());
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsTrialActive(CTsSecurityPresenter* presenter)
+    {
+        return Module1.abur(Module1.abvh());
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsNetworkLicense(CTsSecurityPresenter* presenter)
+    {
+        // Converts a numeric result to bool: any non-zero value counts as true.
+        return Module1.abuh(Module1.abvh()) != 0;
+    }
+
+    internal static unsafe int GetExpiryDays(CTsSecurityPresenter* presenter)
+    {
+        return Module1.abum(Module1.abvh());
+    }
+
+    /// <summary>
+    /// Intentionally has no effect; the help id is discarded.
+    /// </summary>
+    internal static unsafe void SetHelpId(CTsSecurityPresenter* presenter, int helpID)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ShowRequestAuthView(CTsSecurityPresenter* presenter, Cysarex.Security.IRequestAuthView* pView)
+    {
+        // Always reports success without showing pView.
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ShowMapRenewalView(CTsSecurityPresenter* presenter, Cysarex.Security.IMapRenewalView* pView)
+    {
+        return Module1.wlp(presenter);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsRenewalRequired(CTsSecurityPresenter* presenter)
+    {
+        return Module1.abtw(Module1.abvh());
+    }
+
+    internal static unsafe void SetUpdateLicense(CTsSecurityPresenter* presenter, [MarshalAs(UnmanagedType.U1)] bool updateLicense)
+    {
+        Module1.abtv(Module1.abvh(), updateLicense);
+    }
+
+    internal static void DoNothing()
+    {
+    }
+
+    internal static unsafe void ClearDrawProfileTable(CDrawProfileTable* table)
+    {
+        Module1.xir((CDrawProfile*)table);
+    }
+
+    internal static unsafe void ClearPathBuffer(boost.pc* buffer)
+    {
+        Module1.wms(buffer);
+    }
+
+    internal static unsafe NativeLayouts.py* CopyPwPointer(NativeLayouts.pw* source, NativeLayouts.py* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void ClearFnList(NativeLayouts.NativeBlock20* list)
+    {
+        Module1.wxh(list);
+    }
+
+    internal static unsafe void FreeQbBuffer(NativeLayouts.qb* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    internal static unsafe void DestroyPathFollowForward(CCmdPathFollowForward* command)
+    {
+        Module1.wwk((CCmdPathFollow*)command);
+    }
+
+    internal static unsafe void DestroyPathFollowReverse(CCmdPathFollowReverse* command)
+    {
+        Module1.wwk((CCmdPathFollow*)command);
+    }
+
+    internal static unsafe void DestroyRegenerate(CCmdRegenerate* command)
+    {
+        Module1.zye((CTsDirectorBase*)command);
+    }
+
+    internal static unsafe void ClearQm(NativeLayouts.NativeBlock21* list)
+    {
+        Module1.xiz(list);
+    }
+
+    internal static unsafe void FreeQrBuffer(NativeLayouts.qr* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    internal static unsafe void FreeQrNode(NativeLayouts.qr* buffer, NativeLayouts.qs* node)
+    {
+        pft(node, 1uL, 72uL);
+    }
+
+    internal static unsafe NativeLayouts.qp* CopyQkPointer(NativeLayouts.qk* source, NativeLayouts.qp* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe NativeLayouts.qw* SetQwPointer(NativeLayouts.qw* holder, NativeLayouts.bj* value)
+    {
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    internal static unsafe void ClearDrawProfileVehicle(CDrawProfileVehicle* vehicle)
+    {
+        Module1.xir((CDrawProfile*)vehicle);
+    }
+
+    /// <summary>
+    /// Returns the count from xis. Only when it reaches zero is the table torn down by xit and then
+    /// xkr. Any non-zero count leaves the object alive, so callers must not touch it after a zero
+    /// result.
+    /// </summary>
+    internal static unsafe int ReleaseDrawProfileTable(CDrawProfileTable* table)
+    {
+        int count = Module1.xis((CDrawProfile*)table);
+        if (count == 0)
+        {
+            Module1.xit((CDrawProfile*)table);
+            Module1.xkr(table);
+        }
+        return count;
+    }
+
+    /// <summary>
+    /// Like ReleaseDrawProfileTable, but at zero only xit runs. No xkr step is taken for vehicles.
+    /// </summary>
+    internal static unsafe int ReleaseDrawProfileVehicle(CDrawProfileVehicle* vehicle)
+    {
+        int count = Module1.xis((CDrawProfile*)vehicle);
+        if (count == 0)
+        {
+            Module1.xit((CDrawProfile*)vehicle);
+        }
+        return count;
+    }
+
+    internal static unsafe NativeLayouts.rb* CopyRdPointer(NativeLayouts.rd* source, NativeLayouts.rb* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void FreeRfBuffer(NativeLayouts.rf* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    internal static unsafe NativeLayouts.ri* CopyKwPointer(NativeLayouts.NativeBlock14* source, NativeLayouts.ri* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe NativeLayouts.rj* CopyJaPointer(NativeLayouts.NativeBlock17* source, NativeLayouts.rj* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    /// <summary>
+    /// The presenter's first eight bytes are passed as the native object address to the database
+    /// and vehicle calls below.
+    /// </summary>
+    internal static unsafe void SetDbPath(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* dbPath)
+    {
+        ypz(*(long*)presenter, dbPath);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsDbConnected(AtRevitGuiNative.CAtRevitGuiPresenter* presenter)
+    {
+        return yqm(*(long*)presenter);
+    }
+
+    internal static unsafe void SetDbPassword(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* dbPass)
+    {
+        yqa(*(long*)presenter, dbPass);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool CheckVehicleLibrary(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* vehicle, NativeLayouts.bj* library, Cysarex.Engine.CAssembly* vehicleData)
+    {
+        return yqt(*(long*)presenter, vehicle, library, vehicleData);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool CheckVehicleUnit(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* vehicle, NativeLayouts.bj* library, int* unitIndex, Cysarex.Vehicle.CAsmUnitDrawDetails* unitData)
+    {
+        return yqu(*(long*)presenter, vehicle, library, unitIndex, unitData);
+    }
+
+    internal static unsafe NativeLayouts.rm* CopyRoPointer(NativeLayouts.ro* source, NativeLayouts.rm* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void FreeRqBuffer(NativeLayouts.rq* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 40uL);
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe AtRevitGuiWrapper.CAtRevitGuiViewRef GetGuiView(rt* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (AtRevitGuiWrapper.CAtRevitGuiViewRef)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe rt* SetGuiView(rt* holder, AtRevitGuiWrapper.CAtRevitGuiViewRef view)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = view;
+        return holder;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeGuiView(rt* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Free();
+        *(long*)holder = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe rt* AllocGuiView(rt* holder)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)holder = (long)value;
+        return holder;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Autodesk.Revit.DB.Transaction GetTransaction(er* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Autodesk.Revit.DB.Transaction)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe er* SetTransaction(er* holder, Autodesk.Revit.DB.Transaction transaction)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        handle.Target = transaction;
+        return holder;
+    }
+
+    /// <summary>
+    /// 56 bytes must match the size passed to delete. Returns null if allocation fails, so callers
+    /// must check.
+    /// </summary>
+    internal static unsafe CDirectorPathFollowForward* CreatePathFollowForward()
+    {
+        CDirectorPathFollowForward* memory = (CDirectorPathFollowForward*)@new(56uL);
+        bool constructed = false;
+        CDirectorPathFollowForward* director;
+        try
+        {
+            if (memory != null)
+            {
+                director = wyc(memory);
+                constructed = true;
+            }
+            else
+            {
+                director = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 56uL);
+            }
+        }
+        return director;
+    }
+
+    internal static unsafe CDirectorPathFollowReverse* CreatePathFollowReverse()
+    {
+        CDirectorPathFollowReverse* memory = (CDirectorPathFollowReverse*)@new(64uL);
+        bool constructed = false;
+        CDirectorPathFollowReverse* director;
+        try
+        {
+            if (memory != null)
+            {
+                director = wyl(memory);
+                constructed = true;
+            }
+            else
+            {
+                director = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 64uL);
+            }
+        }
+        return director;
+    }
+
+    /// <summary>
+    /// The insert-profile command occupies 184 bytes, and the same size is used on the failure
+    /// path.
+    /// </summary>
+    internal static unsafe CCmdInsertProfile* CreateInsertProfile()
+    {
+        CCmdInsertProfile* memory = (CCmdInsertProfile*)@new(184uL);
+        bool constructed = false;
+        CCmdInsertProfile* command;
+        try
+        {
+            if (memory != null)
+            {
+                command = wmf(memory);
+                constructed = true;
+            }
+            else
+            {
+                command = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 184uL);
+            }
+        }
+        return command;
+    }
+
+    internal static unsafe CCmdRegenerate* CreateRegenerate()
+    {
+        CCmdRegenerate* memory = (CCmdRegenerate*)@new(56uL);
+        bool constructed = false;
+        CCmdRegenerate* command;
+        try
+        {
+            if (memory != null)
+            {
+                command = wyy(memory);
+                constructed = true;
+            }
+            else
+            {
+                command = null;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, 56uL);
+            }
+        }
+        return command;
+    }
+
+    /// <summary>
+    /// Registers zvx to run at process exit. Calling this more than once registers it more than
+    /// once.
+    /// </summary>
+    internal static unsafe void RegisterFirstExitCleanup()
+    {
+        _atexit_m(&zvx);
+    }
+
+    /// <summary>
+    /// The lock functions are fixed stubs: status, owner and request results are always 0, and
+    /// IsLockHeld always returns true, so locking never blocks a caller.
+    /// </summary>
+    internal static unsafe int GetLockStatus(CGrRevitLockDoc* lockDoc)
+    {
+        return 0;
+    }
+
+    internal static unsafe int GetLockOwner(CGrRevitLockDoc* lockDoc)
+    {
+        return 0;
+    }
+
+    internal static unsafe int RequestLock(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceLock)
+    {
+        return 0;
+    }
+
+    internal static unsafe int ReleaseLock(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceUnlock)
+    {
+        return 0;
+    }
+
+    internal static unsafe int RefreshLock(CGrRevitLockDoc* lockDoc)
+    {
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsLockHeld(CGrRevitLockDoc* lockDoc)
+    {
+        return true;
+    }
+
+    internal static unsafe void RegisterSecondExitCleanup()
+    {
+        _atexit_m(&zxx);
+    }
+
+    internal static unsafe void FireRevitEvent(CTsRevitEvent* revitEvent)
+    {
+        Module1.aaab((CTsEvent*)revitEvent);
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe Autodesk.Revit.UI.UIDocument GetUiDocument(ObjectHandleA* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
+        return (Autodesk.Revit.UI.UIDocument)handle.Target;
+    }
+
+    internal static unsafe NativeLayouts.tr* CopyGpPointer(NativeLayouts.StdHandleSource* source, NativeLayouts.tr* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void ClearGp(NativeLayouts.StdHandleSource* source)
+    {
+        Module1.aaao(source);
+    }
+
+    internal static unsafe void FreeTeBuffer(NativeLayouts.te* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 40uL);
+    }
+
+    internal static unsafe void FreeTfNode(NativeLayouts.te* buffer, NativeLayouts.tf* node)
+    {
+        pft(node, 1uL, 40uL);
+    }
+
+    internal static unsafe NativeLayouts.tn* CopyTdPointer(NativeLayouts.td* source, NativeLayouts.tn* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    /// <summary>
+    /// Only this platform call forwards to native code. The other command-platform members have no
+    /// effect or return 0.
+    /// </summary>
+    internal static unsafe void ClearCommandPlatform(CTsRevitCommandPlatform* platform)
+    {
+        Module1.aado((CTsCommandPlatform*)platform);
+    }
+
+    internal static unsafe void InitializeCommandPlatform(CTsRevitCommandPlatform* platform)
+    {
+    }
+
+    internal static unsafe void RegisterCommandTable(CTsRevitCommandPlatform* platform, int* pCommandTable)
+    {
+    }
+
+    internal static unsafe void ShutdownCommandPlatform(CTsRevitCommandPlatform* platform)
+    {
+    }
+
+    internal static unsafe int AddCommand(CTsRevitCommandPlatform* platform, CTsDirectorBase* pCommand)
+    {
+        return 0;
+    }
+
+    internal static unsafe int GetCommandCount(CTsRevitCommandPlatform* platform)
+    {
+        return 0;
+    }
+
+    internal static unsafe int FindCommandByAbbrev(CTsRevitCommandPlatform* platform, ATL.AtlStyleName* abbrev)
+    {
+        return 0;
+    }
+
+    internal static unsafe void RegisterCommandPlatformCleanup()
+    {
+        _atexit_m(&aabm);
+    }
+
+    internal static unsafe void ClearTu(NativeLayouts.tu* list)
+    {
+        Module1.aabv(list);
+    }
+
+    internal static unsafe void RegisterCommandCleanup()
+    {
+        _atexit_m(&aacb);
+    }
+
+    internal static unsafe NativeLayouts.tv* CopyUePointer(NativeLayouts.ue* source, NativeLayouts.tv* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe NativeLayouts.uf* CopyUhPointer(NativeLayouts.uh* source, NativeLayouts.uf* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void FreeUmBuffer(NativeLayouts.um* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 56uL);
+    }
+
+    internal static unsafe void FreeUoBuffer(NativeLayouts.uo* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 80uL);
+    }
+
+    internal static unsafe void ResetCommandPlatform(CTsCommandPlatform* platform)
+    {
+    }
+
+    internal static unsafe void ClearCommandQueue(CTsCommandPlatform* platform)
+    {
+    }
+
+    internal static unsafe void LoadCommands(CTsCommandPlatform* platform, int* cmds)
+    {
+    }
+
+    internal static unsafe void LoadCommandTable(CTsCommandPlatform* platform, int* pCommandTable)
+    {
+    }
+
+    /// <summary>
+    /// The JSON readers look up key with aczq and overwrite *val unconditionally. A missing key
+    /// therefore yields whatever aczq and the converter produce, not the caller's previous value.
+    /// </summary>
+    internal static unsafe void ReadIntValue(GrJson.Value* root, NativeLayouts.bj* key, int* val)
+    {
+        *val = aafe(aczq(root, key));
+    }
+
+    internal static unsafe void ReadUIntValue(GrJson.Value* root, NativeLayouts.bj* key, uint* val)
+    {
+        *val = aaff(aczq(root, key));
+    }
+
+    internal static unsafe void ReadDoubleValue(GrJson.Value* root, NativeLayouts.bj* key, double* val)
+    {
+        *val = aafg(aczq(root, key));
+    }
+
+    internal static unsafe void ReadBoolValue(GrJson.Value* root, NativeLayouts.bj* key, bool* val)
+    {
+        *val = aafh(aczq(root, key));
+    }
+
+    /// <summary>
+    /// A null string is ignored. The allocator argument is not used; the memory is released with
+    /// free.
+    /// </summary>
+    internal static unsafe void ReleaseStringValue(GrJson.DefaultValueAllocator* allocator, char* value)
+    {
+        if (value != null)
+        {
+            free(value);
+        }
+    }
+
+    internal static unsafe GrJson.Value* GetIteratorValue(GrJson.ValueIteratorBase* iterator)
+    {
+        // The value sits 48 bytes past the address stored in the iterator's first slot. This
+        // offset depends on the native node layout.
+        return (GrJson.Value*)(*(long*)iterator + 48L);
+    }
+
+    internal static unsafe void DisposeValueIterator(GrJson.ValueIteratorBase* iterator)
+    {
+        Module1.aagf((NativeLayouts.va*)iterator);
+    }
+
+    internal static unsafe GrJson.Value.CommentInfo* ResetCommentInfo(GrJson.Value.CommentInfo* comment)
+    {
+        *(long*)comment = 0L;
+        return comment;
+    }
+
+    internal static unsafe char* GetStringData(GrJson.Value* value)
+    {
+        // Returns the raw pointer held in the value's first slot. It is valid only while the value
+        // holds a string.
+        return (char*)(*(long*)value);
+    }
+
+    internal static unsafe GrJson.Value* FindMember(GrJson.Value* value, char* key)
+    {
+        // The false argument is passed to aafl with every lookup.
+        return Module1.aafl(value, key, false);
+    }
+
+    internal static unsafe NativeLayouts.uy* CopyUzToUy(NativeLayouts.uz* source, NativeLayouts.uy* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    internal static unsafe void FreeVfBuffer(NativeLayouts.vf* buffer)
+    {
+        pft((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    internal static unsafe NativeLayouts.ux* CopyUzToUx(NativeLayouts.uz* source, NativeLayouts.ux* target)
+    {
+        *(long*)target = *(long*)source;
+        return target;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool RangeEquals(NativeLayouts.ux first1, NativeLayouts.ux last1, NativeLayouts.ux first2, NativeLayouts.io* predicate)
+    {
+        // The ux arguments are passed to aaha as va.
+        NativeLayouts.va last = last1;
+        NativeLayouts.va second = first2;
+        return aaha(first1, last, second, predicate);
+    }
+
+    internal static unsafe CGrElement.ElementType GetElementType(CGrElementBlock* block)
+    {
+        // Always reports Block, without reading block.
+        return CGrElement.ElementType.Block;
+    }
+}
