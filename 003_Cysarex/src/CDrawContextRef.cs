@@ -1,4 +1,4 @@
-using AtRevitWrapper;
+using AtRevitGuiWrapper;
 using System;
 
 public partial class CDrawContextRef : IDisposable

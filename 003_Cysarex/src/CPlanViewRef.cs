@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Controls;
 using Ts.Vehicle;
-using AtRevitWrapper;
+using AtRevitGuiWrapper;
 
 public partial class CPlanViewRef : IDisposable
 {

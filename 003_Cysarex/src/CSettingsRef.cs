@@ -9,13 +9,13 @@ public partial class CSettingsRef : IDisposable
     [return: MarshalAs(UnmanagedType.I1)]
     unsafe public bool IsRental()
     {
-        return Module1.IsTrialActive(Module1.GetSecurityPresenter());
+        return Module1.GetClientFlag2(Module1.GetSecurityPresenter());
     }
 
     [return: MarshalAs(UnmanagedType.I1)]
     unsafe public bool IsEval()
     {
-        return Module1.HasFeature(Module1.GetSecurityPresenter());
+        return Module1.GetClientFlag1(Module1.GetSecurityPresenter());
     }
 
     /// <summary>
@@ -30,7 +30,7 @@ public partial class CSettingsRef : IDisposable
     [return: MarshalAs(UnmanagedType.I1)]
     unsafe public bool GetAutomaticLicenseUpdate()
     {
-        return Module1.IsRenewalRequired(Module1.GetSecurityPresenter());
+        return Module1.HasValidLicense(Module1.GetSecurityPresenter());
     }
 
     /// <summary>
@@ -38,7 +38,7 @@ public partial class CSettingsRef : IDisposable
     /// </summary>
     unsafe public void SetAutomaticLicenseUpdate([MarshalAs(UnmanagedType.I1)] bool val)
     {
-        Module1.SetUpdateLicense(Module1.GetSecurityPresenter(), val);
+        Module1.SetLicenseUpdate(Module1.GetSecurityPresenter(), val);
     }
 
     unsafe public int SetLocale()

@@ -1,6 +1,7 @@
 using Autodesk.Revit.UI.Events;
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using Autodesk.Revit;
 using Autodesk.Revit.DB;
@@ -35,6 +36,47 @@ partial class CTsReactor : IUpdater
     public virtual ChangePriority GetChangePriority()
     {
         return ChangePriority.FreeFormElements;
+    }
+
+    /// <summary>
+    /// Runs only behind the licence check: unlicensed, the licensing error is shown on the first
+    /// change and then no more. Licensed, the ids of the changed path elements are kept in
+    /// m_pSimIdList and handed with the document to the native engine, which updates the
+    /// simulations on them.
+    /// </summary>
+    public virtual unsafe void Execute(UpdaterData pData)
+    {
+        if (!Cysarex.Security.CRevitSecurityPresenterRef.CheckAuthorization())
+        {
+            if (s_showLicensingErrorMessage)
+            {
+                s_showLicensingErrorMessage = false;
+                TaskDialog.Show(CYSAREX.Properties.Resources.AT_REVIT, CYSAREX.Properties.SecurityStrings.STR_TS_MSG_ALERT_NOTAUTHORIZED);
+            }
+            return;
+        }
+
+        m_pSimIdList.Clear();
+        List<int> ids = new List<int>();
+        foreach (ElementId id in pData.GetAddedElementIds())
+            ids.Add(id.IntegerValue);
+        foreach (ElementId id in pData.GetModifiedElementIds())
+            ids.Add(id.IntegerValue);
+        foreach (int id in ids)
+            m_pSimIdList.Add(id.ToString());
+
+        GCHandle hDoc = GCHandle.Alloc(pData.GetDocument());
+        try
+        {
+            long docSlot = (long)GCHandle.ToIntPtr(hDoc);
+            int[] idArray = ids.ToArray();
+            fixed (int* pIds = idArray)
+                Module1.UpdatePathElements(Module1.GetDrawContext(), (DocumentHandle*)&docSlot, pIds, idArray.Length);
+        }
+        finally
+        {
+            hDoc.Free();
+        }
     }
 
     /// <summary>

@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
 	internal static bool IsClientActive(global::CTsSecurityPresenter* _this)
 	{
 		// With no security client, this reports inactive instead of failing.
-		global::CTsSecurityClient* cTsSecurityClient = acep();
+		global::CTsSecurityClient* cTsSecurityClient = CreateSecurityClient();
 		if (cTsSecurityClient == null)
 		{
 			return false;
@@ -1106,32 +1106,32 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Unlike IsClientActive, these accessors do not check acep() for null before using it.
+	/// Unlike IsClientActive, these accessors do not check CreateSecurityClient() for null before using it.
 	/// </summary>
 	internal static int GetClientSetting1(global::CTsSecurityPresenter* _this)
 	{
-		return (int)acdt(acep());
+		return (int)acdt(CreateSecurityClient());
 	}
 
 	internal static int GetClientSetting2(global::CTsSecurityPresenter* _this)
 	{
-		return (int)acds(acep());
+		return (int)acds(CreateSecurityClient());
 	}
 
 	internal static int GetClientSetting3(global::CTsSecurityPresenter* _this)
 	{
-		return acdr(acep());
+		return acdr(CreateSecurityClient());
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GetClientFlag1(global::CTsSecurityPresenter* _this)
 	{
-		return acdq(acep());
+		return acdq(CreateSecurityClient());
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GetClientFlag2(global::CTsSecurityPresenter* _this)
 	{
-		return acdz(acep());
+		return acdz(CreateSecurityClient());
 	}
 } // END CLASS

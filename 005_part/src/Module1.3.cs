@@ -1274,17 +1274,6 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	/// <summary>
-	/// The target must be a Document or null, or the cast throws.
-	/// </summary>
-	[SecuritySafeCritical]
-	internal unsafe static Document GetDocument(DocumentHandle* self)
-	{
-		IntPtr ptr = new IntPtr(*(long*)self);
-		GCHandle gchandle = (GCHandle)ptr;
-		return (Document)gchandle.Target;
-	}
-
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal unsafe static void FreeDocumentRef(DocumentHandle* self)

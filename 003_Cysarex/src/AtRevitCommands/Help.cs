@@ -17,5 +17,17 @@ namespace AtRevitCommands
         Regeneration(RegenerationOption.Manual)]
     public partial class Help : IExternalCommand
     {
+        /// <summary>
+        /// Behind the shared licence gate, opens the help through the app info that the security
+        /// set-up installed.
+        /// </summary>
+        public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            if (Cysarex.CCommandInit.RunInit(commandData.Application) == Result.Failed)
+                return Result.Failed;
+
+            Cysarex.Security.ITsSecurityRevitAppInfo.AppInfo.LaunchHelp("HELP");
+            return Result.Succeeded;
+        }
     }
 }

@@ -56,5 +56,37 @@ namespace AtRevitGuiWrapper
 			idList.Add("RearAxleCenterToRearConnector");
 			return idList.IndexOf(propertyItem);
 		}
+
+		/// <summary>
+		/// Maps a dialog tag to its position in this fixed order, or -1 when the tag is absent, in
+		/// the way of GetPropertyItemIndex.
+		/// </summary>
+		public int GetDialogId(string dialogTag)
+		{
+			List<string> tagList = new List<string>();
+			tagList.Add("VEHI");
+			tagList.Add("VI");
+			tagList.Add("VD");
+			tagList.Add("RE");
+			tagList.Add("SG");
+			tagList.Add("SS");
+			tagList.Add("SC");
+			tagList.Add("SL");
+			tagList.Add("AUTH");
+			tagList.Add("HELP");
+			return tagList.IndexOf(dialogTag);
+		}
+
+		/// <summary>
+		/// Appends the strings of a native string vector to the list, in their order.
+		/// </summary>
+		public unsafe void TStringVectorToStringList(NativeLayouts.NativeBlock20* stringVector, List<string> stringList)
+		{
+			int count = Module1.GetStringVectorSize(stringVector);
+			for (int i = 0; i < count; i++)
+			{
+				stringList.Add(new string(Module1.GetStringVectorItem(stringVector, i)));
+			}
+		}
 	}
 }

@@ -37,7 +37,7 @@ namespace Cysarex.Security
         [return: MarshalAs(UnmanagedType.I1)]
         unsafe public static bool UnloadSecurity()
         {
-            return Module1.IsLicenseValid(Module1.GetSecurityPresenter());
+            return Module1.IsClientActive(Module1.GetSecurityPresenter());
         }
 
         /// <summary>

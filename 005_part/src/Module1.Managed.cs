@@ -1,0 +1,193 @@
+// Module1 members that the add-in's classes call and that no decompiled piece holds: the native
+// globals, the managed handlers that hand Revit's events to the native layer, and the functions
+// of the native document context, settings and licence presenter.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.UI.Events;
+using Cysarex.Security;
+
+internal unsafe partial class Module1
+{
+    [FixedAddressValueType]
+    internal static CTsSecurityPresenter* hva;
+
+    [FixedAddressValueType]
+    internal static IStringLookup* htn;
+
+    [FixedAddressValueType]
+    internal static int m_type;
+
+    [FixedAddressValueType]
+    internal static double bda;
+
+    [FixedAddressValueType]
+    internal static double bej;
+
+    [FixedAddressValueType]
+    internal static double bek;
+
+    /// <summary>
+    /// Holds the string id handler that InitializeStringLookup hands over, for the native lookups.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static StringIdHandlerHandle* hsi;
+
+    /// <summary>
+    /// The shared handler of the document events: the sender (the host application) is passed to
+    /// the native document context in a GCHandle, the way the handles in this class hold managed
+    /// objects.
+    /// </summary>
+    internal static void vuh(object pObj)
+    {
+        GCHandle handle = GCHandle.Alloc(pObj);
+        try
+        {
+            long slot = (long)GCHandle.ToIntPtr(handle);
+            vuh(GetDrawContext(), (ApplicationHandle*)&slot);
+        }
+        finally
+        {
+            handle.Free();
+        }
+    }
+
+    /// <summary>
+    /// Hands the document of the activated view to the native document context.
+    /// </summary>
+    internal static void OnViewActivated(object pObj, ViewActivatedEventArgs pArgs)
+    {
+        GCHandle handle = GCHandle.Alloc(pArgs.Document);
+        try
+        {
+            long slot = (long)GCHandle.ToIntPtr(handle);
+            ActivateRevitView(GetDrawContext(), (DocumentHandle*)&slot);
+        }
+        finally
+        {
+            handle.Free();
+        }
+    }
+
+    /// <summary>
+    /// Keeps the handler in the string id holder, made on first use.
+    /// </summary>
+    internal static void SetStringIdHandler(IStringIdHandler stringIdHandler)
+    {
+        if (hsi == null)
+        {
+            hsi = (StringIdHandlerHandle*)@new(8uL);
+            *(long*)hsi = (long)(nint)GCHandle.Alloc(null);
+        }
+        SetStringIdHandler(hsi, stringIdHandler);
+    }
+
+    /// <summary>
+    /// Keeps the factory in a view factory holder and hands the holder to the native view factory
+    /// of the security presenter.
+    /// </summary>
+    internal static void CreateViewFactory(CRevitViewFactoryRef factory)
+    {
+        ViewFactoryHandle* handle = InitViewFactoryHandle((ViewFactoryHandle*)@new(8uL));
+        SetViewFactory(handle, factory);
+        SetSecurityViewFactory(GetSecurityPresenter(), handle);
+    }
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int _atexit_m(delegate*<void> param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void vuh(CAtRevitDrawContext* param0, ApplicationHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void aasy();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void ActivateRevitView(CAtRevitDrawContext* param0, DocumentHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern CAtRevitDrawContext* GetDrawContext();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void EnableRibbon(CAtRevitDrawContext* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void ClearRevitDrawContext(CAtRevitDrawContext* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern CAtRevitDoc* GetRevitDoc(CAtRevitDrawContext* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int GetCurrentUnitType(CAtRevitDoc* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int GetDatabaseType();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int SetLocale(CAtRevitSettings* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int RestoreLocale(CAtRevitSettings* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern CTsSecurityPresenter* wrs(CTsSecurityPresenter* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool RunCommand(CTsSecurityPresenter* param0, [MarshalAs(UnmanagedType.U1)] bool param1, [MarshalAs(UnmanagedType.U1)] bool param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool CheckAuthorization(CTsSecurityPresenter* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int CheckAdminAccess(CTsSecurityPresenter* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void SetSecurityViewFactory(CTsSecurityPresenter* param0, ViewFactoryHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int ReadJsonFile(NativeLayouts.StringHandle* param0, GrJson.Value* param1, [MarshalAs(UnmanagedType.U1)] bool param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int WriteJsonFile(NativeLayouts.StringHandle* param0, GrJson.Value* param1, [MarshalAs(UnmanagedType.U1)] bool param2, [MarshalAs(UnmanagedType.U1)] bool param3, uint* param4);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void ReportErrorMessage(NativeLayouts.StringHandle* param0, NativeLayouts.StringHandle* param1, Cysarex.CErrMsg.ErrType param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern CAtRevitGuiView* CreateGuiView(ViewRefHandle* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void DestroyGuiView(CAtRevitGuiView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern ulong GetHelpTopicId(CAtRevitGuiView* param0, int param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int GetStringVectorSize(NativeLayouts.NativeBlock20* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern char* GetStringVectorItem(NativeLayouts.NativeBlock20* param0, int param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void DestroyAsmDetails(Cysarex.Vehicle.CAsmDetails* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void DestroyElementBlock(CGrElementBlock* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void DestroyAsm(Ts.Vehicle.CAsm* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern CAtRevitSettings* CreateRevitSettings(CAtRevitDrawContext* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void DestroyRevitSettings(CAtRevitSettings* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern Ts.Engine.CTsRevitCommandPlatform* GetCommandPlatform(CAtRevitDrawContext* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void UpdatePathElements(CAtRevitDrawContext* param0, DocumentHandle* param1, int* param2, int param3);
+}

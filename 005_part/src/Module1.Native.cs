@@ -1,0 +1,375 @@
+// Declarations of the native functions that the decompiled Module1 calls and no file of the
+// first commit declares. They bind to the native library (CysarexNative); its stand-in in
+// stubs/native gives plain answers. Names and signatures follow the call sites.
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.DB;
+using NativeLayouts;
+using Ts.Engine;
+
+internal partial class Module1
+{
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* AllocateLargeBlock(ulong param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool CheckMapRenewal(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CleanupCommand();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CleanupDraw();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CleanupEvent();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CleanupFactory();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CleanupGr();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrElementBlock* ConstructElementBlock(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrElementBlock* ConstructElementBlock(void* param0, Group param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe GrArc* ConstructGrArc(void* param0, Element param1, Curve param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrCircle* ConstructGrCircle(void* param0, Element param1, Curve param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrLine* ConstructGrLine(void* param0, Element param1, Curve param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrText* ConstructGrText(void* param0, TextNote param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CCmdInsertProfile* ConstructInsertProfile(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CDirectorPathFollowForward* ConstructPathFollowForward(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CDirectorPathFollowReverse* ConstructPathFollowReverse(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CCmdRegenerate* ConstructRegenerate(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrRevitUnits* ConstructRevitUnits(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DeallocateBlock(void* param0, ulong param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DeallocateNodes(void* param0, ulong param1, ulong param2, ulong param3);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeCmdPathFollow(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeCommandPlatformBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeDirectorBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeDrawProfile(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeElementVectorBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeEvent(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeEventNodeContainerBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeEventQueueBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeGrBuffer(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeGrFactory(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeJsonNodeIterator(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeMapTree(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeProfileTree(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeRangeListCore(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void DisposeTreeBase(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* GetElementBlockData(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GetJsonBool(Value* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe double GetJsonDouble(Value* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int GetJsonInt(Value* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Value* GetJsonMemberByKey(Value* param0, StringHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe uint GetJsonUInt(Value* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool IsLicenseValid(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool LoadPresenterAssemblyUnitDetails(long param0, void* param1, void* param2, void* param3, void* param4);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool LoadPresenterVehicleAssembly(long param0, void* param1, void* param2, void* param3);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool PresenterHasDatabaseConnection(long param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void ReleaseColorList(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void ReleaseNativeRecordSix(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void ReleaseSharedEntry(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void RemoveDrawProfileElements(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void RemoveDrawProfileTableRows(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Value* ResolveJsonMember(void* param0, void* param1, [MarshalAs(UnmanagedType.U1)] bool param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void SetPresenterDatabasePassword(long param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void SetPresenterDatabasePath(long param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void TidyElementVector(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void TidyEventList(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int TryRemoveDrawProfile(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void aagk(void* param0, ulong param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* aagn(ulong param0);
+
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void aawv(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrLine* aaxm(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* aaxq(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrPolyline* aayz(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* aazd(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void abar(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrText* abbi(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* abbm(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrCircle* abcs(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* abcw(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrTextStyle* abdm(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrArc* abeg(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* abej(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void abfw();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void abgp(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int abgt(CGrElement* param0, [MarshalAs(UnmanagedType.U1)] bool param1, CGrDcParams* param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void abib();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void abja(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void abjd(NativeLayouts.qm* param0, NativeLayouts.qm* param1, NativeLayouts.qm._Copy_tag param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrCliDcParams* abjl(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe CGrGroup* abkd(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void abll();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element abmo(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element abnf(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element abnu(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element aboi(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element abov(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe Element abpj(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void abwy(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool acdq(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int acdr(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int acds(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int acdt(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe int acdw(CTsSecurityClient* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool acdz(CTsSecurityClient* param0);
+
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void pie(void* param0, ulong param1, ulong param2, ulong param3);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void* pjs(ulong param0, ulong param1, ulong param2);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void pqs(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void pum(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe double qtp(double param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe double qtq(double param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void qvy(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void rap(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void rca(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void rce(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void rcl(void* param0, void* param1, void* param2, NativeLayouts.TagInfoAllocator* param3, NativeLayouts._General_ptr_iterator_tag param4, NativeLayouts._Unused_parameter param5);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void rfh();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void rfq();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbUnitQuery* vig(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbQuery* vkf(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void vky(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void vtr();
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void vtu(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void vux(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0, void* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void wet(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void wez(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void wou(void* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe global::CTsSecurityPresenter* wrs(void* param0);
+}
