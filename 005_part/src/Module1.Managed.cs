@@ -34,6 +34,12 @@ internal unsafe partial class Module1
     internal static StringIdHandlerHandle* hsi;
 
     /// <summary>
+    /// Holds the view factory that CreateViewFactory hands to the security presenter.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static ViewFactoryHandle* hvf;
+
+    /// <summary>
     /// The shared handler of the document events: the sender (the host application) is passed to
     /// the native document context in a GCHandle, the way the handles in this class hold managed
     /// objects.
@@ -88,9 +94,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CreateViewFactory(CRevitViewFactoryRef factory)
     {
-        ViewFactoryHandle* handle = InitViewFactoryHandle((ViewFactoryHandle*)@new(8uL));
-        SetViewFactory(handle, factory);
-        SetSecurityViewFactory(GetSecurityPresenter(), handle);
+        hvf = InitViewFactoryHandle((ViewFactoryHandle*)@new(8uL));
+        SetViewFactory(hvf, factory);
+        SetSecurityViewFactory(GetSecurityPresenter(), hvf);
     }
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
@@ -190,4 +196,48 @@ internal unsafe partial class Module1
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void UpdatePathElements(CAtRevitDrawContext* param0, DocumentHandle* param1, int* param2, int param3);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool InitializeSecurity(CTsSecurityPresenter* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void SetSecuritySplashScreen(CTsSecurityPresenter* param0, SplashScreenHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern int RequestAuthorization(CRevitAuthorizationView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool AuthorizeKey(CRevitAuthorizationView* param0, char* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool BypassAuthorization(CRevitAuthorizationView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void CancelAuthorization(CRevitAuthorizationView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool SendRequestAuth(CRevitRequestAuthView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool CancelRequestAuth(CRevitRequestAuthView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void PurchaseRental(CRevitRentalView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool RequestRentalAuth(CRevitRentalView* param0);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool AuthorizeRental(CRevitRentalView* param0, char* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool RenewMap(CRevitMapRenewalView* param0);
 }

@@ -88,8 +88,18 @@ unsigned long GetHelpTopicId(void *view, int dialog_id) { (void)view; return dia
 /* ---- the licence presenter and client: always unlicensed ---- */
 void *wrs(void *presenter) { return presenter; }
 void *CreateSecurityClient(void) { static char client[64]; return client; }
-int InitializeSecurity(void *presenter) { (void)presenter; return 1; }
-void SetSecurityViewFactory(void *presenter, int64_t *factory) { (void)presenter; (void)factory; }
+static const int64_t *view_factory, *splash_screen;
+void SetSecurityViewFactory(void *presenter, const int64_t *factory) { (void)presenter; view_factory = factory; }
+void SetSecuritySplashScreen(void *presenter, const int64_t *splash) { (void)presenter; splash_screen = splash; }
+/* The library starts; starting decides nothing about the licence. */
+unsigned char InitializeSecurity(void *presenter)
+{
+    (void)presenter;
+    printf("  native security presenter: started with view factory %s, splash screen %s\n",
+           view_factory && *view_factory ? "set" : "missing", splash_screen && *splash_screen ? "set" : "missing");
+    fflush(stdout);
+    return 1;
+}
 unsigned char RunCommand(void *presenter, unsigned char show_gui, unsigned char admin) { (void)presenter; (void)show_gui; (void)admin; return 0; }
 unsigned char CheckAuthorization(void *presenter) { (void)presenter; return 0; }
 int CheckAdminAccess(void *presenter) { (void)presenter; return 0; }

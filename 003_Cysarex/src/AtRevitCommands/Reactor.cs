@@ -35,6 +35,11 @@ namespace AtRevitCommands
             if (eProduct == ProductType.RevitLT || eProduct == ProductType.RevitLTCivil3D)
                 return Result.Failed;
 
+            // The app info of the security set-up asks RevitApp for the icon path, so RevitApp
+            // comes first.
+            new WPF.RevitApp(pApp.ControlledApplication.VersionNumber);
+            Cysarex.Security.Authorization.InitializeSecurity();
+
             //// Register a new reactor
             CTsReactor pReactor = new CTsReactor(pApp.ActiveAddInId);
             // Registering must come before AddTrigger, since the trigger refers to this updater's

@@ -73,6 +73,32 @@ namespace Cysarex.Security
             return m_installationCode;
         }
 
+        /// <summary>
+        /// The dialog's buttons: each is answered by the native view, which sends the request,
+        /// checks the key or records the choice.
+        /// </summary>
+        unsafe public int OnRequestAuth()
+        {
+            return Module1.RequestAuthorization(m_pView);
+        }
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnAuthorize(string authKey)
+        {
+            fixed (char* pKey = authKey)
+            {
+                return Module1.AuthorizeKey(m_pView, pKey);
+            }
+        }
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnBypassAuth()
+        {
+            return Module1.BypassAuthorization(m_pView);
+        }
+        unsafe public void OnCancel()
+        {
+            Module1.CancelAuthorization(m_pView);
+        }
+
         protected virtual void Dispose(bool disposing)
         {
         }

@@ -73,6 +73,15 @@ namespace Cysarex.Security
             return true;
         }
 
+        /// <summary>
+        /// Renewing the map is done by the native renewal view.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnRenewMAP()
+        {
+            return Module1.RenewMap(m_pView);
+        }
+
         protected virtual void Dispose(bool disposing)
         {
         }

@@ -84,6 +84,29 @@ namespace Cysarex.Security
         }
 
         /// <summary>
+        /// The dialog's buttons, answered by the native rental view.
+        /// </summary>
+        unsafe public void OnPurchase()
+        {
+            Module1.PurchaseRental(m_pView);
+        }
+
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnRequestAuth()
+        {
+            return Module1.RequestRentalAuth(m_pView);
+        }
+
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnAuthorize(string authKey)
+        {
+            fixed (char* pKey = authKey)
+            {
+                return Module1.AuthorizeRental(m_pView, pKey);
+            }
+        }
+
+        /// <summary>
         /// Always true, so cancelling is never refused.
         /// </summary>
         [return: MarshalAs(UnmanagedType.I1)]

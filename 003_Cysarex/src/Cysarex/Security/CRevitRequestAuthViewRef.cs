@@ -75,6 +75,21 @@ namespace Cysarex.Security
             return m_requestAuthDlgRef.GetCountry();
         }
 
+        /// <summary>
+        /// The native view reads the form through the getters above and sends the request on OK.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnOK()
+        {
+            return Module1.SendRequestAuth(m_pView);
+        }
+
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public bool OnCancel()
+        {
+            return Module1.CancelRequestAuth(m_pView);
+        }
+
         protected virtual void Dispose(bool disposing)
         {
         }

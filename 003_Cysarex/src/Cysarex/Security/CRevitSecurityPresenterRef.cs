@@ -21,6 +21,16 @@ namespace Cysarex.Security
             return true;
         }
 
+        /// <summary>
+        /// Starts the security library once the view factory, app info, splash screen and string
+        /// lookup are in place.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.I1)]
+        unsafe public static bool Initialize()
+        {
+            return Module1.InitializeSecurity(Module1.GetSecurityPresenter());
+        }
+
         [return: MarshalAs(UnmanagedType.I1)]
         unsafe public static bool CheckAuthorization()
         {
