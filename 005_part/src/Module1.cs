@@ -167,6 +167,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void CopyBlock(void* param0, ulong param1);
 
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* param0, ulong param1);
@@ -1417,6 +1418,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int _vsnwprintf(char* param0, ulong param1, char* param2, sbyte* param3);
 
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void SetSecurityLock(CTsSecurityClient* param0, [MarshalAs(UnmanagedType.U1)] bool param1);
@@ -1481,6 +1483,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ulong wcsftime(char* param0, ulong param1, char* param2, tm* param3);
 
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int GetSecurityStatus(CTsSecurityClient* param0);
@@ -1502,6 +1505,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint GetSecurityMask(CTsSecurityClient* param0);
 
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int GetSecurityLevel(CTsSecurityClient* param0);
@@ -1587,6 +1591,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void SetSecurityLevel(CTsSecurityClient* param0, int param1);
 
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe CTsSecurityClient* CreateSecurityClient();
