@@ -15,4 +15,14 @@ public class CDrawProfileRef
 		m_pGeomCanvas = pGeomCanvas;
 		m_pTextCanvas = pTextCanvas;
 	}
+
+	/// <summary>
+	/// Draws the profile of the document's current vehicle on the canvases.
+	/// </summary>
+	public unsafe void Draw()
+	{
+		CGrElementBlock* profile = Module1.GenerateVehicleProfile(Module1.GetDrawContext());
+		Module1.DrawElementBlock(profile, m_pGeomCanvas, m_pTextCanvas);
+		Module1.DestroyElementBlock(profile);
+	}
 }

@@ -28,13 +28,17 @@ public struct CAtRevitDrawContext { }
 public unsafe struct CAtRevitGuiView
 {
     /// <summary>
-    /// Makes the native view with a back-reference to its managed wrapper, held in a GCHandle.
+    /// Makes the native view with a back-reference to its managed wrapper, held in a GCHandle, and
+    /// hands the wrapper the view's vehicle types (display names and their ids).
     /// </summary>
     public static CAtRevitGuiView* Create(AtRevitGuiWrapper.CAtRevitGuiViewRef viewRef)
     {
         ViewRefHandle* handle = Module1.AllocViewRef((ViewRefHandle*)Module1.@new(8uL));
         Module1.SetViewRef(handle, viewRef);
-        return Module1.CreateGuiView(handle);
+        CAtRevitGuiView* view = Module1.CreateGuiView(handle);
+        viewRef.SetDisplayTypeListToDialog(Module1.GetDisplayTypeList(view));
+        viewRef.SetDisplayTypeIdListToDialog(Module1.GetDisplayTypeIdList(view));
+        return view;
     }
 }
 public struct CAtRevitProperties { }
@@ -149,6 +153,18 @@ namespace Cysarex
     namespace Vehicle
     {
         public struct CAsmDetails { }
+        /// <summary>
+        /// One unit of a vehicle as the vehicle library hands it over (RetrieveVehicleUnitData): the
+        /// strings stay the library's, CAsmUnitDetailsRef copies them.
+        /// </summary>
+        public unsafe struct CAsmUnitDetails
+        {
+            public char* tractorType, tractorSteeringType, trailerType, trailerSteeringType, IrsTrailerSteerType, bodyShapeType, frontAxleType, rearAxleType;
+            public double bodyFrontToPivot, bodyWidth, bodyLength, bodyOverallLength, bodyWheelBase, bodyTailLength, bodyTailWidth, bodyRearConnectorToPivot, maxArticulationAngle, towbarLength, maxTrackWidth;
+            public double frontTireSpacing, frontTireDiameter, frontTireWidth, frontAxleTrackWidth, frontAxleSpacing, distanceFrontAxleGroupCenterToPivot, distanceFrontAxleGroupCenterToRearConnector;
+            public double rearTireSpacing, rearTireDiameter, rearTireWidth, rearAxleTrackWidth, rearAxleSpacing, distanceRearAxleGroupCenterToPivot, distanceRearAxleGroupCenterToRearConnector;
+            public int axleGroupNumber, frontAxleNumber, frontTireNumber, rearAxleNumber, rearTireNumber, rearAxleStart, rearAxleFixedNum;
+        }
         public struct CAsmUnitData { }
         public struct CSqlDbQuery { }
         public struct CSqlDbUnitQuery { }
@@ -163,6 +179,8 @@ namespace Cysarex
         }
     }
 }
+/// <summary>The vehicle library database that the settings name (CSettingsRef.DatabaseType).</summary>
+public enum DatabaseType { SQL_SERVER_COMPACT_DATABASE, SQL_SERVER_EXPRESS_DATABASE }
 public struct DefaultValueAllocator { }
 public struct DocumentHandle { }
 public struct ElementBlockAllocator { }

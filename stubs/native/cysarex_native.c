@@ -85,6 +85,15 @@ void *CreateGuiView(int64_t *view_ref) { int64_t *view = new(16); view[0] = view
 void DestroyGuiView(void *view) { free(view); }
 unsigned long GetHelpTopicId(void *view, int dialog_id) { (void)view; return dialog_id < 0 ? 0 : (unsigned long)dialog_id; }
 
+/* A string vector of the native side: UTF-16 strings (char* in C#). The view's vehicle types
+ * come from a vehicle library, which the stand-in does not read: it has none. */
+typedef struct { int count; const uint16_t **items; } string_vector;
+static string_vector no_types;
+string_vector *GetDisplayTypeList(void *view) { (void)view; return &no_types; }
+string_vector *GetDisplayTypeIdList(void *view) { (void)view; return &no_types; }
+int GetStringVectorSize(const string_vector *vector) { return vector ? vector->count : 0; }
+const uint16_t *GetStringVectorItem(const string_vector *vector, int index) { return vector->items[index]; }
+
 /* ---- the licence presenter and client: always unlicensed ---- */
 void *wrs(void *presenter) { return presenter; }
 void *CreateSecurityClient(void) { static char client[64]; return client; }

@@ -8,7 +8,7 @@ namespace AtRevitGuiWrapper
 	/// Managed snapshot of one vehicle unit's body, axle and tire data; every getter returns the
 	/// stored value as is.
 	/// </summary>
-	public class CAsmUnitDetailsRef : IDisposable
+	public partial class CAsmUnitDetailsRef : IDisposable
 	{
 		private bool m_isUnitDataReady;
 

@@ -22,5 +22,13 @@ namespace AtRevitGuiWrapper
         {
             return (int)Module1.GetCurrentUnitType(m_pDoc);
         }
+
+        /// <summary>
+        /// The display name of that unit, as the document gives it.
+        /// </summary>
+        unsafe public string CurrentUnitTypeStr()
+        {
+            return new string(Module1.GetCurrentUnitTypeStr(m_pDoc));
+        }
     }
 }

@@ -41,6 +41,23 @@ namespace AtRevitGuiWrapper
 		}
 
 		/// <summary>
+		/// Decimals that lengths in a unit are shown with: none for millimetres, one for
+		/// centimetres and inches, two otherwise (feet, metres).
+		/// </summary>
+		public int GetDecimal(int unitCode)
+		{
+			if (unitCode == this.MM())
+			{
+				return 0;
+			}
+			if (unitCode == this.CM() || unitCode == this.Inches())
+			{
+				return 1;
+			}
+			return 2;
+		}
+
+		/// <summary>
 		/// These codes are cast to the native length-unit enum, so their values must match it.
 		/// </summary>
 		public uint Inches()
