@@ -35,7 +35,7 @@ namespace AtRevitCommands
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
             // Stops before any window is touched if shared add-in initialization fails.
-            if (Cysarex.CCommandInit.RunInit(commandData.Application) == ExternalCmdStatus.ecs_fail)
+            if (Cysarex.CCommandInit.RunInit(commandData.Application) == Autodesk.Revit.UI.Result.Failed)
             {
                 return Result.Failed;
             }
@@ -63,7 +63,7 @@ namespace AtRevitCommands
             {
                 // GetInstance sets the shared Instance, which is then shown modeless so Revit
                 // stays usable while it is open.
-                WPF.VehicleDialog vehicleEditor = WPF.VehicleDialog.GetInstance();
+                WPF.VehicleDialog.GetInstance();
 
                 WPF.VehicleDialog.Instance.Show();
             }

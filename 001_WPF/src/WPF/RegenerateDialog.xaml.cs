@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Media.Imaging;
 using AtRevitGuiWrapper;
 using AtRevitCommands;
-using AtTurnCtrlWrapper;
 
 namespace WPF
 {

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using LocalizationResources;
 
 namespace WPF {
 public partial class VehicleDetails : Window {
