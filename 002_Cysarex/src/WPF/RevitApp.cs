@@ -46,7 +46,9 @@ namespace WPF
             // The file name joins version, demo tag, debug tag and platform with no separators;
             // for version "2019" and the current fields it is "Autoturn_Revit2019x64.dll".
             string wpfDll = @"\Autoturn_Revit" + version + demoStr + debug + platform + ".dll";
-            string webPath = "AutoTURN_WPF_Revit" + version + demoStr + debug + platform;
+            // The windows and their icons are built into the add-in's own assembly, so the pack URI
+            // names it (the shipped add-in had them in a separate WPF assembly named like wpfDll).
+            string webPath = typeof( RevitApp ).Assembly.GetName().Name;
 
             m_wpfAssemblyPath = Path.GetDirectoryName( m_assemblyPath ) + wpfDll;
             m_assembly = GetType().Assembly;

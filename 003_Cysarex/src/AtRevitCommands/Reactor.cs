@@ -52,6 +52,8 @@ namespace AtRevitCommands
             // Called at startup so the draw context already exists when the first event handler or
             // command asks for it.
             Module1.GetDrawContext();
+            // Sets the pack URI of the icons (RevitApp.m_imagePath) before any window is opened.
+            new WPF.RevitApp(pApp.ControlledApplication.VersionNumber);
 
             return Result.Succeeded;
         }
