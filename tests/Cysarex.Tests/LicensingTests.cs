@@ -27,8 +27,7 @@ public class LicensingTests
         Assert.IsType<CRevitStringIdHandler>(Module1.GetStringIdHandler(Module1.hsi));
         ITsSecurityRevitAppInfo appInfo = Assert.IsType<CAtSecurityRevitAppInfo>(ITsSecurityRevitAppInfo.AppInfo);
         Assert.Equal(CYSAREX.Properties.Resources.AT_REVIT, appInfo.GetProgramName());
-        Assert.StartsWith("pack://application:,,,/", appInfo.GetProgramIconPath());
-        Assert.EndsWith("2024x64;component/App/Icons/ATicon.ico", appInfo.GetProgramIconPath());
+        Assert.Equal("pack://application:,,,/Cysarex;component/App/Icons/ATicon.ico", appInfo.GetProgramIconPath());
         Assert.Equal(Result.Failed, Cysarex.CCommandInit.RunInit(Host.Command(ProductType.Revit).Application));
     }
 
