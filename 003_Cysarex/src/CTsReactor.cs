@@ -1,6 +1,7 @@
 using Autodesk.Revit.UI.Events;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using Autodesk.Revit;
@@ -58,12 +59,11 @@ partial class CTsReactor : IUpdater
 
         m_pSimIdList.Clear();
         List<int> ids = new List<int>();
-        foreach (ElementId id in pData.GetAddedElementIds())
+        foreach (ElementId id in pData.GetAddedElementIds().Concat(pData.GetModifiedElementIds()))
+        {
             ids.Add(id.IntegerValue);
-        foreach (ElementId id in pData.GetModifiedElementIds())
-            ids.Add(id.IntegerValue);
-        foreach (int id in ids)
             m_pSimIdList.Add(id.ToString());
+        }
 
         GCHandle hDoc = GCHandle.Alloc(pData.GetDocument());
         try

@@ -36,7 +36,6 @@ static class Program
         uiControlled.RaiseViewActivated(null, new View(), document);
 
         UIApplication uiApplication = new UIApplication(new Application(ProductType.Revit, "2024"));
-        uiApplication.ActiveUIDocument = new UIDocument(document);
         foreach (XElement entry in addIns.Where(a => (string)a.Attribute("Type") == "Command"))
         {
             string name = (string)entry.Element("FullClassName");

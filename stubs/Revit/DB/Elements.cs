@@ -116,18 +116,6 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class ElementSet
     {
-        private readonly List<Element> m_elements = new List<Element>();
-
-        /// <summary>False when the element is already in the set.</summary>
-        public bool Insert(Element element)
-        {
-            if (m_elements.Contains(element))
-                return false;
-            m_elements.Add(element);
-            return true;
-        }
-
-        public int Size { get { return m_elements.Count; } }
     }
 
     public class GeometryObject { }

@@ -130,7 +130,6 @@ namespace Autodesk.Revit.DB
         {
             public IUpdater Updater;
             public UpdaterId Id;
-            public bool IsOptional;
             public readonly List<ElementFilter> Triggers = new List<ElementFilter>();
         }
 
@@ -144,7 +143,7 @@ namespace Autodesk.Revit.DB
             UpdaterId id = updater.GetUpdaterId();
             if (Find(id) != null)
                 throw new ArgumentException("An updater with this id is already registered.", nameof(updater));
-            s_registrations.Add(new Registration { Updater = updater, Id = id, IsOptional = isOptional });
+            s_registrations.Add(new Registration { Updater = updater, Id = id });
         }
 
         /// <summary>
@@ -169,18 +168,6 @@ namespace Autodesk.Revit.DB
             Registration registration = Find(id);
             if (registration != null)
                 s_registrations.Remove(registration);
-        }
-
-        public static bool IsUpdaterRegistered(UpdaterId id)
-        {
-            return Find(id) != null;
-        }
-
-        /// <summary>Host side: whether the updater was registered as optional; false if unknown.</summary>
-        public static bool IsUpdaterOptional(UpdaterId id)
-        {
-            Registration registration = Find(id);
-            return registration != null && registration.IsOptional;
         }
 
         /// <summary>Host side: the number of triggers the updater has; 0 if unknown.</summary>

@@ -40,9 +40,6 @@ namespace Autodesk.Revit.UI
         public UIApplication(Application application) { Application = application; }
 
         public Application Application { get; }
-
-        /// <summary>Null until the host sets it.</summary>
-        public UIDocument ActiveUIDocument { get; set; }
     }
 
     public class UIDocument
