@@ -28,12 +28,6 @@ internal unsafe partial class Module1
     internal static double bek;
 
     /// <summary>
-    /// Holds the string id handler that InitializeStringLookup hands over, for the native lookups.
-    /// </summary>
-    [FixedAddressValueType]
-    internal static StringIdHandlerHandle* hsi;
-
-    /// <summary>
     /// Holds the view factory that CreateViewFactory hands to the security presenter.
     /// </summary>
     [FixedAddressValueType]
@@ -76,16 +70,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Keeps the handler in the string id holder, made on first use.
+    /// Keeps the handler in the string id holder, made on first use, which is the string lookup
+    /// that GetStringLookup gives, and hands that to the security presenter.
     /// </summary>
     internal static void SetStringIdHandler(IStringIdHandler stringIdHandler)
     {
-        if (hsi == null)
+        if (htn == null)
         {
-            hsi = (StringIdHandlerHandle*)@new(8uL);
-            *(long*)hsi = (long)(nint)GCHandle.Alloc(null);
+            htn = (IStringLookup*)@new(8uL);
+            *(long*)htn = (long)(nint)GCHandle.Alloc(null);
         }
-        SetStringIdHandler(hsi, stringIdHandler);
+        SetStringIdHandler((StringIdHandlerHandle*)htn, stringIdHandler);
+        SetSecurityStringLookup(GetSecurityPresenter(), GetStringLookup());
     }
 
     /// <summary>
@@ -203,6 +199,9 @@ internal unsafe partial class Module1
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void SetSecuritySplashScreen(CTsSecurityPresenter* param0, SplashScreenHandle* param1);
+
+    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern void SetSecurityStringLookup(CTsSecurityPresenter* param0, IStringLookup* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern int RequestAuthorization(CRevitAuthorizationView* param0);

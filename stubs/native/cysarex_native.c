@@ -71,7 +71,10 @@ int GetViewActivationCount(draw_context *ctx) { return ctx ? ctx->view_activatio
 void *GetCommandPlatform(draw_context *ctx) { (void)ctx; static char platform[64]; return platform; }
 void *ConstructPathFollowForward(void *block) { return block; }
 void *ConstructPathFollowReverse(void *block) { return block; }
+void *ConstructRegenerate(void *block) { return block; }
+void *ConstructInsertProfile(void *block) { return block; }
 void DisposeCmdPathFollow(void *command) { (void)command; }
+void DisposeDirectorBase(void *command) { (void)command; }
 
 /* ---- settings, document, GUI view ---- */
 void *CreateRevitSettings(draw_context *ctx) { (void)ctx; return new(64); }
@@ -97,15 +100,18 @@ const uint16_t *GetStringVectorItem(const string_vector *vector, int index) { re
 /* ---- the licence presenter and client: always unlicensed ---- */
 void *wrs(void *presenter) { return presenter; }
 void *CreateSecurityClient(void) { static char client[64]; return client; }
-static const int64_t *view_factory, *splash_screen;
+static const int64_t *view_factory, *splash_screen, *string_lookup;
 void SetSecurityViewFactory(void *presenter, const int64_t *factory) { (void)presenter; view_factory = factory; }
 void SetSecuritySplashScreen(void *presenter, const int64_t *splash) { (void)presenter; splash_screen = splash; }
+void SetSecurityStringLookup(void *presenter, const int64_t *lookup) { (void)presenter; string_lookup = lookup; }
+const int64_t *GetSecurityStringLookup(void) { return string_lookup; }
 /* The library starts; starting decides nothing about the licence. */
 unsigned char InitializeSecurity(void *presenter)
 {
     (void)presenter;
-    printf("  native security presenter: started with view factory %s, splash screen %s\n",
-           view_factory && *view_factory ? "set" : "missing", splash_screen && *splash_screen ? "set" : "missing");
+    printf("  native security presenter: started with view factory %s, splash screen %s, string lookup %s\n",
+           view_factory && *view_factory ? "set" : "missing", splash_screen && *splash_screen ? "set" : "missing",
+           string_lookup && *string_lookup ? "set" : "missing");
     fflush(stdout);
     return 1;
 }

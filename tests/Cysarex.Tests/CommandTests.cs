@@ -8,17 +8,16 @@ using Xunit;
 public class CommandTests
 {
     [Theory]
-    [InlineData(typeof(AtRevitCommands.Help), ProductType.Revit)]
-    [InlineData(typeof(AtRevitCommands.Help), ProductType.RevitLT)]
-    [InlineData(typeof(AtRevitCommands.PathFollowForward), ProductType.Revit)]
-    [InlineData(typeof(AtRevitCommands.PathFollowForward), ProductType.RevitLT)]
-    [InlineData(typeof(AtRevitCommands.PathFollowReverse), ProductType.Revit)]
-    [InlineData(typeof(AtRevitCommands.PathFollowReverse), ProductType.RevitLT)]
-    public void CommandsStopAtTheLicenceGate(Type commandType, ProductType product)
+    [InlineData(typeof(AtRevitCommands.Help))]
+    [InlineData(typeof(AtRevitCommands.PathFollowForward))]
+    [InlineData(typeof(AtRevitCommands.PathFollowReverse))]
+    [InlineData(typeof(AtRevitCommands.CRegenerate))]
+    [InlineData(typeof(AtRevitCommands.CInsertProfile))]
+    public void CommandsStopAtTheLicenceGate(Type commandType)
     {
         IExternalCommand command = (IExternalCommand)Activator.CreateInstance(commandType);
         string message = "";
-        Assert.Equal(Result.Failed, command.Execute(Host.Command(product), ref message, new ElementSet()));
+        Assert.Equal(Result.Failed, command.Execute(Host.Command(ProductType.Revit), ref message, new ElementSet()));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
-// What the tests need of the host and of the native stand-in: a started Revit application, and
-// the stand-in's record of the draw context (the ribbon flag and the events it was handed).
+// What the tests need of the host and of the native stand-in: a started Revit application, the
+// stand-in's record of the draw context (the ribbon flag and the events it was handed) and the
+// string lookup that the security presenter was handed.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -38,4 +39,5 @@ static class Host
     [DllImport("CysarexNative")] public static extern int IsRibbonEnabled(IntPtr context);
     [DllImport("CysarexNative")] public static extern int GetDocumentEventCount(IntPtr context);
     [DllImport("CysarexNative")] public static extern int GetViewActivationCount(IntPtr context);
+    [DllImport("CysarexNative")] public static extern IntPtr GetSecurityStringLookup();
 }

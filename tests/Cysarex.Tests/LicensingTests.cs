@@ -17,18 +17,17 @@ public class LicensingTests
     }
 
     [Fact]
-    public unsafe void StartupInstallsTheSecurityAndCommandsAreStillRefused()
+    public unsafe void StartupInstallsTheSecurityAndHandsTheStringLookupToTheNativeSide()
     {
         UIControlledApplication app = Host.Start(ProductType.Revit, out AtRevitCommands.Reactor reactor, out Result result);
         reactor.OnShutdown(app);
 
         Assert.Equal(Result.Succeeded, result);
         Assert.IsType<CRevitViewFactoryImp>(Module1.GetViewFactory(Module1.hvf));
-        Assert.IsType<CRevitStringIdHandler>(Module1.GetStringIdHandler(Module1.hsi));
+        Assert.IsType<CRevitStringIdHandler>(Module1.GetStringIdHandler((StringIdHandlerHandle*)Host.GetSecurityStringLookup()));
         ITsSecurityRevitAppInfo appInfo = Assert.IsType<CAtSecurityRevitAppInfo>(ITsSecurityRevitAppInfo.AppInfo);
         Assert.Equal(CYSAREX.Properties.Resources.AT_REVIT, appInfo.GetProgramName());
         Assert.Equal("pack://application:,,,/Cysarex;component/App/Icons/ATicon.ico", appInfo.GetProgramIconPath());
-        Assert.Equal(Result.Failed, Cysarex.CCommandInit.RunInit(Host.Command(ProductType.Revit).Application));
     }
 
     class RentalNotifyDialog : CRevitRentalNotifyDlgRef

@@ -1234,7 +1234,7 @@ namespace WPF
               {
                 // After a successful import, the .json is copied into the type folder if it is not
                 // there yet. This is skipped for "<None>".
-                if (!File.Exists(typeDir + "\\" + Path.GetFileName(jsonPath)))//if the json file doesnt exist in the type folder then copy it from the same directory as the veh file
+                if (vehType != "<None>" && !File.Exists(typeDir + "\\" + Path.GetFileName(jsonPath)))//if the json file doesnt exist in the type folder then copy it from the same directory as the veh file
                 {
                   File.Copy(jsonPath, typeDir + "\\" + Path.GetFileName(jsonPath), true);
                 }
