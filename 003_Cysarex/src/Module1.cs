@@ -7,19 +7,12 @@ internal partial class Module1
 {
     /// <summary>
     /// Replaces the properties object whose address is stored in the first eight bytes of the app.
-    /// The old object is destroyed and freed before the new one is allocated, so the app never
-    /// points at freed memory once this returns.
+    /// The old object is destroyed and freed only after the new one is built, so it can be the
+    /// source of the copy, and a throwing copy leaves the app pointing at it.
     /// </summary>
     internal static unsafe void ResetAppProperties(CAtRevitApp* app, CAtRevitProperties* properties)
     {
         CAtRevitProperties* current = (CAtRevitProperties*)(*(long*)app);
-        // A null slot means no properties were attached yet, so there is nothing to release.
-        if (current != null)
-        {
-            whi(current);
-            // The size passed to delete must match the 8 bytes requested from @new for this type.
-            delete(current, 8uL);
-        }
         // The new properties block is 8 bytes: one pointer-sized slot that CreatePropertiesFrom
         // fills with a draw context address.
         CAtRevitProperties* memory = (CAtRevitProperties*)@new(8uL);
@@ -37,7 +30,7 @@ internal partial class Module1
             else
             {
                 // If allocation returned null, no constructor runs and the app slot is set to
-                // null, not left pointing at the old, already freed object.
+                // null, not left pointing at the old object, which is freed below.
                 created = null;
                 constructed = true;
             }
@@ -48,6 +41,13 @@ internal partial class Module1
             {
                 delete(memory, 8uL);
             }
+        }
+        // A null slot means no properties were attached yet, so there is nothing to release.
+        if (current != null)
+        {
+            whi(current);
+            // The size passed to delete must match the 8 bytes requested from @new for this type.
+            delete(current, 8uL);
         }
         *(long*)app = (long)created;
     }

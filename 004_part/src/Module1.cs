@@ -175,15 +175,11 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The old properties are destroyed and freed before the copy is built. After this, the slot
-    /// never holds a stale pointer, even when the new allocation returns null.
+    /// The old properties are destroyed and freed only after the copy is built, so they can be its
+    /// source, and a throwing copy leaves the slot as it was.
     /// </summary>
     internal static unsafe void yvs(CAtRevitApp* a, CAtRevitProperties* properties) {
         CAtRevitProperties* existing = *(CAtRevitProperties**)a;
-        if (existing != null) {
-            zqj(existing);
-            delete((void*)existing);
-        }
         CAtRevitProperties* memory = (CAtRevitProperties*)@new(8ul);
         // The flag stays false only if zqi throws. In that case the finally block frees the raw
         // block so it does not leak, and the exception still propagates.
@@ -201,6 +197,10 @@ internal partial class Module1 {
             if (!constructed) {
                 delete((void*)memory);
             }
+        }
+        if (existing != null) {
+            zqj(existing);
+            delete((void*)existing);
         }
         *(CAtRevitProperties**)a = created;
     }

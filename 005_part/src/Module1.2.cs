@@ -590,14 +590,9 @@ internal unsafe partial class Module1
 	internal static void SetRevitProperties(global::CAtRevitApp* _this, global::CAtRevitProperties* properties)
 	{
 		global::CAtRevitProperties* cAtRevitProperties;
-		// Any existing properties object is destroyed and freed before the replacement is built.
-		// If building the copy then throws, _this still points at the freed object.
+		// Any existing properties object is destroyed and freed only after the replacement is
+		// built, so it can be the source of the copy, and a throwing copy leaves _this as it was.
 		global::CAtRevitProperties* previous = (global::CAtRevitProperties*)*(long*)_this;
-		if (previous != null)
-		{
-			wou(previous);
-			@delete((void*)previous, 8uL);
-		}
 
 		// The new object is 8 bytes: it holds one pointer to a draw context that
 		// ConstructRevitProperties allocates.
@@ -624,6 +619,11 @@ internal unsafe partial class Module1
 			}
 		}
 
+		if (previous != null)
+		{
+			wou(previous);
+			@delete((void*)previous, 8uL);
+		}
 		*(long*)_this = (long)cAtRevitProperties2;
 	}
 

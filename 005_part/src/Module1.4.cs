@@ -1254,7 +1254,7 @@ internal partial class Module1
         }
         else if ((DisplayUnitType)pDisplayUnitType == DisplayUnitType.DUT_FRACTIONAL_INCHES)
         {
-            eUnitType = CGrUnits.eUnitType.eFeet;
+            eUnitType = CGrUnits.eUnitType.eInches;
         }
         else if ((DisplayUnitType)pDisplayUnitType == DisplayUnitType.DUT_METERS)
         {

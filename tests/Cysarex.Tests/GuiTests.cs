@@ -20,6 +20,13 @@ public class GuiTests
     }
 
     [Fact]
+    public unsafe void FractionalInchDisplayUnitIsInchesAndFeetAndInchesIsFeet()
+    {
+        Assert.Equal(CGrUnits.eUnitType.eInches, Module1.ConvertDisplayUnitType(null, Autodesk.Revit.DB.DisplayUnitType.DUT_FRACTIONAL_INCHES));
+        Assert.Equal(CGrUnits.eUnitType.eFeet, Module1.ConvertDisplayUnitType(null, Autodesk.Revit.DB.DisplayUnitType.DUT_FEET_FRACTIONAL_INCHES));
+    }
+
+    [Fact]
     public void UnitConverterGivesTheDecimalsOfEachUnit()
     {
         CUnitConverter converter = new CUnitConverter();

@@ -25,7 +25,7 @@ namespace WPF
         {
             Uri uriIcon = new Uri(RevitApp.m_imagePath + "ATicon.ico", UriKind.RelativeOrAbsolute);
             this.Icon = BitmapFrame.Create(uriIcon);
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
             InitializeComponent();
             m_useCurrentSettings = m_settings.UseCurrentSettings();
             m_useCurrentVehicle = m_settings.UseCurrentVehicle();
@@ -88,7 +88,7 @@ namespace WPF
                 }
                 // The last allowed top keeps the whole 170-unit height inside the working area,
                 // e.g. a bottom of 1040 gives a top of at most 870.
-                double maxVerticalValue = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - this.Height;
+                double maxVerticalValue = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
                 if (this.Top > maxVerticalValue) {
                     this.Top = maxVerticalValue;
                 }
@@ -97,7 +97,7 @@ namespace WPF
                 }
                 // Reuses the variable for the horizontal limit: the working area's right edge
                 // minus the width.
-                maxVerticalValue = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - this.Width;
+                maxVerticalValue = System.Windows.SystemParameters.WorkArea.Right - this.Width;
                 if (this.Left > maxVerticalValue) {
                     this.Left = maxVerticalValue;
                 }

@@ -36,7 +36,7 @@ public partial class VehicleDetails : Window {
     Icon = BitmapFrame.Create(iconUri);
     // Upgrade runs before any saved setting is read, so RestoreWindowSettings sees values carried
     // over from an earlier settings store rather than defaults.
-    CYSAREX.Properties.Settings.Default.Upgrade();
+    CYSAREX.Properties.Settings.Default.UpgradeOnce();
     // Every named element used below (the canvases, text blocks and property grid) exists only
     // after InitializeComponent, so nothing that touches them may move above this call.
     InitializeComponent();
@@ -405,7 +405,7 @@ public partial class VehicleDetails : Window {
         Top = 0.0;
       }
 
-      double maxTop = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - Height;
+      double maxTop = System.Windows.SystemParameters.WorkArea.Bottom - Height;
       if (Top > maxTop) {
         Top = maxTop;
       }
@@ -416,7 +416,7 @@ public partial class VehicleDetails : Window {
 
       // Same rule horizontally. Example: with a working area right edge of 1920 and a width of
       // 800, Left is limited to 1120.
-      double maxLeft = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - Width;
+      double maxLeft = System.Windows.SystemParameters.WorkArea.Right - Width;
       if (Left > maxLeft) {
         Left = maxLeft;
       }
@@ -432,7 +432,7 @@ public partial class VehicleDetails : Window {
     CYSAREX.Properties.Settings.Default.VehicleDetailsLeft = Left;
     CYSAREX.Properties.Settings.Default.VehicleDetailsWidth = Width;
     CYSAREX.Properties.Settings.Default.VehicleDetailsHeight = Height;
-    CYSAREX.Properties.Settings.Default.VehicleDetailsState = WindowState;
+    CYSAREX.Properties.Settings.Default.VehicleDetailsState = WindowState == WindowState.Minimized ? WindowState.Normal : WindowState;
     CYSAREX.Properties.Settings.Default.VehicleDetailsLeftGridWidth = gridColumnOne.ActualWidth;
     CYSAREX.Properties.Settings.Default.Save();
   }

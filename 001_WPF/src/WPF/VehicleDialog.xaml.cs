@@ -109,7 +109,7 @@ namespace WPF
 
 			// This runs before any other read of Settings.Default, so values saved under an
 			// earlier settings version are carried forward first.
-			CYSAREX.Properties.Settings.Default.Upgrade();
+			CYSAREX.Properties.Settings.Default.UpgradeOnce();
       InitializeComponent();
 
       //start: code to replace labels with translated text
@@ -531,8 +531,9 @@ namespace WPF
     {
       // This is an untranslated copy in GroupList order. UpdateVehicleGrid indexes
       // m_view.GroupList by listGroups.SelectedIndex for library and unit-count grouping, so the
-      // two lists must stay in the same order.
+      // two lists must stay in the same order, so the sort of a translated grouping is dropped.
       listGroups.Items.Clear();
+      listGroups.Items.SortDescriptions.Clear();
       foreach (string ls in groupList)
       {
         listGroups.Items.Add(ls);
@@ -828,11 +829,12 @@ namespace WPF
       }
       else if (m_indexName == STR_REGION)
       {
-        groupByValue = m_regions[m_indexValue];
+        // A group that is not in the list gives a null value, as for types.
+        m_regions.TryGetValue(m_indexValue, out groupByValue);
       }
       else if (m_indexName == STR_CLASS)
       {
-        groupByValue = m_classes[m_indexValue];
+        m_classes.TryGetValue(m_indexValue, out groupByValue);
       }
       else if (m_indexName == STR_NOGROUP)
       {
@@ -841,8 +843,8 @@ namespace WPF
       else
       {
         // Library and unit-count groups are shown untranslated, so the list position maps straight
-        // to m_view.GroupList.
-        groupByValue = m_view.GroupList[index];
+        // to m_view.GroupList. With nothing selected the value is null.
+        groupByValue = index >= 0 ? m_view.GroupList[index] : null;
       }
       
       if (!string.IsNullOrEmpty(columnName))
@@ -1087,21 +1089,21 @@ namespace WPF
             {
               m_view.OnGroupByTypeChecked();
               TranslateAndUpdateTypeGroupList(m_view.GroupList);
-              m_indexValue = m_profileType;
+              m_indexValue = m_data.ContainsKey(m_profileType) ? m_data[m_profileType] : m_profileType;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 2) //class
         {
               m_view.OnGroupByClassChecked();
               TranslateAndUpdateClassGroupList(m_view.GroupList);
-              m_indexValue = m_vehicleClass;
+              m_indexValue = m_data.ContainsKey(m_vehicleClass) ? m_data[m_vehicleClass] : m_vehicleClass;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 3) //region
         {
               m_view.OnGroupByRegionChecked();
               TranslateAndUpdateRegionGroupList(m_view.GroupList);
-              m_indexValue = m_vehicleRegion;
+              m_indexValue = m_data.ContainsKey(m_vehicleRegion) ? m_data[m_vehicleRegion] : m_vehicleRegion;
               listGroups.SelectedItem = m_indexValue;
             }
             if(m_selected == 4)
@@ -1309,21 +1311,21 @@ namespace WPF
             {
               m_view.OnGroupByTypeChecked();
               TranslateAndUpdateTypeGroupList(m_view.GroupList);
-              m_indexValue = vehType;
+              m_indexValue = m_data.ContainsKey(vehType) ? m_data[vehType] : vehType;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 2) //class
             {
               m_view.OnGroupByClassChecked();
               TranslateAndUpdateClassGroupList(m_view.GroupList);
-              m_indexValue = SIUVeh;
+              m_indexValue = m_data.ContainsKey(SIUVeh) ? m_data[SIUVeh] : SIUVeh;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 3) //region
             {
               m_view.OnGroupByRegionChecked();
               TranslateAndUpdateRegionGroupList(m_view.GroupList);
-              m_indexValue = rgn;
+              m_indexValue = m_data.ContainsKey(rgn) ? m_data[rgn] : rgn;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 4)
@@ -1405,8 +1407,11 @@ namespace WPF
 				}
 			}
 
-			// No matching row found, Hilight first row
-			SetGridFocusToRow(0);
+			// No matching row found, Hilight first row, if there is one
+			if (vehicleGrid.Items.Count > 0)
+			{
+				SetGridFocusToRow(0);
+			}
 			m_vehicleName = firstVehicleName;
 			m_libraryName = firstLibraryName;
 			m_profileType = firstProfileType;
@@ -1469,7 +1474,7 @@ namespace WPF
         {
           Top = 0;
         }
-        var screenArea = System.Windows.Forms.Screen.AllScreens[0].WorkingArea;
+        var screenArea = System.Windows.SystemParameters.WorkArea;
         // The window is kept inside the primary working area. For example, a bottom of 1040 with a
         // height of 600 caps Top at 440.
         double maxY = screenArea.Bottom - Height;
@@ -1484,7 +1489,7 @@ namespace WPF
         }
         // The variable is reused for the horizontal limit: the working area's right edge minus the
         // window width.
-        maxY = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - Width;
+        maxY = System.Windows.SystemParameters.WorkArea.Right - Width;
         if (Left > maxY)
         {
           Left = maxY;

@@ -23,7 +23,7 @@ namespace WPF
             this.Icon = BitmapFrame.Create(iconUri);
             // Upgrade carries saved placement forward from an earlier settings store before it is
             // read below.
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
             InitializeComponent();
 
             m_vehicleName = String.Empty;
@@ -43,7 +43,7 @@ namespace WPF
         {
             Uri iconUri = new Uri(RevitApp.m_imagePath + "ATicon.ico", UriKind.RelativeOrAbsolute);
             this.Icon = BitmapFrame.Create(iconUri);
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
             InitializeComponent();
 
             m_vehicleName = vehicle;
@@ -94,12 +94,12 @@ namespace WPF
 
                 // Keeps the bottom edge inside the working area, e.g. Bottom 1040 and Height 400
                 // cap Top at 640.
-                double parameter = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - this.Height;
+                double parameter = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
                 if (this.Top > parameter) this.Top = parameter;
 
                 if (this.Left < 0.0) this.Left = 0.0;
 
-                parameter = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - this.Width;
+                parameter = System.Windows.SystemParameters.WorkArea.Right - this.Width;
                 if (this.Left > parameter) this.Left = parameter;
             }
         }
@@ -113,7 +113,7 @@ namespace WPF
             CYSAREX.Properties.Settings.Default.VehicleInfoLeft = this.Left;
             CYSAREX.Properties.Settings.Default.VehicleInfoWidth = this.Width;
             CYSAREX.Properties.Settings.Default.VehicleInfoHeight = this.Height;
-            CYSAREX.Properties.Settings.Default.VehicleInfoState = this.WindowState;
+            CYSAREX.Properties.Settings.Default.VehicleInfoState = this.WindowState == WindowState.Minimized ? WindowState.Normal : this.WindowState;
 
             CYSAREX.Properties.Settings.Default.Save();
         }

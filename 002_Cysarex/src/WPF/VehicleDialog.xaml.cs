@@ -83,7 +83,7 @@ namespace WPF
         {
             Uri iconUri = new Uri(RevitApp.m_imagePath + "ATicon.ico", UriKind.RelativeOrAbsolute);
             Icon = BitmapFrame.Create(iconUri);
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
             InitializeComponent();
             XmlDocument doc = new XmlDocument();
             CSettingsRef settings = new CSettingsRef();
@@ -469,6 +469,9 @@ namespace WPF
         private void UpdateGroupList(List<String> groupList)
         {
             listGroups.Items.Clear();
+            // The list keeps GroupList's order, which UpdateVehicleGrid indexes, so the sort of a
+            // translated grouping is dropped.
+            listGroups.Items.SortDescriptions.Clear();
             foreach (String str in groupList)
             {
                 listGroups.Items.Add(str);
@@ -769,15 +772,15 @@ namespace WPF
             }
             else if(m_indexName == STR_REGION)
             {
-                // m_regions is keyed by the displayed text and maps back to the stored value, so
-                // the selected group must be one that TranslateAndUpdateRegionGroupList added.
-                filterValue = m_regions[m_indexValue];
+                // m_regions is keyed by the displayed text and maps back to the stored value. A
+                // group that TranslateAndUpdateRegionGroupList did not add gives null, as for types.
+                m_regions.TryGetValue(m_indexValue, out filterValue);
             }
             else if (m_indexName == STR_CLASS)
             {
-                // m_classes is keyed by the displayed text and maps back to the stored value, so
-                // the selected group must be one that TranslateAndUpdateClassGroupList added.
-                filterValue = m_classes[m_indexValue];
+                // m_classes is keyed by the displayed text and maps back to the stored value. A
+                // group that TranslateAndUpdateClassGroupList did not add gives null.
+                m_classes.TryGetValue(m_indexValue, out filterValue);
             }
             else if (m_indexName == STR_NOGROUP)
             {
@@ -787,11 +790,10 @@ namespace WPF
             {
                 // Library and Number of Units groups are shown untranslated, so the list index
                 // lines up with GroupList. This relies on listGroups not being sorted for these
-                // groupings.
-                filterValue = m_view.GroupList[index];
+                // groupings. With nothing selected the filter is null.
+                filterValue = index >= 0 ? m_view.GroupList[index] : null;
             }
-            // A null key from the Type lookup is sent as an empty string, so the parameter always
-            // has a value.
+            // A null filter is sent as an empty string, so the parameter always has a value.
             object filterParameter = filterValue ?? String.Empty;
             if (!String.IsNullOrEmpty(filterColumn))
             {
@@ -1074,21 +1076,21 @@ namespace WPF
                     {
                         m_view.OnGroupByTypeChecked();
                         TranslateAndUpdateTypeGroupList(m_view.GroupList);
-                        m_indexValue = m_profileType;
+                        m_indexValue = m_data.ContainsKey(m_profileType) ? m_data[m_profileType] : m_profileType;
                         listGroups.SelectedItem = m_indexValue;
                     }
                     if (m_selected == 2)
                     {
                         m_view.OnGroupByClassChecked();
                         TranslateAndUpdateClassGroupList(m_view.GroupList);
-                        m_indexValue = m_vehicleClass;
+                        m_indexValue = m_data.ContainsKey(m_vehicleClass) ? m_data[m_vehicleClass] : m_vehicleClass;
                         listGroups.SelectedItem = m_indexValue;
                     }
                     if (m_selected == 3)
                     {
                         m_view.OnGroupByRegionChecked();
                         TranslateAndUpdateRegionGroupList(m_view.GroupList);
-                        m_indexValue = m_vehicleRegion;
+                        m_indexValue = m_data.ContainsKey(m_vehicleRegion) ? m_data[m_vehicleRegion] : m_vehicleRegion;
                         listGroups.SelectedItem = m_indexValue;
                     }
                     if (m_selected == 4)
@@ -1223,8 +1225,8 @@ namespace WPF
                             Boolean res = m_view.ImportVEH(fullPath);//uses import code and stores if it was successful 
                             if (res)
                             {
-                                //copies the type file into the type directory if it is not there yet
-                                if (!System.IO.File.Exists(programDir + "\\" + System.IO.Path.GetFileName(typeFile)))
+                                //copies the type file into the type directory if it is not there yet; "<None>" has none
+                                if (profileTypeFilename != "<None>" && !System.IO.File.Exists(programDir + "\\" + System.IO.Path.GetFileName(typeFile)))
                                 {
                                     // The copy runs only after a successful import and only when
                                     // the type directory lacks the file, so an existing type file
@@ -1233,7 +1235,7 @@ namespace WPF
                                 }
                                 
                                 //adds groups to group shortcuts if they were not already there
-                                if (!m_types.ContainsKey(profileTypeFilename) || !m_types.ContainsValue(profileTypeFilename))
+                                if (!m_types.ContainsKey(profileTypeFilename) && !m_types.ContainsValue(profileTypeFilename))
                                 {
                                     m_types.Add(profileTypeFilename,profileTypeFilename);
                                 }
@@ -1299,23 +1301,22 @@ namespace WPF
                         {
                             m_view.OnGroupByTypeChecked();
                             TranslateAndUpdateTypeGroupList(m_view.GroupList);
-                            // The raw type name is selected, and this matches a list item only
-                            // when its translation is itself.
-                            m_indexValue = profileTypeFilename;
+                            // The list shows translated names, so the type's translation is selected.
+                            m_indexValue = m_data.ContainsKey(profileTypeFilename) ? m_data[profileTypeFilename] : profileTypeFilename;
                             listGroups.SelectedItem = m_indexValue;
                         }
                         if (m_selected == 2)
                         {
                             m_view.OnGroupByClassChecked();
                             TranslateAndUpdateClassGroupList(m_view.GroupList);
-                            m_indexValue = className;
+                            m_indexValue = m_data.ContainsKey(className) ? m_data[className] : className;
                             listGroups.SelectedItem = m_indexValue;
                         }
                         if (m_selected == 3)
                         {
                             m_view.OnGroupByRegionChecked();
                             TranslateAndUpdateRegionGroupList(m_view.GroupList);
-                            m_indexValue = regionName;
+                            m_indexValue = m_data.ContainsKey(regionName) ? m_data[regionName] : regionName;
                             listGroups.SelectedItem = m_indexValue;
                         }
                         if (m_selected == 4)
@@ -1397,9 +1398,12 @@ namespace WPF
                     }
                 }
             }
-            // Reached only when no row matches. The first row becomes the current vehicle and is
-            // saved. This needs at least one item in the grid.
-            SetGridFocusToRow(0);
+            // Reached only when no row matches. The first row, if there is one, becomes the
+            // current vehicle and is saved.
+            if (vehicleGrid.Items.Count > 0)
+            {
+                SetGridFocusToRow(0);
+            }
             m_vehicleName = savedVehicleName;
             m_libraryName = savedLibraryName;
             m_profileType = savedProfileType;
@@ -1463,7 +1467,7 @@ namespace WPF
                 {
                     this.Top = 0;
                 }
-                double verticalMax = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - (double)this.Height;
+                double verticalMax = System.Windows.SystemParameters.WorkArea.Bottom - (double)this.Height;
                 if (this.Top > verticalMax)
                 {
                     this.Top = verticalMax;
@@ -1472,7 +1476,7 @@ namespace WPF
                 {
                     this.Left = 0;
                 }
-                double horizontalMax = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - this.Width;
+                double horizontalMax = System.Windows.SystemParameters.WorkArea.Right - this.Width;
                 if (this.Left > horizontalMax)
                 {
                     this.Left = horizontalMax;

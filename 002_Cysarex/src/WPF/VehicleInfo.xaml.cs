@@ -22,7 +22,7 @@ namespace WPF
             Icon = BitmapFrame.Create( iconUri );
             // Upgrade copies settings kept by an earlier build of the add-in, so the saved
             // placement below survives a new install.
-            Settings.Default.Upgrade();
+            Settings.Default.UpgradeOnce();
 
             // Controls exist only after this call; the later steps touch the window's properties.
             InitializeComponent();
@@ -45,7 +45,7 @@ namespace WPF
         {
             Uri iconUri = new Uri( RevitApp.m_imagePath + "ATicon.ico", UriKind.RelativeOrAbsolute );
             Icon = BitmapFrame.Create( iconUri );
-            Settings.Default.Upgrade();
+            Settings.Default.UpgradeOnce();
 
             InitializeComponent();
 
@@ -125,7 +125,7 @@ namespace WPF
 
                 // Keeps the whole window above the bottom of the working area. For example, a
                 // working-area bottom of 1040 and a height of 400 limit Top to 640.
-                double bottom = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - Height;
+                double bottom = System.Windows.SystemParameters.WorkArea.Bottom - Height;
 
                 // The bottom check comes after the Top < 0 check, so a window taller than the
                 // working area ends up with a negative Top.
@@ -141,7 +141,7 @@ namespace WPF
 
                 // Same as the bottom limit, using the right edge of the working area and the
                 // window width.
-                double right = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - Width;
+                double right = System.Windows.SystemParameters.WorkArea.Right - Width;
 
                 if( Left > right )
                 {
@@ -161,11 +161,11 @@ namespace WPF
             // Save dialog settings as default.
             Settings.Default.VehicleInfoTop = Top;
             // Saved even when maximised or minimised; the position and size then stored are the
-            // ones WPF reports in that state.
+            // ones WPF reports in that state, and a minimised state is stored as normal.
             Settings.Default.VehicleInfoLeft = Left;
             Settings.Default.VehicleInfoWidth = Width;
             Settings.Default.VehicleInfoHeight = Height;
-            Settings.Default.VehicleInfoState = WindowState;
+            Settings.Default.VehicleInfoState = WindowState == WindowState.Minimized ? WindowState.Normal : WindowState;
 
             // Without Save the values stay only in memory and are lost when the host closes.
             Settings.Default.Save();

@@ -31,7 +31,7 @@ namespace WPF
             System.Uri uri = new System.Uri(RevitApp.m_imagePath + "ATicon.ico", System.UriKind.RelativeOrAbsolute);
             Icon = System.Windows.Media.Imaging.BitmapFrame.Create(uri);
 
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
             InitializeComponent();
 
             m_settingsRef = new CSettingsRef();
@@ -246,24 +246,22 @@ namespace WPF
             // Convert distances
             AtRevitGuiWrapper.CUnitConverter converter = new AtRevitGuiWrapper.CUnitConverter();
 
-            // Only store if changed
-            if (!FrontClr.Text.Equals(m_initialFclr))
+            // Only store if changed and a number; an emptied box keeps the stored value
+            double distance;
+            if (!FrontClr.Text.Equals(m_initialFclr) && double.TryParse(FrontClr.Text, out distance))
             {
-                double distance = System.Convert.ToDouble(FrontClr.Text);
                 m_settingsRef.SetFrontClearance(converter.Convert(m_displayUnitCode, (int)converter.Meters(), distance));
             }
 
-            // Only store if changed
-            if (!RearClr.Text.Equals(m_initialRclr))
+            // Only store if changed and a number
+            if (!RearClr.Text.Equals(m_initialRclr) && double.TryParse(RearClr.Text, out distance))
             {
-                double distance = System.Convert.ToDouble(RearClr.Text);
                 m_settingsRef.SetRearClearance(converter.Convert(m_displayUnitCode, (int)converter.Meters(), distance));
             }
 
-            // Only store if changed
-            if (!BodyClr.Text.Equals(m_initialBclr))
+            // Only store if changed and a number
+            if (!BodyClr.Text.Equals(m_initialBclr) && double.TryParse(BodyClr.Text, out distance))
             {
-                double distance = System.Convert.ToDouble(BodyClr.Text);
                 m_settingsRef.SetBodyClearance(converter.Convert(m_displayUnitCode, (int)converter.Meters(), distance));
             }
 
@@ -368,7 +366,7 @@ namespace WPF
 
                 // The bottom and right checks use the restored Height and Width, so the whole
                 // window fits inside the working area, not just its corner.
-                double val = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Bottom - Height;
+                double val = System.Windows.SystemParameters.WorkArea.Bottom - Height;
                 if (Top > (val))
                 {
                     Top = val;
@@ -379,7 +377,7 @@ namespace WPF
                     Left = 0;
                 }
 
-                val = System.Windows.Forms.Screen.AllScreens[0].WorkingArea.Right - Width;
+                val = System.Windows.SystemParameters.WorkArea.Right - Width;
                 if (Left > (val))
                 {
                     Left = val;
@@ -406,7 +404,7 @@ namespace WPF
 
             CYSAREX.Properties.Settings.Default.SettingDialogWidth = Width;
             CYSAREX.Properties.Settings.Default.SettingDialogHeight = Height;
-            CYSAREX.Properties.Settings.Default.SettingDialogState = WindowState;
+            CYSAREX.Properties.Settings.Default.SettingDialogState = WindowState == System.Windows.WindowState.Minimized ? System.Windows.WindowState.Normal : WindowState;
 
             CYSAREX.Properties.Settings.Default.SettingDialogGeneralSelected = tabGeneral.IsSelected;
             CYSAREX.Properties.Settings.Default.SettingDialogSimulationSelected = tabSimulation.IsSelected;

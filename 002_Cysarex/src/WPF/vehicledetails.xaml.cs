@@ -620,17 +620,16 @@ namespace WPF
         };//end class
 
         /// <summary>
-        /// CreateVehicle picks this class when there is one front axle with more than two tyres. It
-        /// exposes FrontAxleSpacing, although TsTrailerF12R11 exposes FrontTireSpacing for the same
-        /// layout.
+        /// CreateVehicle picks this class when there is one front axle with more than two tyres, so
+        /// it exposes FrontTireSpacing, as TsTrailerF12R11 does for the same layout.
         /// </summary>
         public class TsTractorF12R11 : TsTractorF11R11
         {
 	        [Browsable(true)]
-	        public override string FrontAxleSpacing
+	        public override string FrontTireSpacing
 	        {
-		        set { base.FrontAxleSpacing = value; }
-		        get { return base.FrontAxleSpacing; }
+		        set { base.FrontTireSpacing = value; }
+		        get { return base.FrontTireSpacing; }
 	        }
 	        //CONSTRUCTOR
 	        public TsTractorF12R11(AtRevitGuiWrapper.CAsmDetailsRef vehicleData, int currentUnitIndex,

@@ -66,7 +66,7 @@ namespace WPF
             Icon = BitmapFrame.Create(uri);            
 
             // Upgrades the settings to retain user preferences
-            CYSAREX.Properties.Settings.Default.Upgrade();
+            CYSAREX.Properties.Settings.Default.UpgradeOnce();
 
             // The named controls are used only after this call, because InitializeComponent
             // creates them.
@@ -452,7 +452,7 @@ namespace WPF
 
                 // Keeps the bottom edge inside the working area. A window taller than the screen
                 // gives a negative limit, and then the top edge ends up above 0.
-                double maxTop = SystemInformation.WorkingArea.Bottom - Height;
+                double maxTop = System.Windows.SystemParameters.WorkArea.Bottom - Height;
                 if (Top > maxTop)
                 {
                     Top = maxTop;
@@ -463,7 +463,7 @@ namespace WPF
                     Left = 0;
                 }
 
-                double maxLeft = SystemInformation.WorkingArea.Right - Width;
+                double maxLeft = System.Windows.SystemParameters.WorkArea.Right - Width;
                 if (Left > maxLeft)
                 {
                     Left = maxLeft;
@@ -478,7 +478,7 @@ namespace WPF
             CYSAREX.Properties.Settings.Default.VehicleDetailsLeft = Left;
             CYSAREX.Properties.Settings.Default.VehicleDetailsWidth = Width;
             CYSAREX.Properties.Settings.Default.VehicleDetailsHeight = Height;
-            CYSAREX.Properties.Settings.Default.VehicleDetailsState = WindowState;
+            CYSAREX.Properties.Settings.Default.VehicleDetailsState = WindowState == WindowState.Minimized ? WindowState.Normal : WindowState;
             // The actual width is saved rather than the declared one, so that a drag of the
             // splitter is remembered.
             CYSAREX.Properties.Settings.Default.VehicleDetailsLeftGridWidth = gridColumnOne.ActualWidth;

@@ -23,6 +23,8 @@ namespace AtRevitCommands
         Regeneration(RegenerationOption.Manual)]
     public class Reactor : IExternalApplication
     {
+        private CTsReactor m_pReactor;
+
         /// <summary>
         /// Refusing the light editions returns Failed before any updater or handler is registered,
         /// so nothing needs undoing.
@@ -41,7 +43,7 @@ namespace AtRevitCommands
             Cysarex.Security.Authorization.InitializeSecurity();
 
             //// Register a new reactor
-            CTsReactor pReactor = new CTsReactor(pApp.ActiveAddInId);
+            CTsReactor pReactor = m_pReactor = new CTsReactor(pApp.ActiveAddInId);
             // Registering must come before AddTrigger, since the trigger refers to this updater's
             // id.
             UpdaterRegistry.RegisterUpdater(pReactor, true);
@@ -62,7 +64,8 @@ namespace AtRevitCommands
         }
 
         /// <summary>
-        /// Unhooks the same four handlers that OnStartup attached, so none fires after shutdown.
+        /// Unhooks the same four handlers and the updater that OnStartup registered, so none fires
+        /// after shutdown.
         /// </summary>
         public virtual unsafe Result OnShutdown(UIControlledApplication pApp)
         {
@@ -73,7 +76,9 @@ namespace AtRevitCommands
             pApp.ControlledApplication.DocumentChanged -= Module1.OnDocumentChanged;
             pApp.ControlledApplication.DocumentOpened -= Module1.OnDocumentOpened;
             pApp.ControlledApplication.DocumentCreated -= Module1.OnDocumentCreated;
-            
+            if (m_pReactor != null)
+                UpdaterRegistry.UnregisterUpdater(m_pReactor.GetUpdaterId());
+
             return Result.Succeeded;
         }
     }

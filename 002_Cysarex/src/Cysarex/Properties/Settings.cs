@@ -3,7 +3,8 @@
 //     Written in the style of the Settings.Designer.cs that Visual Studio generates
 //     from a Settings.settings file. User-scoped settings of the add-in: window
 //     placement of its dialogs, the vehicle dialog's display unit and column order,
-//     and the selected tab of the settings dialog.
+//     the selected tab of the settings dialog, and whether an earlier version's
+//     values are still to be carried over.
 // </auto-generated>
 //------------------------------------------------------------------------------
 
@@ -379,6 +380,30 @@ namespace CYSAREX.Properties {
             }
             set {
                 this["RegenerateDialogLeft"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool UpgradeRequired {
+            get {
+                return ((bool)(this["UpgradeRequired"]));
+            }
+            set {
+                this["UpgradeRequired"] = value;
+            }
+        }
+        
+        /// <summary>
+        /// Carries an earlier version's values over once: UpgradeRequired is true only in a new
+        /// settings store, so later calls keep the values saved since.
+        /// </summary>
+        public void UpgradeOnce() {
+            if (UpgradeRequired) {
+                Upgrade();
+                UpgradeRequired = false;
+                Save();
             }
         }
     }
