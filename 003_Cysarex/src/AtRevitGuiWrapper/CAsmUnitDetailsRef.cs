@@ -99,13 +99,12 @@ namespace AtRevitGuiWrapper
 		public CAsmUnitDetailsRef()
 		{
 			this.m_isUnitDataReady = false;
-			string str = "";
-			this.m_tractorType = str;
-			this.m_tractorSteeringType = str;
-			this.m_trailerType = str;
-			this.m_trailerSteeringType = str;
-			this.m_IrsTrailerSteerType = str;
-			this.m_bodyShapeType = str;
+			this.m_tractorType = "";
+			this.m_tractorSteeringType = "";
+			this.m_trailerType = "";
+			this.m_trailerSteeringType = "";
+			this.m_IrsTrailerSteerType = "";
+			this.m_bodyShapeType = "";
 			this.m_bodyFrontToPivot = 0.0;
 			this.m_bodyWidth = 0.0;
 			this.m_bodyLength = 0.0;
@@ -120,7 +119,7 @@ namespace AtRevitGuiWrapper
 			this.m_maxTrackWidth = 0.0;
 			this.m_frontAxleNumber = 0;
 			this.m_frontTireNumber = 0;
-			this.m_frontAxleType = str;
+			this.m_frontAxleType = "";
 			this.m_frontTireSpacing = 0.0;
 			this.m_frontTireDiameter = 0.0;
 			this.m_frontTireWidth = 0.0;
@@ -130,7 +129,7 @@ namespace AtRevitGuiWrapper
 			this.m_distanceFrontAxleGroupCenterToRearConnector = 0.0;
 			this.m_rearAxleNumber = 0;
 			this.m_rearTireNumber = 0;
-			this.m_rearAxleType = str;
+			this.m_rearAxleType = "";
 			this.m_rearTireSpacing = 0.0;
 			this.m_rearTireDiameter = 0.0;
 			this.m_rearTireWidth = 0.0;

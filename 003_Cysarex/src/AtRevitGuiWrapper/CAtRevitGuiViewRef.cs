@@ -114,13 +114,11 @@ namespace AtRevitGuiWrapper
 		public unsafe CAtRevitGuiViewRef()
 		{
 			this.m_pView = CAtRevitGuiView.Create(this);
-			string str = "";
-			this.m_groupName = str;
-			this.m_vehicleName = str;
-			this.m_libraryName = str;
-			List<string> strList = new List<string>();
-			this.m_groupList = strList;
-			strList.Clear();
+			this.m_groupName = "";
+			this.m_vehicleName = "";
+			this.m_libraryName = "";
+			this.m_groupList = new List<string>();
+			this.m_groupList.Clear();
 		}
 
 		/// <summary>
