@@ -155,11 +155,11 @@ namespace AtRevitGuiWrapper
 			this.m_displayTypeIdList = aList;
 		}
 
-		public unsafe void SetDisplayTypeListToDialog(NativeLayouts.NativeBlock20* idList)
+		public unsafe void SetDisplayTypeListToDialog(NativeLayouts.NativeBlock20* displayTypeList)
 		{
 			CAtRevitGuiHelperRef helper = new CAtRevitGuiHelperRef();
 			List<string> aList = new List<string>();
-			helper.TStringVectorToStringList(idList, aList);
+			helper.TStringVectorToStringList(displayTypeList, aList);
 			this.m_displayTypeList = aList;
 		}
 

@@ -20,7 +20,7 @@ namespace AtRevitGuiWrapper
         /// </summary>
         unsafe public int CurrentUnitType()
         {
-            return (int)Module1.GetCurrentUnitType(m_pDoc);
+            return Module1.GetCurrentUnitType(m_pDoc);
         }
 
         /// <summary>
