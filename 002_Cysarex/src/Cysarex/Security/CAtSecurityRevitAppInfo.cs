@@ -33,7 +33,7 @@ namespace Cysarex.Security
 		public override String GetProgramIconPath()
 		{
             // Depends on the RevitApp constructor having set m_imagePath first; before that the
-            // path would start with "null" text missing.
+            // path is the bare file name.
             return WPF.RevitApp.m_imagePath + "ATicon.ico";
 		}
 
