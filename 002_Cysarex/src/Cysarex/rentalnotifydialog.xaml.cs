@@ -57,9 +57,9 @@ namespace CYSAREX
             // Every "%d" takes the day count, so "expires in %d days" with 5 becomes "expires in 5
             // days".
             string toReplace = "%d";
-            string eD = ExpireDays.Text;
-            eD = eD.Replace(toReplace, numDays.ToString());
-            ExpireDays.Text = eD;
+            string expireText = ExpireDays.Text;
+            expireText = expireText.Replace(toReplace, numDays.ToString());
+            ExpireDays.Text = expireText;
 
             // Network installs get a lone OK button with no extension option. Standalone installs
             // get OK plus Extend Rental and the instructions.
