@@ -55,11 +55,11 @@ namespace WPF
 
         private void ButtonHelp_Click(object sender, RoutedEventArgs e)
         {
-            CAtRevitGuiViewRef rguiRef = new CAtRevitGuiViewRef();
+            CAtRevitGuiViewRef view = new CAtRevitGuiViewRef();
             // The help topic is looked up from the dialog id for "RE" and passed on as its decimal
             // string.
-            int id = rguiRef.GetDialogId ("RE");
-            UInt64 helpTopicId = rguiRef.GetHelpTopicId (id);
+            int id = view.GetDialogId ("RE");
+            UInt64 helpTopicId = view.GetHelpTopicId (id);
             string topicId = helpTopicId.ToString();
             HelpProvider.ShowHelpTopic ( topicId );
         }
@@ -88,18 +88,18 @@ namespace WPF
                 }
                 // The last allowed top keeps the whole 170-unit height inside the working area,
                 // e.g. a bottom of 1040 gives a top of at most 870.
-                double maxVerticalValue = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
-                if (this.Top > maxVerticalValue) {
-                    this.Top = maxVerticalValue;
+                double maxPosition = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
+                if (this.Top > maxPosition) {
+                    this.Top = maxPosition;
                 }
                 if (this.Left < 0) {
                     this.Left = 0;
                 }
                 // Reuses the variable for the horizontal limit: the working area's right edge
                 // minus the width.
-                maxVerticalValue = System.Windows.SystemParameters.WorkArea.Right - this.Width;
-                if (this.Left > maxVerticalValue) {
-                    this.Left = maxVerticalValue;
+                maxPosition = System.Windows.SystemParameters.WorkArea.Right - this.Width;
+                if (this.Left > maxPosition) {
+                    this.Left = maxPosition;
                 }
             }
         }

@@ -117,12 +117,12 @@ namespace WPF
       // With no resolver, Resources.xml cannot pull in external entities or DTDs while it is
       // loaded.
       doc.XmlResolver = null;
-      CSettingsRef m_settingCheckForCE = new CSettingsRef();
-      if (m_settingCheckForCE.DatabaseType() == (int) DatabaseType.SQL_SERVER_EXPRESS_DATABASE)
+      CSettingsRef settings = new CSettingsRef();
+      if (settings.DatabaseType() == (int) DatabaseType.SQL_SERVER_EXPRESS_DATABASE)
       {
         m_isSqlCE = false;
       }
-      string rootPath = m_settingCheckForCE.ResourceDirectory();
+      string rootPath = settings.ResourceDirectory();
       doc.Load(rootPath + "//Resources.xml");
       foreach (XmlNode node in doc.DocumentElement.ChildNodes)
       {
@@ -478,36 +478,36 @@ namespace WPF
 			}
 
 			// Button image
-			var bitmapSrc = new BitmapImage();
-			var bitmapSource = new Uri(RevitApp.m_imagePath + "info32.ico", UriKind.RelativeOrAbsolute);
-			bitmapSrc.BeginInit();
-			bitmapSrc.UriSource = bitmapSource;
-			bitmapSrc.EndInit();
-			btnVehicleInfoImg.Source = bitmapSrc;
+			var iconInfo = new BitmapImage();
+			var uriInfo = new Uri(RevitApp.m_imagePath + "info32.ico", UriKind.RelativeOrAbsolute);
+			iconInfo.BeginInit();
+			iconInfo.UriSource = uriInfo;
+			iconInfo.EndInit();
+			btnVehicleInfoImg.Source = iconInfo;
 
 			// Button image
-			var bitmapSrcX = new BitmapImage();
-			var bitmapSourceX = new Uri(RevitApp.m_imagePath + "VehicleView32.ico", UriKind.RelativeOrAbsolute);
-			bitmapSrcX.BeginInit();
-			bitmapSrcX.UriSource = bitmapSourceX;
-			bitmapSrcX.EndInit();
-			btnVehicleDetailsImg.Source = bitmapSrcX;
+			var iconDetails = new BitmapImage();
+			var uriDetails = new Uri(RevitApp.m_imagePath + "VehicleView32.ico", UriKind.RelativeOrAbsolute);
+			iconDetails.BeginInit();
+			iconDetails.UriSource = uriDetails;
+			iconDetails.EndInit();
+			btnVehicleDetailsImg.Source = iconDetails;
 
 			// Button image
-			var delVehSrc = new BitmapImage();
-			var delVehBase = new Uri(RevitApp.m_imagePath + "AT_DelVeh.ico", UriKind.RelativeOrAbsolute);
-			delVehSrc.BeginInit();
-			delVehSrc.UriSource = delVehBase;
-			delVehSrc.EndInit();
-			btnVehicleDelImg.Source = delVehSrc;
+			var iconDelete = new BitmapImage();
+			var uriDelete = new Uri(RevitApp.m_imagePath + "AT_DelVeh.ico", UriKind.RelativeOrAbsolute);
+			iconDelete.BeginInit();
+			iconDelete.UriSource = uriDelete;
+			iconDelete.EndInit();
+			btnVehicleDelImg.Source = iconDelete;
 
 			// Button image
-			var VehImportSrc = new BitmapImage();
-			var VehImportBase = new Uri(RevitApp.m_imagePath + "VehicleImport.ico", UriKind.RelativeOrAbsolute);
-			VehImportSrc.BeginInit();
-			VehImportSrc.UriSource = VehImportBase;
-			VehImportSrc.EndInit();
-			btnVehicleImportImg.Source = VehImportSrc;
+			var iconImport = new BitmapImage();
+			var uriImport = new Uri(RevitApp.m_imagePath + "VehicleImport.ico", UriKind.RelativeOrAbsolute);
+			iconImport.BeginInit();
+			iconImport.UriSource = uriImport;
+			iconImport.EndInit();
+			btnVehicleImportImg.Source = iconImport;
 		}
     private void VehicleDialog_Unloaded(object sender, RoutedEventArgs e)
     {
@@ -534,9 +534,9 @@ namespace WPF
       // two lists must stay in the same order, so the sort of a translated grouping is dropped.
       listGroups.Items.Clear();
       listGroups.Items.SortDescriptions.Clear();
-      foreach (string ls in groupList)
+      foreach (string groupName in groupList)
       {
-        listGroups.Items.Add(ls);
+        listGroups.Items.Add(groupName);
       }
     }
 
@@ -547,11 +547,11 @@ namespace WPF
     {
       listGroups.Items.Clear();
 
-      foreach (string ls in groupList)
+      foreach (string groupName in groupList)
       {
-        if (m_data.ContainsKey(ls))
+        if (m_data.ContainsKey(groupName))
         {
-          string value = m_data[ls];
+          string value = m_data[groupName];
           if (!listGroups.Items.Contains(value))
           {
             listGroups.Items.Add(value);
@@ -559,10 +559,10 @@ namespace WPF
         }
         else
         {
-          m_data.Add(ls, ls);
-          if (!listGroups.Items.Contains(ls))
+          m_data.Add(groupName, groupName);
+          if (!listGroups.Items.Contains(groupName))
           {
-            listGroups.Items.Add(ls);
+            listGroups.Items.Add(groupName);
           }
         }
       }
@@ -581,24 +581,24 @@ namespace WPF
       // of the map built in the constructor. UpdateVehicleGrid looks it up by the selected display
       // text.
       m_regions.Clear();
-      foreach (string ls in groupList)
+      foreach (string groupName in groupList)
       {
-        if (m_data.ContainsKey(ls))
+        if (m_data.ContainsKey(groupName))
         {
-          string value = m_data[ls];
+          string value = m_data[groupName];
           if (!listGroups.Items.Contains(value))
           {
             listGroups.Items.Add(value);
-            m_regions.Add(value, ls);
+            m_regions.Add(value, groupName);
           }
         }
         else
         {
-          m_data.Add(ls, ls);
-          if (!listGroups.Items.Contains(ls))
+          m_data.Add(groupName, groupName);
+          if (!listGroups.Items.Contains(groupName))
           {
-            listGroups.Items.Add(ls);
-            m_regions.Add(ls, ls);
+            listGroups.Items.Add(groupName);
+            m_regions.Add(groupName, groupName);
           }
         }
       }
@@ -616,24 +616,24 @@ namespace WPF
       // As with regions, m_classes is rebuilt as a map from displayed text to original text for
       // UpdateVehicleGrid.
       m_classes.Clear();
-      foreach (string ls in groupList)
+      foreach (string groupName in groupList)
       {
-        if (m_data.ContainsKey(ls))
+        if (m_data.ContainsKey(groupName))
         {
-          string value = m_data[ls];
+          string value = m_data[groupName];
           if (!listGroups.Items.Contains(value))
           {
             listGroups.Items.Add(value);
-            m_classes.Add(value, ls);
+            m_classes.Add(value, groupName);
           }
         }
         else
         {
-          m_data.Add(ls, ls);
-          if (!listGroups.Items.Contains(ls))
+          m_data.Add(groupName, groupName);
+          if (!listGroups.Items.Contains(groupName))
           {
-            listGroups.Items.Add(ls);
-            m_classes.Add(ls, ls);
+            listGroups.Items.Add(groupName);
+            m_classes.Add(groupName, groupName);
           }
         }
       }
@@ -653,13 +653,13 @@ namespace WPF
     /// </summary>
     private void OnBorderVehicleSizeChanged(object sender, SizeChangedEventArgs e)
     {
-      var newWidth = e.NewSize.Width - e.PreviousSize.Width;
-      var newHeight = e.NewSize.Height - e.PreviousSize.Height;
+      var widthChange = e.NewSize.Width - e.PreviousSize.Width;
+      var heightChange = e.NewSize.Height - e.PreviousSize.Height;
 
-      geomCanvas.Width += newWidth;
-      geomCanvas.Height += newHeight;
-      textCanvas.Width += newWidth;
-      textCanvas.Height += newHeight;
+      geomCanvas.Width += widthChange;
+      geomCanvas.Height += heightChange;
+      textCanvas.Width += widthChange;
+      textCanvas.Height += heightChange;
 
       geomCanvas.Children.Clear();
       textCanvas.Children.Clear();
@@ -865,72 +865,72 @@ namespace WPF
 
       try
       {
-        var ds = new DataSet();
+        var vehicleSet = new DataSet();
        
         if (m_isSqlCE)
         {
-          var cmdSql = new SqlCeCommand(sqlString, m_conn);
+          var vehicleCommand = new SqlCeCommand(sqlString, m_conn);
           if (!string.IsNullOrEmpty(columnName))
           {
-            cmdSql.Parameters.AddWithValue("@groupValue", groupParameter);
+            vehicleCommand.Parameters.AddWithValue("@groupValue", groupParameter);
           }
-          var daSql = new SqlCeDataAdapter(cmdSql);
-          daSql.Fill(ds, "MyDataBinding");
+          var vehicleAdapter = new SqlCeDataAdapter(vehicleCommand);
+          vehicleAdapter.Fill(vehicleSet, "MyDataBinding");
         }
         else
         {
-          var cmdSqlExpress = new SqlCommand(sqlString, m_connSql);
+          var vehicleCommand = new SqlCommand(sqlString, m_connSql);
           if (!string.IsNullOrEmpty(columnName))
           {
-            cmdSqlExpress.Parameters.AddWithValue("@groupValue", groupParameter);
+            vehicleCommand.Parameters.AddWithValue("@groupValue", groupParameter);
           }
-          var da = new SqlDataAdapter(cmdSqlExpress);
-          da.Fill(ds, "MyDataBinding");
+          var vehicleAdapter = new SqlDataAdapter(vehicleCommand);
+          vehicleAdapter.Fill(vehicleSet, "MyDataBinding");
         }
         //for sortable columns
         var sortLength = new DataColumn("SortableLength");
         sortLength.DataType = System.Type.GetType("System.Double");
-        ds.Tables[0].Columns.Add(sortLength);
+        vehicleSet.Tables[0].Columns.Add(sortLength);
         var sortTrailerLength = new DataColumn("SortableTrailerLen");
         sortTrailerLength.DataType = System.Type.GetType("System.Double");
-        ds.Tables[0].Columns.Add(sortTrailerLength);
+        vehicleSet.Tables[0].Columns.Add(sortTrailerLength);
         var sortWheelbase = new DataColumn("SortableWheelbase");
         sortWheelbase.DataType = System.Type.GetType("System.Double");
-        ds.Tables[0].Columns.Add(sortWheelbase);
+        vehicleSet.Tables[0].Columns.Add(sortWheelbase);
        
         //get the length col for sorting conversion
-        var mgUnitConverter = new CUnitConverter();
+        var unitConverter = new CUnitConverter();
 
         // emptyGrid is true only when the query returned no rows. Any row clears it in the loop
         // below.
-        if (ds.Tables[0].Rows.Count == 0)
+        if (vehicleSet.Tables[0].Rows.Count == 0)
         {
           emptyGrid = true;
         }
 
-        for (var i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
+        for (var i = 0; i <= vehicleSet.Tables[0].Rows.Count - 1; i++)
         {
           emptyGrid = false;
-					var temp = Convert.ToInt32(ds.Tables[0].Rows[i]["Units"].ToString()); // ENG Unit Value
-					var length = Convert.ToDouble(ds.Tables[0].Rows[i]["Length"].ToString());
-					var trailerLength = Convert.ToDouble(ds.Tables[0].Rows[i]["Trailer1BodyLength"].ToString());
-					var tractorWheelBase = Convert.ToDouble(ds.Tables[0].Rows[i]["TractorWheelBase"].ToString());
+					var creationUnitCode = Convert.ToInt32(vehicleSet.Tables[0].Rows[i]["Units"].ToString()); // ENG Unit Value
+					var length = Convert.ToDouble(vehicleSet.Tables[0].Rows[i]["Length"].ToString());
+					var trailerLength = Convert.ToDouble(vehicleSet.Tables[0].Rows[i]["Trailer1BodyLength"].ToString());
+					var tractorWheelBase = Convert.ToDouble(vehicleSet.Tables[0].Rows[i]["TractorWheelBase"].ToString());
 
-          var meterCode = (int) mgUnitConverter.Meters();
-          ds.Tables[0].Rows[i]["SortableLength"] = mgUnitConverter.Convert(temp, meterCode, length);
-          ds.Tables[0].Rows[i]["SortableTrailerLen"] = mgUnitConverter.Convert(temp, meterCode, trailerLength);
-          ds.Tables[0].Rows[i]["SortableWheelbase"] = mgUnitConverter.Convert(temp, meterCode, tractorWheelBase);
+          var meterCode = (int) unitConverter.Meters();
+          vehicleSet.Tables[0].Rows[i]["SortableLength"] = unitConverter.Convert(creationUnitCode, meterCode, length);
+          vehicleSet.Tables[0].Rows[i]["SortableTrailerLen"] = unitConverter.Convert(creationUnitCode, meterCode, trailerLength);
+          vehicleSet.Tables[0].Rows[i]["SortableWheelbase"] = unitConverter.Convert(creationUnitCode, meterCode, tractorWheelBase);
           //replace with translated text
-          var newValue = m_data[ds.Tables[0].Rows[i][STR_TYPE].ToString()];
-          ds.Tables[0].Rows[i][STR_TYPE] = newValue;
-          newValue = m_data[ds.Tables[0].Rows[i][STR_CLASS].ToString()];
-          ds.Tables[0].Rows[i][STR_CLASS] = newValue;
-          newValue = m_data[ds.Tables[0].Rows[i][STR_REGION].ToString()];
-          ds.Tables[0].Rows[i][STR_REGION] = newValue;
+          var newValue = m_data[vehicleSet.Tables[0].Rows[i][STR_TYPE].ToString()];
+          vehicleSet.Tables[0].Rows[i][STR_TYPE] = newValue;
+          newValue = m_data[vehicleSet.Tables[0].Rows[i][STR_CLASS].ToString()];
+          vehicleSet.Tables[0].Rows[i][STR_CLASS] = newValue;
+          newValue = m_data[vehicleSet.Tables[0].Rows[i][STR_REGION].ToString()];
+          vehicleSet.Tables[0].Rows[i][STR_REGION] = newValue;
         }
 
         // The grid binds to the table named "MyDataBinding" through the XAML ItemsSource path.
-        vehicleGrid.DataContext = ds;
+        vehicleGrid.DataContext = vehicleSet;
         
         vehicleGrid.UpdateLayout();
       }
@@ -948,19 +948,19 @@ namespace WPF
     {
       try
       {
-        var theCell = vehicleGrid.CurrentCell.Item as DataRowView;
-        if (theCell != null)
+        var selectedRow = vehicleGrid.CurrentCell.Item as DataRowView;
+        if (selectedRow != null)
         {
-          m_vehicleName = theCell.Row[STR_NAME].ToString();
-          m_libraryName = theCell.Row[STR_LIBRARY].ToString();
-          m_profileType = theCell.Row[STR_TYPE].ToString();
+          m_vehicleName = selectedRow.Row[STR_NAME].ToString();
+          m_libraryName = selectedRow.Row[STR_LIBRARY].ToString();
+          m_profileType = selectedRow.Row[STR_TYPE].ToString();
           // The row holds translated type text, so the original type is recovered by reverse
           // lookup. It is null when there is no match.
           m_profileTypeFilename = m_types.FirstOrDefault(x => x.Value == m_profileType).Key;
-          m_vehicleClass = theCell.Row[STR_CLASS].ToString();
-          m_vehicleRegion = theCell.Row[STR_REGION].ToString();
+          m_vehicleClass = selectedRow.Row[STR_CLASS].ToString();
+          m_vehicleRegion = selectedRow.Row[STR_REGION].ToString();
           // This throws on non-numeric text. The catch below reports the error in a message box.
-          m_numberOfParts = int.Parse(theCell.Row[STR_NUMPARTS].ToString());
+          m_numberOfParts = int.Parse(selectedRow.Row[STR_NUMPARTS].ToString());
           SaveCurrentVehicle();
           UpdateVehicleView();
         }
@@ -1184,8 +1184,8 @@ namespace WPF
       String filePath = null;
       String libName = null;
       String vehName = null;
-      String SIUVeh = null;
-      String rgn = null;
+      String className = null;
+      String regionName = null;
       String licenseNum = null;
       Boolean res = false;
       var openFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -1204,8 +1204,8 @@ namespace WPF
           vehType = m_view.getVehType(fileName);
           libName = m_view.getLibName(fileName);
           vehName = m_view.getVehName(fileName);
-          SIUVeh = m_view.getClass(fileName);
-          rgn = m_view.getRegion(fileName);
+          className = m_view.getClass(fileName);
+          regionName = m_view.getRegion(fileName);
           filePath = Path.GetDirectoryName(fileName);
           var mySettings1 = new CSettingsRef();
           var typeDir = mySettings1.TypeDirectory();
@@ -1254,14 +1254,14 @@ namespace WPF
                   m_data.Add(vehType, vehType);
                 }
                 /*Add vehicle class to m_data dictionary*/
-                if (!m_data.ContainsKey(SIUVeh))
+                if (!m_data.ContainsKey(className))
                 {
-                  m_data.Add(SIUVeh, SIUVeh);
+                  m_data.Add(className, className);
                 }
                 /*Add vehicle region to m_data dictionary*/
-                if (!m_data.ContainsKey(rgn))
+                if (!m_data.ContainsKey(regionName))
                 {
-                  m_data.Add(rgn, rgn);
+                  m_data.Add(regionName, regionName);
                 }
               }
 
@@ -1318,14 +1318,14 @@ namespace WPF
             {
               m_view.OnGroupByClassChecked();
               TranslateAndUpdateClassGroupList(m_view.GroupList);
-              m_indexValue = m_data.ContainsKey(SIUVeh) ? m_data[SIUVeh] : SIUVeh;
+              m_indexValue = m_data.ContainsKey(className) ? m_data[className] : className;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 3) //region
             {
               m_view.OnGroupByRegionChecked();
               TranslateAndUpdateRegionGroupList(m_view.GroupList);
-              m_indexValue = m_data.ContainsKey(rgn) ? m_data[rgn] : rgn;
+              m_indexValue = m_data.ContainsKey(regionName) ? m_data[regionName] : regionName;
               listGroups.SelectedItem = m_indexValue;
             }
             if (m_selected == 4)
@@ -1426,17 +1426,17 @@ namespace WPF
 
 		private void SetGridFocusToRow(int rowIndex)
 		{
-			object row = null;
-			row = vehicleGrid.Items[rowIndex];
-			vehicleGrid.SelectedItem = row;
-			vehicleGrid.ScrollIntoView(row);
+			object item = null;
+			item = vehicleGrid.Items[rowIndex];
+			vehicleGrid.SelectedItem = item;
+			vehicleGrid.ScrollIntoView(item);
 			vehicleGrid.UpdateLayout();
 			// The container is null when the row is not realized. In that case the grid itself
 			// takes focus.
-			var dg = (DataGridRow)vehicleGrid.ItemContainerGenerator.ContainerFromIndex(rowIndex);
-			if (dg != null)
+			var row = (DataGridRow)vehicleGrid.ItemContainerGenerator.ContainerFromIndex(rowIndex);
+			if (row != null)
 			{
-				dg.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+				row.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
 			}
 			else
 			{
@@ -1477,10 +1477,10 @@ namespace WPF
         var screenArea = System.Windows.SystemParameters.WorkArea;
         // The window is kept inside the primary working area. For example, a bottom of 1040 with a
         // height of 600 caps Top at 440.
-        double maxY = screenArea.Bottom - Height;
-        if (Top > maxY)
+        double maxPosition = screenArea.Bottom - Height;
+        if (Top > maxPosition)
         {
-          Top = maxY;
+          Top = maxPosition;
         }
 
         if (Left < 0)
@@ -1489,10 +1489,10 @@ namespace WPF
         }
         // The variable is reused for the horizontal limit: the working area's right edge minus the
         // window width.
-        maxY = System.Windows.SystemParameters.WorkArea.Right - Width;
-        if (Left > maxY)
+        maxPosition = System.Windows.SystemParameters.WorkArea.Right - Width;
+        if (Left > maxPosition)
         {
-          Left = maxY;
+          Left = maxPosition;
         }
       }
       
@@ -1509,14 +1509,14 @@ namespace WPF
 
     }
 
-    private List<System.Windows.Controls.DataGridColumn> GetColumnInfo(System.Windows.Controls.DataGrid dg)
+    private List<System.Windows.Controls.DataGridColumn> GetColumnInfo(System.Windows.Controls.DataGrid grid)
     {
-      var retVal = new List<System.Windows.Controls.DataGridColumn>();
-      foreach (var dg1 in dg.Columns)
+      var columns = new List<System.Windows.Controls.DataGridColumn>();
+      foreach (var column in grid.Columns)
       {
-        retVal.Add(dg1);
+        columns.Add(column);
       }
-      return retVal;
+      return columns;
        
     }
     #endregion Window Settings

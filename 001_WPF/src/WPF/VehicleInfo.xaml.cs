@@ -94,13 +94,13 @@ namespace WPF
 
                 // Keeps the bottom edge inside the working area, e.g. Bottom 1040 and Height 400
                 // cap Top at 640.
-                double parameter = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
-                if (this.Top > parameter) this.Top = parameter;
+                double maxPosition = System.Windows.SystemParameters.WorkArea.Bottom - this.Height;
+                if (this.Top > maxPosition) this.Top = maxPosition;
 
                 if (this.Left < 0.0) this.Left = 0.0;
 
-                parameter = System.Windows.SystemParameters.WorkArea.Right - this.Width;
-                if (this.Left > parameter) this.Left = parameter;
+                maxPosition = System.Windows.SystemParameters.WorkArea.Right - this.Width;
+                if (this.Left > maxPosition) this.Left = maxPosition;
             }
         }
 

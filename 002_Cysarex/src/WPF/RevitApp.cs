@@ -48,7 +48,7 @@ namespace WPF
             string wpfDll = @"\Autoturn_Revit" + version + demoStr + debug + platform + ".dll";
             // The windows and their icons are built into the add-in's own assembly, so the pack URI
             // names it (the shipped add-in had them in a separate WPF assembly named like wpfDll).
-            string webPath = typeof( RevitApp ).Assembly.GetName().Name;
+            string assemblyName = typeof( RevitApp ).Assembly.GetName().Name;
 
             m_wpfAssemblyPath = Path.GetDirectoryName( m_assemblyPath ) + wpfDll;
             m_assembly = GetType().Assembly;
@@ -56,7 +56,7 @@ namespace WPF
             // A pack URI points into the resources of the named assembly; the icon file name is
             // appended to it later.
             m_imagePath = @"pack://application:,,,/";
-            m_imagePath += webPath;
+            m_imagePath += assemblyName;
             m_imagePath += @";component/App/Icons/";
         }
 

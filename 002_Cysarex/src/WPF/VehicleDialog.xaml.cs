@@ -134,13 +134,13 @@ namespace WPF
             m_connSql = new SqlConnection(m_connectionStringSQL);
             m_displayUnitCode = m_document.CurrentUnitType();
             m_displayUnitString = m_document.CurrentUnitTypeStr();
-            CUnitConverter temp = new CUnitConverter();
-            int metersInt = (int)temp.Meters();
+            CUnitConverter unitConverter = new CUnitConverter();
+            int metersInt = (int)unitConverter.Meters();
 
 
             // Unit codes are treated as an ordered range from Inches to CM. Any code outside that
             // range falls back to meters, with a warning.
-            if (m_displayUnitCode < (int)temp.Inches() || m_displayUnitCode > (int)temp.CM())
+            if (m_displayUnitCode < (int)unitConverter.Inches() || m_displayUnitCode > (int)unitConverter.CM())
             {
                 MessageBox.Show(CYSAREX.Properties.Resources.UNIT_ERR, CYSAREX.Properties.Resources.SELECT_CURRENT_VEHICLE, MessageBoxButton.OK, MessageBoxImage.Warning);
                 m_displayUnitCode = metersInt;
@@ -160,44 +160,44 @@ namespace WPF
             m_view.OnGroupByClassChecked();
             for (int i = 0; i < m_view.GroupList.Count; i++)
             {
-                string groupStuff = m_view.GroupList[i];
-                if (m_data.ContainsKey(groupStuff))
+                string item = m_view.GroupList[i];
+                if (m_data.ContainsKey(item))
                 {
-                    String translatedStuff = m_data[groupStuff];
+                    String value = m_data[item];
                     // Class and Region maps start keyed by stored value. Values whose translation
                     // is already present are skipped.
-                    if (!m_classes.ContainsValue(translatedStuff))
+                    if (!m_classes.ContainsValue(value))
                     {
-                        m_classes.Add(groupStuff, translatedStuff);
+                        m_classes.Add(item, value);
                     }
                 }
                 else
                 {
-                    m_data.Add(groupStuff, groupStuff);
-                    if (!m_classes.ContainsKey(groupStuff))
+                    m_data.Add(item, item);
+                    if (!m_classes.ContainsKey(item))
                     {
-                        m_classes.Add(groupStuff, groupStuff);
+                        m_classes.Add(item, item);
                     }
                 }
             }
             m_view.OnGroupByRegionChecked();
             for (int i = 0; i < m_view.GroupList.Count; i++)
             {
-                string groupStuff = m_view.GroupList[i];
-                if (m_data.ContainsKey(groupStuff))
+                string item = m_view.GroupList[i];
+                if (m_data.ContainsKey(item))
                 {
-                    String translatedStuff = m_data[groupStuff];
-                    if (!m_regions.ContainsValue(translatedStuff))
+                    String value = m_data[item];
+                    if (!m_regions.ContainsValue(value))
                     {
-                        m_regions.Add(groupStuff, translatedStuff);
+                        m_regions.Add(item, value);
                     }
                 }
                 else
                 {
-                    m_data.Add(groupStuff, groupStuff);
-                    if (!m_regions.ContainsKey(groupStuff))
+                    m_data.Add(item, item);
+                    if (!m_regions.ContainsKey(item))
                     {
-                        m_regions.Add(groupStuff, groupStuff);
+                        m_regions.Add(item, item);
                     }
                 }
             }
@@ -205,21 +205,21 @@ namespace WPF
             m_view.OnGroupByLibraryChecked();
             for (int i = 0; i < m_view.GroupList.Count; i++)
             {
-                string groupStuff = m_view.GroupList[i];
-                if (m_data.ContainsKey(groupStuff))
+                string item = m_view.GroupList[i];
+                if (m_data.ContainsKey(item))
                 {
-                    String translatedStuff = m_data[groupStuff];
-                    if (!listGroups.Items.Contains(translatedStuff))
+                    String value = m_data[item];
+                    if (!listGroups.Items.Contains(value))
                     {
-                        listGroups.Items.Add(translatedStuff);
+                        listGroups.Items.Add(value);
                     }
                 }
                 else
                 {
-                    m_data.Add(groupStuff, groupStuff);
-                    if (!listGroups.Items.Contains(groupStuff))
+                    m_data.Add(item, item);
+                    if (!listGroups.Items.Contains(item))
                     {
-                        listGroups.Items.Add(groupStuff);
+                        listGroups.Items.Add(item);
                     }
                 }
             }
@@ -227,21 +227,21 @@ namespace WPF
             // DisplayTypeList, so both lists must be the same length.
             for (int i = 0; i < m_view.DisplayTypeIdList.Count; i++)
             {
-                string groupStuff = m_view.DisplayTypeList[i];
-                if (m_data.ContainsKey(groupStuff))
+                string item = m_view.DisplayTypeList[i];
+                if (m_data.ContainsKey(item))
                 {
-                    String translatedStuff = m_data[groupStuff];
-                    if (!m_types.ContainsValue(translatedStuff))
+                    String value = m_data[item];
+                    if (!m_types.ContainsValue(value))
                     {
-                        m_types.Add(groupStuff, translatedStuff);
+                        m_types.Add(item, value);
                     }
                 }
                 else
                 {
-                    m_data.Add(groupStuff, groupStuff);
-                    if (!m_types.ContainsKey(groupStuff))
+                    m_data.Add(item, item);
+                    if (!m_types.ContainsKey(item))
                     {
-                        m_types.Add(groupStuff, groupStuff);
+                        m_types.Add(item, item);
                     }
                 }
             }
@@ -419,12 +419,12 @@ namespace WPF
             iconInfo.UriSource = uriInfo;
             iconInfo.EndInit();
             btnVehicleInfoImg.Source = iconInfo;
-            BitmapImage icon = new BitmapImage();
-            Uri uri = new Uri(RevitApp.m_imagePath + "VehicleView32.ico", UriKind.RelativeOrAbsolute);
-            icon.BeginInit();
-            icon.UriSource = uri;
-            icon.EndInit();
-            btnVehicleDetailsImg.Source = icon;
+            BitmapImage iconDetails = new BitmapImage();
+            Uri uriDetails = new Uri(RevitApp.m_imagePath + "VehicleView32.ico", UriKind.RelativeOrAbsolute);
+            iconDetails.BeginInit();
+            iconDetails.UriSource = uriDetails;
+            iconDetails.EndInit();
+            btnVehicleDetailsImg.Source = iconDetails;
             BitmapImage iconDelete = new BitmapImage();
             Uri uriDelete = new Uri(RevitApp.m_imagePath + "AT_DelVeh.ico", UriKind.RelativeOrAbsolute);
             iconDelete.BeginInit();
@@ -472,9 +472,9 @@ namespace WPF
             // The list keeps GroupList's order, which UpdateVehicleGrid indexes, so the sort of a
             // translated grouping is dropped.
             listGroups.Items.SortDescriptions.Clear();
-            foreach (String str in groupList)
+            foreach (String groupName in groupList)
             {
-                listGroups.Items.Add(str);
+                listGroups.Items.Add(groupName);
             }
         }
 
@@ -485,24 +485,24 @@ namespace WPF
         private void TranslateAndUpdateTypeGroupList(List<String> groupList)
         {
             listGroups.Items.Clear();
-            foreach (String unTranslatedStr in groupList)
+            foreach (String groupName in groupList)
             {
-                if (m_data.ContainsKey(unTranslatedStr))
+                if (m_data.ContainsKey(groupName))
                 {
-                    String str = m_data[unTranslatedStr];
-                    if (!listGroups.Items.Contains(str))
+                    String value = m_data[groupName];
+                    if (!listGroups.Items.Contains(value))
                     {
-                        listGroups.Items.Add(str);
+                        listGroups.Items.Add(value);
                     }
                 }
                 else
                 {
                     // Values with no entry in Resources.xml map to themselves, so later lookups in
                     // m_data find them.
-                    m_data.Add(unTranslatedStr, unTranslatedStr);
-                    if (!listGroups.Items.Contains(unTranslatedStr))
+                    m_data.Add(groupName, groupName);
+                    if (!listGroups.Items.Contains(groupName))
                     {
-                        listGroups.Items.Add(unTranslatedStr);
+                        listGroups.Items.Add(groupName);
                     }
                 }
             }
@@ -521,24 +521,24 @@ namespace WPF
         {
             listGroups.Items.Clear();
             m_regions.Clear();
-            foreach (String unTranslatedStr in groupList)
+            foreach (String groupName in groupList)
             {
-                if (m_data.ContainsKey(unTranslatedStr))
+                if (m_data.ContainsKey(groupName))
                 {
-                    String str = m_data[unTranslatedStr];
-                    if (!listGroups.Items.Contains(str))
+                    String value = m_data[groupName];
+                    if (!listGroups.Items.Contains(value))
                     {
-                        listGroups.Items.Add(str);
-                        m_regions.Add(str, unTranslatedStr);
+                        listGroups.Items.Add(value);
+                        m_regions.Add(value, groupName);
                     }
                 }
                 else
                 {
-                    m_data.Add(unTranslatedStr, unTranslatedStr);
-                    if (!listGroups.Items.Contains(unTranslatedStr))
+                    m_data.Add(groupName, groupName);
+                    if (!listGroups.Items.Contains(groupName))
                     {
-                        listGroups.Items.Add(unTranslatedStr);
-                        m_regions.Add(unTranslatedStr, unTranslatedStr);
+                        listGroups.Items.Add(groupName);
+                        m_regions.Add(groupName, groupName);
                     }
                 }
             }
@@ -556,24 +556,24 @@ namespace WPF
         {
             listGroups.Items.Clear();
             m_classes.Clear();
-            foreach (String unTranslatedStr in groupList)
+            foreach (String groupName in groupList)
             {
-                if (m_data.ContainsKey(unTranslatedStr))
+                if (m_data.ContainsKey(groupName))
                 {
-                    String str = m_data[unTranslatedStr];
-                    if (!listGroups.Items.Contains(str))
+                    String value = m_data[groupName];
+                    if (!listGroups.Items.Contains(value))
                     {
-                        listGroups.Items.Add(str);
-                        m_classes.Add(str, unTranslatedStr);
+                        listGroups.Items.Add(value);
+                        m_classes.Add(value, groupName);
                     }
                 }
                 else
                 {
-                    m_data.Add(unTranslatedStr, unTranslatedStr);
-                    if (!listGroups.Items.Contains(unTranslatedStr))
+                    m_data.Add(groupName, groupName);
+                    if (!listGroups.Items.Contains(groupName))
                     {
-                        listGroups.Items.Add(unTranslatedStr);
-                        m_classes.Add(unTranslatedStr, unTranslatedStr);
+                        listGroups.Items.Add(groupName);
+                        m_classes.Add(groupName, groupName);
                     }
                 }
             }
@@ -855,7 +855,7 @@ namespace WPF
                 DataColumn sortableWheelbase = new DataColumn("SortableWheelbase");
                 sortableWheelbase.DataType = System.Type.GetType("System.Double");
                 vehicleSet.Tables[0].Columns.Add(sortableWheelbase);
-                CUnitConverter temp = new CUnitConverter();
+                CUnitConverter unitConverter = new CUnitConverter();
                 // emptyGrid stays true only when the query returns no rows; each row processed
                 // resets it to false. The delete handler reads this flag.
                 if (vehicleSet.Tables[0].Rows.Count == 0)
@@ -865,39 +865,39 @@ namespace WPF
                 for (Int32 rowCounter = 0; rowCounter <= vehicleSet.Tables[0].Rows.Count - 1; rowCounter++)
                 {
                     emptyGrid = false;
-                    Int32 row_index = Convert.ToInt32(vehicleSet.Tables[0].Rows[rowCounter]["Units"].ToString());
-                    Double convertToInches = Convert.ToDouble(vehicleSet.Tables[0].Rows[rowCounter]["Length"].ToString());
+                    Int32 creationUnitCode = Convert.ToInt32(vehicleSet.Tables[0].Rows[rowCounter]["Units"].ToString());
+                    Double length = Convert.ToDouble(vehicleSet.Tables[0].Rows[rowCounter]["Length"].ToString());
                     Double trailerLen = Convert.ToDouble(vehicleSet.Tables[0].Rows[rowCounter]["Trailer1BodyLength"].ToString());
-                    Double wheel = Convert.ToDouble(vehicleSet.Tables[0].Rows[rowCounter]["TractorWheelBase"].ToString()); 
-                    Double ansTemp;
-                    Double ansTemp2;
-                    Double ansTemp3;
+                    Double tractorWheelBase = Convert.ToDouble(vehicleSet.Tables[0].Rows[rowCounter]["TractorWheelBase"].ToString()); 
+                    Double lengthInMeters;
+                    Double trailerLengthInMeters;
+                    Double wheelbaseInMeters;
 
                     // Every row is converted to meters, whatever the display unit is, so that sort
                     // order is comparable across vehicles.
-                    int convert_to = (int)temp.Meters();
+                    int meterCode = (int)unitConverter.Meters();
 
                     // The row's Units value gives the source unit code for Convert. For example, a
                     // row created in inches with Length 480 becomes about 12.19 meters.
-                    ansTemp = temp.Convert(row_index, convert_to, convertToInches);
+                    lengthInMeters = unitConverter.Convert(creationUnitCode, meterCode, length);
 
-                    ansTemp2 = temp.Convert(row_index, convert_to, trailerLen);
+                    trailerLengthInMeters = unitConverter.Convert(creationUnitCode, meterCode, trailerLen);
 
-                    ansTemp3 = temp.Convert(row_index, convert_to, wheel);
+                    wheelbaseInMeters = unitConverter.Convert(creationUnitCode, meterCode, tractorWheelBase);
 
-                    vehicleSet.Tables[0].Rows[rowCounter]["SortableLength"] = ansTemp;
-                    vehicleSet.Tables[0].Rows[rowCounter]["SortableTrailerLen"] = ansTemp2;
-                    vehicleSet.Tables[0].Rows[rowCounter]["SortableWheelbase"] = ansTemp3;
+                    vehicleSet.Tables[0].Rows[rowCounter]["SortableLength"] = lengthInMeters;
+                    vehicleSet.Tables[0].Rows[rowCounter]["SortableTrailerLen"] = trailerLengthInMeters;
+                    vehicleSet.Tables[0].Rows[rowCounter]["SortableWheelbase"] = wheelbaseInMeters;
 
                     // Type, Class and Region are replaced in place by their display text. Each
                     // stored value must already be a key in m_data, which the constructor and the
                     // import handler fill.
-                    String tempString = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_TYPE].ToString()];
-                    vehicleSet.Tables[0].Rows[rowCounter][STR_TYPE] = tempString;
-                    String tempString2 = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_CLASS].ToString()];
-                    vehicleSet.Tables[0].Rows[rowCounter][STR_CLASS] = tempString2;
-                    String tempString3 = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_REGION].ToString()];
-                    vehicleSet.Tables[0].Rows[rowCounter][STR_REGION] = tempString3;
+                    String translatedType = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_TYPE].ToString()];
+                    vehicleSet.Tables[0].Rows[rowCounter][STR_TYPE] = translatedType;
+                    String translatedClass = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_CLASS].ToString()];
+                    vehicleSet.Tables[0].Rows[rowCounter][STR_CLASS] = translatedClass;
+                    String translatedRegion = m_data[vehicleSet.Tables[0].Rows[rowCounter][STR_REGION].ToString()];
+                    vehicleSet.Tables[0].Rows[rowCounter][STR_REGION] = translatedRegion;
                 }
                 // The grid's ItemsSource binds to "MyDataBinding", so the table name passed to
                 // Fill must match it.
@@ -1495,15 +1495,15 @@ namespace WPF
             }
         }
 
-        private List<System.Windows.Controls.DataGridColumn> GetColumnInfo(System.Windows.Controls.DataGrid dg)
+        private List<System.Windows.Controls.DataGridColumn> GetColumnInfo(System.Windows.Controls.DataGrid grid)
         {
-            List<System.Windows.Controls.DataGridColumn> datagridcolumnlist = new List<System.Windows.Controls.DataGridColumn>();
-            foreach (System.Windows.Controls.DataGridColumn dgc in dg.Columns)
+            List<System.Windows.Controls.DataGridColumn> columns = new List<System.Windows.Controls.DataGridColumn>();
+            foreach (System.Windows.Controls.DataGridColumn column in grid.Columns)
             {
-                datagridcolumnlist.Add(dgc);
+                columns.Add(column);
             }
 
-            return datagridcolumnlist;
+            return columns;
         }
 
         /// <summary>

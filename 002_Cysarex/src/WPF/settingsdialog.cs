@@ -87,36 +87,36 @@ namespace WPF
 
             AtRevitGuiWrapper.CUnitConverter converter = new AtRevitGuiWrapper.CUnitConverter();
             // Clearances are stored in meters and shown in the document's unit.
-            double val = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetFrontClearance());
+            double clearance = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetFrontClearance());
 
             // Store for later to compare for changes
             if (m_displayUnitCode == converter.MM())
             {
-                m_initialFclr = val.ToString("0");
+                m_initialFclr = clearance.ToString("0");
             }
             else if (m_displayUnitCode == converter.CM() ||
                      m_displayUnitCode == converter.Inches())
             {
-                m_initialFclr = val.ToString("0.0");
+                m_initialFclr = clearance.ToString("0.0");
             }
             else
             {
-                m_initialFclr = val.ToString("0.00");
+                m_initialFclr = clearance.ToString("0.00");
             }
 
             FrontClr.Text = m_initialFclr;
 
-            val = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetRearClearance());
+            clearance = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetRearClearance());
 
             // Store for later to compare for changes
-            m_initialRclr = GetStringWithPrecision(val, m_displayUnitCode);
+            m_initialRclr = GetStringWithPrecision(clearance, m_displayUnitCode);
 
             RearClr.Text = m_initialRclr;
 
-            val = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetBodyClearance());
+            clearance = converter.Convert((int)converter.Meters(), m_displayUnitCode, m_settingsRef.GetBodyClearance());
 
             // Store for later to compare for changes
-            m_initialBclr = GetStringWithPrecision(val, m_displayUnitCode);
+            m_initialBclr = GetStringWithPrecision(clearance, m_displayUnitCode);
 
             BodyClr.Text = m_initialBclr;
 
@@ -204,23 +204,23 @@ namespace WPF
         private void Exit()
         {
             // Set driving option values
-            double tmp;
-            if (!double.TryParse(ROSteeringLockAngle.Text, out tmp) || tmp < 10.0 || tmp > 80.0)
+            double steeringLockAngle;
+            if (!double.TryParse(ROSteeringLockAngle.Text, out steeringLockAngle) || steeringLockAngle < 10.0 || steeringLockAngle > 80.0)
             {
                 _ = System.Windows.MessageBox.Show(CYSAREX.Properties.Resources.STEERING_ANGLE_ERR, "AutoTURN", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 return;
             }
 
-            double tmp2;
-            if (!double.TryParse(ROArticulatingAngle.Text, out tmp2) || tmp2 < 10.0 || tmp2 > 80.0)
+            double articulatingAngle;
+            if (!double.TryParse(ROArticulatingAngle.Text, out articulatingAngle) || articulatingAngle < 10.0 || articulatingAngle > 80.0)
             {
                 _ = System.Windows.MessageBox.Show(CYSAREX.Properties.Resources.ART_ANGLE_ERR, "AutoTURN", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
                 return;
             }
 
             // Angles are stored only after both have passed validation.
-            m_settingsRef.SetROSteeringLockAngle(tmp);
-            m_settingsRef.SetROArticulatingAngle(tmp2);
+            m_settingsRef.SetROSteeringLockAngle(steeringLockAngle);
+            m_settingsRef.SetROArticulatingAngle(articulatingAngle);
 
             m_settingsRef.SetAutoUpdate(CheckAutomaticUpdate.IsChecked == true);
 
@@ -366,10 +366,10 @@ namespace WPF
 
                 // The bottom and right checks use the restored Height and Width, so the whole
                 // window fits inside the working area, not just its corner.
-                double val = System.Windows.SystemParameters.WorkArea.Bottom - Height;
-                if (Top > (val))
+                double maxPosition = System.Windows.SystemParameters.WorkArea.Bottom - Height;
+                if (Top > (maxPosition))
                 {
-                    Top = val;
+                    Top = maxPosition;
                 }
 
                 if (Left < 0)
@@ -377,10 +377,10 @@ namespace WPF
                     Left = 0;
                 }
 
-                val = System.Windows.SystemParameters.WorkArea.Right - Width;
-                if (Left > (val))
+                maxPosition = System.Windows.SystemParameters.WorkArea.Right - Width;
+                if (Left > (maxPosition))
                 {
-                    Left = val;
+                    Left = maxPosition;
                 }
             }
 
@@ -444,8 +444,8 @@ namespace WPF
 
             double result;
             string text = box.Text;
-            int id = box.CaretIndex;
-            text = text.Insert(id, e.Text);
+            int caretIndex = box.CaretIndex;
+            text = text.Insert(caretIndex, e.Text);
 
             // Decimals are counted only when the '.' is past the first character. For example,
             // "12.345" gives pos 2 and numDec 3.
@@ -496,8 +496,8 @@ namespace WPF
             double result;
 
             string text = box.Text;
-            int id = box.CaretIndex;
-            text = text.Insert(id, e.Text);
+            int caretIndex = box.CaretIndex;
+            text = text.Insert(caretIndex, e.Text);
 
             int pos = text.IndexOf('.');
 

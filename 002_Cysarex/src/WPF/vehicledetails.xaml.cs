@@ -46,10 +46,10 @@ namespace WPF
                 AtRevitGuiWrapper.CAsmUnitDetailsRef unitData, int displayUnit)
 	        {
                 // Set the desired unit: convert the meter values to the display unit
-                int MetersUnitCode = (int)m_converter.Meters();
+                int meters = (int)m_converter.Meters();
                 // Metres per one display unit, used as a scale factor. If the display unit were
                 // millimetres, 2.5 m would give 2.5 * 1000 = 2500.
-                double ratioIOMtoMeters = m_converter.Convert(MetersUnitCode, displayUnit, 1);
+                double conversion = m_converter.Convert(meters, displayUnit, 1);
                 // Rounding precision for the display unit. GetStringWithPrecision then applies its
                 // own fixed format on top of it.
                 int precision = m_converter.GetDecimal(displayUnit);
@@ -86,42 +86,42 @@ namespace WPF
                 }
 
                 // Used below to detect the last unit in the chain.
-                int vehiclePartNum = vehicleData.GetNumberOfParts();
+                int numParts = vehicleData.GetNumberOfParts();
 
 		        // The pivot offset can come back signed, so Abs keeps the displayed length
 		        // positive. For example, -1.2 m is shown as 1.20 in metres.
-		        BodyFrontToPivot = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * System.Math.Abs(unitData.GetBodyFrontToPivot())), precision), m_displayUnitCode);
-		        BodyWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetBodyWidth()), precision), m_displayUnitCode);
-		        BodyLength = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetBodyLength()), precision), m_displayUnitCode);
-		        BodyWheelBase = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetBodyWheelBase()), precision), m_displayUnitCode);
-		        TowbarLength = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetTowbarLength()), precision), m_displayUnitCode);
+		        BodyFrontToPivot = GetStringWithPrecision(System.Math.Round((conversion * System.Math.Abs(unitData.GetBodyFrontToPivot())), precision), m_displayUnitCode);
+		        BodyWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetBodyWidth()), precision), m_displayUnitCode);
+		        BodyLength = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetBodyLength()), precision), m_displayUnitCode);
+		        BodyWheelBase = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetBodyWheelBase()), precision), m_displayUnitCode);
+		        TowbarLength = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetTowbarLength()), precision), m_displayUnitCode);
 		        AxleGroupNumber = unitData.GetAxleGroupNumber();
-		        MaxTrackWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetMaxTrackWidth()), precision), m_displayUnitCode);
+		        MaxTrackWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetMaxTrackWidth()), precision), m_displayUnitCode);
 		        FrontAxleNumber = unitData.GetFrontAxleNumber();
 		        FrontTireNumber = unitData.GetFrontTireNumber();
 		        FrontAxleType = unitData.GetFrontAxleType();
-		        FrontTireSpacing = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetFrontTireSpacing()), precision),m_displayUnitCode);
-		        FrontTireDiameter = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetFrontTireDiameter()), precision), m_displayUnitCode);
-		        FrontTireWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetFrontTireWidth()), precision), m_displayUnitCode);
-		        FrontAxleTrackWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetFrontAxleTrackWidth()), precision), m_displayUnitCode);
-		        FrontAxleSpacing = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetFrontAxleSpacing()), precision), m_displayUnitCode);
-		        FrontAxleCenterToRearConnector = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetDistanceFrontAxleGroupCenterToRearConnector()), precision), m_displayUnitCode);
+		        FrontTireSpacing = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetFrontTireSpacing()), precision),m_displayUnitCode);
+		        FrontTireDiameter = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetFrontTireDiameter()), precision), m_displayUnitCode);
+		        FrontTireWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetFrontTireWidth()), precision), m_displayUnitCode);
+		        FrontAxleTrackWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetFrontAxleTrackWidth()), precision), m_displayUnitCode);
+		        FrontAxleSpacing = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetFrontAxleSpacing()), precision), m_displayUnitCode);
+		        FrontAxleCenterToRearConnector = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetDistanceFrontAxleGroupCenterToRearConnector()), precision), m_displayUnitCode);
 		        RearAxleNumber = unitData.GetRearAxleNumber();
 		        RearTireNumber = unitData.GetRearTireNumber();
 		        RearAxleType = unitData.GetRearAxleType();
-		        RearTireSpacing = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetRearTireSpacing()), precision), m_displayUnitCode);
-		        RearTireDiameter = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetRearTireDiameter()), precision), m_displayUnitCode);
-		        RearTireWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetRearTireWidth()), precision), m_displayUnitCode);
-		        RearAxleTrackWidth = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetRearAxleTrackWidth()), precision), m_displayUnitCode);
-		        RearAxleSpacing = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * unitData.GetRearAxleSpacing()), precision), m_displayUnitCode);
+		        RearTireSpacing = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetRearTireSpacing()), precision), m_displayUnitCode);
+		        RearTireDiameter = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetRearTireDiameter()), precision), m_displayUnitCode);
+		        RearTireWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetRearTireWidth()), precision), m_displayUnitCode);
+		        RearAxleTrackWidth = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetRearAxleTrackWidth()), precision), m_displayUnitCode);
+		        RearAxleSpacing = GetStringWithPrecision(System.Math.Round((conversion * unitData.GetRearAxleSpacing()), precision), m_displayUnitCode);
                 
                 // The last unit has nothing coupled behind it, so the rear-connector distance is
                 // forced to zero rather than read from the data. On other units it is shown as a
                 // magnitude, like the pivot offset.
-                if (currentUnitIndex == (vehiclePartNum - 1))
+                if (currentUnitIndex == (numParts - 1))
                     RearAxleCenterToRearConnector = GetStringWithPrecision(System.Math.Round(0.0, precision),m_displayUnitCode); 
                 else
-				    RearAxleCenterToRearConnector = GetStringWithPrecision(System.Math.Round((ratioIOMtoMeters * System.Math.Abs(unitData.GetDistanceRearAxleGroupCenterToRearConnector())), precision),m_displayUnitCode);
+				    RearAxleCenterToRearConnector = GetStringWithPrecision(System.Math.Round((conversion * System.Math.Abs(unitData.GetDistanceRearAxleGroupCenterToRearConnector())), precision),m_displayUnitCode);
 				
 		        // Counts and indices are shown unconverted.
 		        RearAxleStart = unitData.GetRearAxleStart();

@@ -356,8 +356,8 @@ namespace WPF
 
         private void ButtonHelp_Click(object sender, RoutedEventArgs e)
         {
-            Int32 theId = m_detailView.GetDialogId("VD");
-	        HelpProvider.ShowHelpTopic(m_detailView.GetHelpTopicId(theId).ToString());
+            Int32 dialogId = m_detailView.GetDialogId("VD");
+	        HelpProvider.ShowHelpTopic(m_detailView.GetHelpTopicId(dialogId).ToString());
         }
 
         /// <summary>
