@@ -59,9 +59,7 @@ namespace WPF
             // The help topic is looked up from the dialog id for "RE" and passed on as its decimal
             // string.
             int id = view.GetDialogId ("RE");
-            UInt64 helpTopicId = view.GetHelpTopicId (id);
-            string topicId = helpTopicId.ToString();
-            HelpProvider.ShowHelpTopic ( topicId );
+            HelpProvider.ShowHelpTopic (view.GetHelpTopicId (id).ToString());
         }
         void Window_Loaded (object sender, RoutedEventArgs e) 
         {

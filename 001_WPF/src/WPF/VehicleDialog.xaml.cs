@@ -803,7 +803,6 @@ namespace WPF
       {
         return;
       }
-      var selectedItem = listGroups.SelectedIndex;
       m_indexValue = listGroups.SelectedItem.ToString();
       UpdateVehicleGrid();
       SetGridFocusToItem(m_vehicleName, m_libraryName);
@@ -1064,8 +1063,7 @@ namespace WPF
 
     private void ButtonDeleteVEH_Click(object sender, RoutedEventArgs e)
     {
-       var deleteOK = false;
-       deleteOK = m_view.DeleteVEH(m_vehicleName, m_libraryName);
+       var deleteOK = m_view.DeleteVEH(m_vehicleName, m_libraryName);
       if (deleteOK)
       {
           var caption = CYSAREX.Properties.Resources.ResourceManager.GetString("REVIT_NAME");
@@ -1131,8 +1129,7 @@ namespace WPF
       var delAllResult = System.Windows.MessageBox.Show(message, "Delete Confirmation", MessageBoxButton.YesNo);
       if (delAllResult == MessageBoxResult.Yes)
       {
-        var deleteOK = false;
-        deleteOK = m_view.DeleteAll();
+        var deleteOK = m_view.DeleteAll();
         if (deleteOK)
         {
           var caption = CYSAREX.Properties.Resources.ResourceManager.GetString("REVIT_NAME");
@@ -1288,14 +1285,11 @@ namespace WPF
             if (!(m_types.ContainsKey(vehType)) &&
                   (!File.Exists(typeDir + "\\" + Path.GetFileName(jsonPath))))
             {
-              var vehTypeC = vehType;
-              var fileNameC = fileName;
-              var filePathC = Path.GetDirectoryName(fileName);
               /*if the json file doesnt exist in the same directory as the veh file give an error message and dont import the vehicle into the database*/
-              var caption = CYSAREX.Properties.Resources.ResourceManager.GetString("IMPORT_ERROR");
-              var message = string.Format(caption, vehTypeC, fileNameC, filePathC);
-              var xCaption = CYSAREX.Properties.Resources.ResourceManager.GetString("REVIT_NAME");
-              System.Windows.MessageBox.Show(message, xCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+              var messageFormat = CYSAREX.Properties.Resources.ResourceManager.GetString("IMPORT_ERROR");
+              var message = string.Format(messageFormat, vehType, fileName, filePath);
+              var caption = CYSAREX.Properties.Resources.ResourceManager.GetString("REVIT_NAME");
+              System.Windows.MessageBox.Show(message, caption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
             }
 
 
@@ -1391,9 +1385,8 @@ namespace WPF
 					{
 						firstVehicleName = testVehicleName;
 						firstLibraryName = testLibraryName;
-            var tmpType = row.Row[STR_TYPE].ToString();
-						firstProfileType = tmpType;
-            firstProfileTypeFilename = m_types.FirstOrDefault(x => x.Value == tmpType).Key;
+						firstProfileType = row.Row[STR_TYPE].ToString();
+            firstProfileTypeFilename = m_types.FirstOrDefault(x => x.Value == firstProfileType).Key;
 						firstVehicleClass = row.Row[STR_CLASS].ToString();
 						firstVehicleRegion = row.Row[STR_REGION].ToString();
 						firstNumberOfParts = int.Parse(row.Row[STR_NUMPARTS].ToString());
@@ -1426,8 +1419,7 @@ namespace WPF
 
 		private void SetGridFocusToRow(int rowIndex)
 		{
-			object item = null;
-			item = vehicleGrid.Items[rowIndex];
+			object item = vehicleGrid.Items[rowIndex];
 			vehicleGrid.SelectedItem = item;
 			vehicleGrid.ScrollIntoView(item);
 			vehicleGrid.UpdateLayout();

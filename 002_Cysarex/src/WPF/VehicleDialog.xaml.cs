@@ -1278,11 +1278,7 @@ namespace WPF
                         //No type file
                         if (!m_types.ContainsKey(profileTypeFilename) && !System.IO.File.Exists(programDir + "\\" + System.IO.Path.GetFileName(typeFile)))
                         {
-                            string ptName = profileTypeFilename;
-                            string vehFile = fullPath;
-                            string vehLoc = System.IO.Path.GetDirectoryName(fullPath);
-
-                            String message = String.Format(CYSAREX.Properties.Resources.ResourceManager.GetString("IMPORT_ERROR"), ptName, vehFile, vehLoc);
+                            String message = String.Format(CYSAREX.Properties.Resources.ResourceManager.GetString("IMPORT_ERROR"), profileTypeFilename, fullPath, dir);
                             string caption = CYSAREX.Properties.Resources.ResourceManager.GetString("REVIT_NAME");
 
                             MessageBox.Show(message, caption, MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -1422,8 +1418,7 @@ namespace WPF
         /// <param name="rowIndex"></param>
         private void SetGridFocusToRow(int rowIndex)
         {
-            object item = null;
-            item = vehicleGrid.Items[rowIndex];
+            object item = vehicleGrid.Items[rowIndex];
             vehicleGrid.SelectedItem = item;
             vehicleGrid.ScrollIntoView(item);
             // Layout is forced after scrolling so the row container exists; ContainerFromIndex

@@ -92,7 +92,7 @@ namespace WPF
 
             //Get the current display unit code from the document to remain consistant across all dialogs.
             AtRevitGuiWrapper.CDocumentRef document = new AtRevitGuiWrapper.CDocumentRef();
-            m_displayUnitCode = (int)document.CurrentUnitType();
+            m_displayUnitCode = document.CurrentUnitType();
             m_displayUnitString = document.CurrentUnitTypeStr();
             // Valid codes are 0–5. Anything else warns the user and falls back to metres, so the
             // rest of the dialog can always format values.
@@ -424,7 +424,7 @@ namespace WPF
         {
             // IsChecked is a nullable bool, so an indeterminate checkbox counts as not
             // articulated.
-            m_articulate = (checkArticulated.IsChecked == true) ? true : false;
+            m_articulate = checkArticulated.IsChecked == true;
             PaintVehicleCanvas(0f, m_articulate);
         }
 
