@@ -37,13 +37,13 @@ namespace WPF
 
                 var length = lengthInternal * FactorInternalToDisplay;
 
-                // Display units 0 and 4 use one decimal, unit 1 none, all others two; 2500 with
-                // unit 1 prints "2500".
-                if (DisplayUnits == 0 || DisplayUnits == 4)
+                // Inches and centimetres use one decimal, millimetres none, all others two; 2500
+                // in millimetres prints "2500".
+                if (DisplayUnits == unitconverter.Inches() || DisplayUnits == unitconverter.CM())
                 {
                     return length.ToString("#0.0");
                 }
-                if (DisplayUnits == 1)
+                if (DisplayUnits == unitconverter.MM())
                 {
                     return length.ToString("#0");
                 }

@@ -56,13 +56,13 @@ namespace WPF
 
                 double converted = dblValue * scale_factor;
 
-                // The unit code picks the decimals: codes 0 and 4 give one, code 1 gives none, and
-                // every other code gives two. For example 3.456 shows "3.5", "3" or "3.46".
-                if( iUnits == 0 || iUnits == 4 )
+                // The unit picks the decimals: inches and centimetres give one, millimetres none,
+                // and every other unit two. For example 3.456 shows "3.5", "3" or "3.46".
+                if( iUnits == converter.Inches() || iUnits == converter.CM() )
                 {
                     return converted.ToString( "#0.0" );
                 }
-                else if( iUnits == 1 )
+                else if( iUnits == converter.MM() )
                 {
                     return converted.ToString( "#0" );
                 }

@@ -87,7 +87,7 @@ namespace WPF
             InitializeComponent();
             XmlDocument doc = new XmlDocument();
             CSettingsRef settings = new CSettingsRef();
-            if (settings.DatabaseType() == 1)
+            if (settings.DatabaseType() == (int)DatabaseType.SQL_SERVER_EXPRESS_DATABASE)
             {
                 m_isSqlCE = false;
             }
