@@ -158,7 +158,7 @@ namespace WPF
       {
         // The admin check only ever runs here, because m_adminAccess is always -1 for a new
         // instance. A result of 1 also keeps the single-vehicle delete button available in
-        // UpdateVehicleVehicleView.
+        // UpdateVehicleView.
         m_adminAccess = CRevitSecurityPresenterRef.CheckAdminAccess();
         if (m_adminAccess == 0)
         {

@@ -47,7 +47,7 @@ namespace WPF
             // for version "2019" and the current fields it is "Autoturn_Revit2019x64.dll".
             string wpfDll = @"\Autoturn_Revit" + version + demoStr + debug + platform + ".dll";
             // The windows and their icons are built into the add-in's own assembly, so the pack URI
-            // names it (the shipped add-in had them in a separate WPF assembly named like wpfDll).
+            // names it.
             string assemblyName = typeof( RevitApp ).Assembly.GetName().Name;
 
             m_wpfAssemblyPath = Path.GetDirectoryName( m_assemblyPath ) + wpfDll;
