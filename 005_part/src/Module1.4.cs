@@ -174,7 +174,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocates a 208-byte block and copy-constructs the line into it with aaxm. The element id is
+    /// Allocates a 208-byte block and copy-constructs the line into it with CopyGrLine. The element id is
     /// copied only when copyId is set.
     /// </summary>
     internal static unsafe CGrElement* CloneLine(CGrLine* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
@@ -189,7 +189,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = aaxm(ptr, self);
+                ptr2 = CopyGrLine(ptr, self);
             }
             else
             {
@@ -212,7 +212,7 @@ internal partial class Module1
 
     internal static unsafe CTsElement* LineAsTsElement(CGrLine* self)
     {
-        return (CTsElement*)aaxq(self);
+        return (CTsElement*)GetGrLineData(self);
     }
 
     internal static unsafe CGrElement.ElementType GetPolylineElementType(CGrPolyline* self)
@@ -229,7 +229,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = aayz(ptr, self);
+                ptr2 = CopyGrPolyline(ptr, self);
             }
             else
             {
@@ -250,12 +250,12 @@ internal partial class Module1
 
     internal static unsafe CTsElement* PolylineAsTsElement(CGrPolyline* self)
     {
-        return (CTsElement*)aazd(self);
+        return (CTsElement*)GetGrPolylineData(self);
     }
 
     internal static unsafe void ClearCurveList(NativeLayouts.ol* self)
     {
-        abar(self);
+        TidyCurveList(self);
     }
 
     internal static unsafe void SetCurveRange(NativeLayouts.ol* self, IGrCurve** _First, IGrCurve** _Last)
@@ -336,7 +336,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = abbi(ptr, self);
+                ptr2 = CopyGrText(ptr, self);
             }
             else
             {
@@ -357,7 +357,7 @@ internal partial class Module1
 
     internal static unsafe CTsElement* TextAsTsElement(CGrText* self)
     {
-        return (CTsElement*)abbm(self);
+        return (CTsElement*)GetGrTextData(self);
     }
 
     internal static unsafe CGrElement.ElementType GetCircleElementType(CGrCircle* self)
@@ -377,7 +377,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = abcs(ptr, self);
+                ptr2 = CopyGrCircle(ptr, self);
             }
             else
             {
@@ -398,7 +398,7 @@ internal partial class Module1
 
     internal static unsafe CTsElement* CircleAsTsElement(CGrCircle* self)
     {
-        return (CTsElement*)abcw(self);
+        return (CTsElement*)GetGrCircleData(self);
     }
 
     internal static unsafe int GetTextStyleIndex(CGrTextStyle* self, ATL.hn* styleName)
@@ -419,7 +419,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = abdm(ptr, self);
+                result = CopyGrTextStyle(ptr, self);
             }
             else
             {
@@ -460,7 +460,7 @@ internal partial class Module1
 
     internal static unsafe CTsElement* ArcAsTsElement(CGrArc* self)
     {
-        return (CTsElement*)abej(self);
+        return (CTsElement*)GetGrArcData(self);
     }
 
     /// <summary>
@@ -475,7 +475,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = abeg(ptr, self);
+                ptr2 = CopyGrArc(ptr, self);
             }
             else
             {
@@ -496,8 +496,8 @@ internal partial class Module1
 
     internal static unsafe void RegisterExitHandler()
     {
-        // Registers abfw to run at managed process exit.
-        _atexit_m((delegate* <void>)(&abfw));
+        // Registers ExitHandler to run at managed process exit.
+        _atexit_m((delegate* <void>)(&ExitHandler));
     }
 
     /// <summary>
@@ -605,21 +605,21 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// pElement is written only when copyId is true. A null pElement with copyId set reaches abgp
+    /// pElement is written only when copyId is true. A null pElement with copyId set reaches AssignElementId
     /// unchecked.
     /// </summary>
     internal static unsafe void CopyElementId(CGrElement* self, [MarshalAs(UnmanagedType.U1)] bool copyId, CGrElement* pElement)
     {
         if (copyId)
         {
-            abgp(pElement, self);
+            AssignElementId(pElement, self);
         }
     }
 
     internal static unsafe void RegisterPostExitHandler()
     {
-        // Registers abib to run at managed process exit.
-        _atexit_m((delegate* <void>)(&abib));
+        // Registers PostExitHandler to run at managed process exit.
+        _atexit_m((delegate* <void>)(&PostExitHandler));
     }
 
     /// <summary>
@@ -796,7 +796,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs abja on the line style and then frees its 80-byte block. A null pointer is skipped, so
+    /// Runs DisposeRevitLineStyle on the line style and then frees its 80-byte block. A null pointer is skipped, so
     /// an empty holder can be destroyed safely.
     /// </summary>
     internal static unsafe void DestroyLineStyle(NativeLayouts.ze* self)
@@ -804,7 +804,7 @@ internal partial class Module1
         CGrRevitLineStyle* ptr = *(CGrRevitLineStyle**)self;
         if (ptr != null)
         {
-            abja(ptr);
+            DisposeRevitLineStyle(ptr);
             delete((void*)ptr, 80uL);
         }
     }
@@ -933,7 +933,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = abjl(ptr, self);
+                result = CopyGrCliDcParams(ptr, self);
             }
             else
             {
@@ -1055,7 +1055,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                ptr2 = abkd(ptr, self);
+                ptr2 = CopyGrGroup(ptr, self);
             }
             else
             {
@@ -1075,16 +1075,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes true together with the params to abgt for the group as a CGrElement.
+    /// Passes true together with the params to DrawElement for the group as a CGrElement.
     /// </summary>
     internal static unsafe int DrawGroup(CGrGroup* self, CGrDcParams* pDcParams)
     {
-        return abgt((CGrElement*)self, true, pDcParams);
+        return DrawElement((CGrElement*)self, true, pDcParams);
     }
 
     internal static unsafe void RegisterGroupExitHandler()
     {
-        _atexit_m((delegate* <void>)(&abll));
+        _atexit_m((delegate* <void>)(&GroupExitHandler));
     }
 
     internal static unsafe CGrElement* CreateElementFromObject(CGrFactory* self, AcDbObject* @object)
@@ -1173,11 +1173,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fills the list through pum and always reports 1.
+    /// Fills the list through FillColorList and always reports 1.
     /// </summary>
     internal static unsafe int InitializeColorList(CGrFactory* self, NativeLayouts.NativeRecordThree* colorList)
     {
-        pum(colorList);
+        FillColorList(colorList);
         return 1;
     }
 
@@ -1188,7 +1188,7 @@ internal partial class Module1
 
     internal static unsafe Element GetRevitLineElement(CGrRevitLineDc* self)
     {
-        return abmo(self);
+        return GetLineDcElement(self);
     }
 
     [SecuritySafeCritical]
@@ -1201,12 +1201,12 @@ internal partial class Module1
 
     internal static unsafe Element GetRevitArcElement(CGrRevitArcDc* self)
     {
-        return abnf(self);
+        return GetArcDcElement(self);
     }
 
     internal static unsafe Element GetRevitCircleElement(CGrRevitCircleDc* self)
     {
-        return abnu(self);
+        return GetCircleDcElement(self);
     }
 
     internal static unsafe void SetRevitPolylineElement(CGrRevitPolylineDc* self, Element pElement)
@@ -1215,23 +1215,23 @@ internal partial class Module1
 
     internal static unsafe Element GetRevitPolylineElement(CGrRevitPolylineDc* self)
     {
-        return aboi(self);
+        return GetPolylineDcElement(self);
     }
 
     internal static unsafe int UpdateRevitPolyline(CGrRevitPolylineDc* self)
     {
-        aboi(self);
+        GetPolylineDcElement(self);
         return 0;
     }
 
     internal static unsafe Element GetRevitBlockElement(CGrRevitBlockDc* self)
     {
-        return abov(self);
+        return GetBlockDcElement(self);
     }
 
     internal static unsafe Element GetRevitTextElement(CGrRevitTextDc* self)
     {
-        return abpj(self);
+        return GetTextDcElement(self);
     }
 
     /// <summary>

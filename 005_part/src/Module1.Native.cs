@@ -194,85 +194,85 @@ internal partial class Module1
     internal static extern unsafe void aawv(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrLine* aaxm(void* param0, void* param1);
+    internal static extern unsafe CGrLine* CopyGrLine(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* aaxq(void* param0);
+    internal static extern unsafe void* GetGrLineData(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrPolyline* aayz(void* param0, void* param1);
+    internal static extern unsafe CGrPolyline* CopyGrPolyline(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* aazd(void* param0);
+    internal static extern unsafe void* GetGrPolylineData(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void abar(void* param0);
+    internal static extern unsafe void TidyCurveList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrText* abbi(void* param0, void* param1);
+    internal static extern unsafe CGrText* CopyGrText(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* abbm(void* param0);
+    internal static extern unsafe void* GetGrTextData(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrCircle* abcs(void* param0, void* param1);
+    internal static extern unsafe CGrCircle* CopyGrCircle(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* abcw(void* param0);
+    internal static extern unsafe void* GetGrCircleData(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrTextStyle* abdm(void* param0, void* param1);
+    internal static extern unsafe CGrTextStyle* CopyGrTextStyle(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrArc* abeg(void* param0, void* param1);
+    internal static extern unsafe CGrArc* CopyGrArc(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* abej(void* param0);
+    internal static extern unsafe void* GetGrArcData(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void abfw();
+    internal static extern void ExitHandler();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void abgp(void* param0, void* param1);
+    internal static extern unsafe void AssignElementId(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe int abgt(CGrElement* param0, [MarshalAs(UnmanagedType.U1)] bool param1, CGrDcParams* param2);
+    internal static extern unsafe int DrawElement(CGrElement* param0, [MarshalAs(UnmanagedType.U1)] bool param1, CGrDcParams* param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void abib();
+    internal static extern void PostExitHandler();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void abja(void* param0);
+    internal static extern unsafe void DisposeRevitLineStyle(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void abjd(NativeLayouts.qm* param0, NativeLayouts.qm* param1, NativeLayouts.qm._Copy_tag param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrCliDcParams* abjl(void* param0, void* param1);
+    internal static extern unsafe CGrCliDcParams* CopyGrCliDcParams(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe CGrGroup* abkd(void* param0, void* param1);
+    internal static extern unsafe CGrGroup* CopyGrGroup(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void abll();
+    internal static extern void GroupExitHandler();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element abmo(void* param0);
+    internal static extern unsafe Element GetLineDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element abnf(void* param0);
+    internal static extern unsafe Element GetArcDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element abnu(void* param0);
+    internal static extern unsafe Element GetCircleDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element aboi(void* param0);
+    internal static extern unsafe Element GetPolylineDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element abov(void* param0);
+    internal static extern unsafe Element GetBlockDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe Element abpj(void* param0);
+    internal static extern unsafe Element GetTextDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void abwy(void* param0);
@@ -308,7 +308,7 @@ internal partial class Module1
     internal static extern unsafe void pqs(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void pum(void* param0);
+    internal static extern unsafe void FillColorList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe double qtp(double param0);
