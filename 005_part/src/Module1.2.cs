@@ -129,7 +129,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyJsonReader(NativeLayouts.JsonReaderWrapper* reader)
 	{
-		qvy((NativeLayouts.JsonNodeBase*)reader);
+		DisposeJsonNodeBase((NativeLayouts.JsonNodeBase*)reader);
 	}
 
 	internal static int WriteJsonFile(NativeLayouts.StringHandle* outputFile, global::GrJson.Value* root, [MarshalAs(UnmanagedType.U1)] bool formatted, uint* mode)
@@ -147,12 +147,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyAsmUnitDataVector(NativeLayouts.AsmUnitDataVector* vector)
 	{
-		rap(vector);
+		TidyAsmUnitDataVector(vector);
 	}
 
 	internal static void DeallocateAsmUnitData(NativeLayouts.AsmUnitDataAllocator* allocator, global::Cysarex.Vehicle.CAsmUnitData* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 512uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 512uL, 8uL);
 	}
 
 	internal static global::Cysarex.Vehicle.CAsmUnitData* UnfancyAsmUnitData(global::Cysarex.Vehicle.CAsmUnitData* _Ptr)
@@ -171,29 +171,29 @@ internal unsafe partial class Module1
 
 	internal static void DestroyTagInfoVector(NativeLayouts.TagInfoVector* vector)
 	{
-		rca(vector);
+		TidyTagInfoVector(vector);
 	}
 
 	internal static void DestroyLongVector(NativeLayouts.LongVector* vector)
 	{
-		rce(vector);
+		TidyLongVector(vector);
 	}
 
 	internal static void MoveTagInfoRange(NativeLayouts.TagInfoVector* vector, global::Cysarex.Thread._tagInfo* _First, global::Cysarex.Thread._tagInfo* _Last, global::Cysarex.Thread._tagInfo* _Dest)
 	{
 		NativeLayouts._Unused_parameter unusedParameter = default;
 		NativeLayouts._General_ptr_iterator_tag iteratorTag = default;
-		rcl(_First, _Last, _Dest, (NativeLayouts.TagInfoAllocator*)vector, iteratorTag, unusedParameter);
+		UninitializedMoveTagInfo(_First, _Last, _Dest, (NativeLayouts.TagInfoAllocator*)vector, iteratorTag, unusedParameter);
 	}
 
 	internal static void DeallocateTagInfo(NativeLayouts.TagInfoAllocator* allocator, global::Cysarex.Thread._tagInfo* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 32uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 32uL, 8uL);
 	}
 
 	internal static void DeallocateLongs(NativeLayouts.LongAllocator* allocator, long* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 8uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 8uL, 8uL);
 	}
 
 	internal static global::Cysarex.Thread._tagInfo* UnfancyTagInfo(global::Cysarex.Thread._tagInfo* _Ptr)
@@ -240,12 +240,12 @@ internal unsafe partial class Module1
 
 	internal static void FreeDirectoryNode(NativeLayouts.DirectoryNodeHolder* holder, NativeLayouts.DirectoryListNode* _Pnode)
 	{
-		pie((void*)_Pnode, 1uL, 72uL, 8uL);
+		DeallocateNodes((void*)_Pnode, 1uL, 72uL, 8uL);
 	}
 
 	internal static void DeallocateDirectoryNodes(NativeLayouts.DirectoryNodeAllocator* allocator, NativeLayouts.DirectoryListNode* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 72uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 72uL, 8uL);
 	}
 
 	internal static void RegisterSecondCleanup()
@@ -277,7 +277,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateInts(NativeLayouts.IntAllocator* allocator, int* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 4uL, 4uL);
+		DeallocateNodes((void*)_Ptr, _Count, 4uL, 4uL);
 	}
 
 	internal static void FreeComHandle(global::ATL.ComHandleWrapper* wrapper)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseComObject(global::ATL.ComObjectHandle* handle)
 	{
-		abwy((void*)*(long*)handle);
+		DeleteBuffer((void*)*(long*)handle);
 		*(long*)handle = 0L;
 	}
 
@@ -362,13 +362,13 @@ internal unsafe partial class Module1
 
 	internal static void DestroyStringList(NativeLayouts.StringList* list)
 	{
-		vky((NativeLayouts.StringListBase*)list);
+		TidyStringList((NativeLayouts.StringListBase*)list);
 	}
 
 	internal static void FreeStringNodeHolder(NativeLayouts.StringNodeHolder* holder)
 	{
 		// Frees the single 64-byte node that the holder's first word points to.
-		pie((void*)*(long*)holder, 1uL, 64uL, 8uL);
+		DeallocateNodes((void*)*(long*)holder, 1uL, 64uL, 8uL);
 	}
 
 	internal static NativeLayouts.StringAllocator* GetStringAllocator(NativeLayouts.StringVector* vector)
@@ -378,12 +378,12 @@ internal unsafe partial class Module1
 
 	internal static NativeLayouts.StringHandle* AllocateStrings(NativeLayouts.StringAllocator* allocator, ulong _Count)
 	{
-		return (NativeLayouts.StringHandle*)pjs(_Count, 32uL, 8uL);
+		return (NativeLayouts.StringHandle*)AllocateNodes(_Count, 32uL, 8uL);
 	}
 
 	internal static void DeallocateStrings(NativeLayouts.StringAllocator* allocator, NativeLayouts.StringHandle* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 32uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 32uL, 8uL);
 	}
 
 	internal static NativeLayouts.StringListIterator* InitStringListIterator(NativeLayouts.StringListIterator* iterator, NativeLayouts.StringListNode* _Pnode, NativeLayouts.StringListData* _Plist)
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateStringNodes(NativeLayouts.StringNodeAllocator* allocator, NativeLayouts.StringListNode* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 64uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 64uL, 8uL);
 	}
 
 	internal static NativeLayouts.StringHandle* UnfancyString(NativeLayouts.StringHandle* _Ptr)
@@ -408,14 +408,14 @@ internal unsafe partial class Module1
 
 	internal static void FreeStringNode(NativeLayouts.StringNodeHolder* holder, NativeLayouts.StringListNode* _Pnode)
 	{
-		pie((void*)_Pnode, 1uL, 64uL, 8uL);
+		DeallocateNodes((void*)_Pnode, 1uL, 64uL, 8uL);
 	}
 
 	internal static void FreeNativeBuffer(global::msclr.interop.details.NativeBuffer* buffer)
 	{
 		// This releases the buffer's pointer but does not clear it. The buffer must not be freed
 		// again afterwards.
-		abwy((void*)*(long*)buffer);
+		DeleteBuffer((void*)*(long*)buffer);
 	}
 
 	[SecuritySafeCritical]
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyDirectory(global::Cysarex.CDirectory* _this)
 	{
-		vux((NativeLayouts.DirectoryList*)_this);
+		TidyDirectoryList((NativeLayouts.DirectoryList*)_this);
 	}
 
 	internal static int GetModuleType()
@@ -736,7 +736,7 @@ internal unsafe partial class Module1
 
 	internal static void FreeDirectoryNodeHolder(NativeLayouts.DirectoryNodeHolder* holder)
 	{
-		pie((void*)*(long*)holder, 1uL, 72uL, 8uL);
+		DeallocateNodes((void*)*(long*)holder, 1uL, 72uL, 8uL);
 	}
 
 	internal static void DestroyRevitDoc(global::CAtRevitDoc* _this)
@@ -746,12 +746,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyEntryList(NativeLayouts.EntryList* list)
 	{
-		wet((NativeLayouts.EntryListBase*)list);
+		TidyEntryList((NativeLayouts.EntryListBase*)list);
 	}
 
 	internal static void FreeEntryNodeHolder(NativeLayouts.EntryNodeHolder* holder)
 	{
-		pie((void*)*(long*)holder, 1uL, 40uL, 8uL);
+		DeallocateNodes((void*)*(long*)holder, 1uL, 40uL, 8uL);
 	}
 
 	internal static NativeLayouts.EntryListIterator* GetEntryListBegin(NativeLayouts.EntryListBase* list, NativeLayouts.EntryListIterator* b)
@@ -768,17 +768,17 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateEntryNodes(NativeLayouts.EntryNodeAllocator* allocator, NativeLayouts.EntryListNode* _Ptr, ulong _Count)
 	{
-		pie((void*)_Ptr, _Count, 40uL, 8uL);
+		DeallocateNodes((void*)_Ptr, _Count, 40uL, 8uL);
 	}
 
 	internal static void FreeEntryNode(NativeLayouts.EntryNodeHolder* holder, NativeLayouts.EntryListNode* _Pnode)
 	{
-		pie((void*)_Pnode, 1uL, 40uL, 8uL);
+		DeallocateNodes((void*)_Pnode, 1uL, 40uL, 8uL);
 	}
 
 	internal static void FreeNewEntryNode(NativeLayouts.EntryListBase* list, NativeLayouts.EntryListNode* _Newnode)
 	{
-		pie((void*)_Newnode, 1uL, 40uL, 8uL);
+		DeallocateNodes((void*)_Newnode, 1uL, 40uL, 8uL);
 	}
 
 	internal static global::CAtRevitProperties* ConstructRevitProperties(global::CAtRevitProperties* _this)

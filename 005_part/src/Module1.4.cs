@@ -21,11 +21,11 @@ internal partial class Module1
         if (288230376151711743uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -53,11 +53,11 @@ internal partial class Module1
         if (2305843009213693951uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -81,11 +81,11 @@ internal partial class Module1
         if (2305843009213693951uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -109,11 +109,11 @@ internal partial class Module1
         if (2305843009213693951uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -137,11 +137,11 @@ internal partial class Module1
         if (1152921504606846975uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -156,7 +156,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySentry(NativeLayouts.cx.sentry* self)
     {
-        aawv((NativeLayouts.cx._Sentry_base*)self);
+        DestroySentryBase((NativeLayouts.cx._Sentry_base*)self);
     }
 
     internal static void ClearCachedState()
@@ -280,11 +280,11 @@ internal partial class Module1
         if (2305843009213693951uL < _Count)
         {
             num = ulong.MaxValue;
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num >= 4096)
         {
-            result = aagn(num);
+            result = AllocateLargeBlock(num);
         }
         else if (num != 0uL)
         {
@@ -301,7 +301,7 @@ internal partial class Module1
     {
         // The byte size is recomputed as count * 8. Passing a count other than the one used to
         // allocate gives the wrong size.
-        aagk((void*)_Ptr, _Count * 8);
+        DeallocateBlock((void*)_Ptr, _Count * 8);
     }
 
     internal static unsafe IGrCurve** CurveArrayBegin(IGrCurve** _Ptr)
@@ -810,15 +810,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The self-assignment check keeps wez from clearing the source before abjd copies it.
+    /// The self-assignment check keeps ClearContainer from clearing the source before CopyContainer copies it.
     /// </summary>
     internal static unsafe NativeLayouts.qm* AssignContainerProxy(NativeLayouts.qm* self, NativeLayouts.qm* _Right)
     {
         if (self != _Right)
         {
-            wez(self);
+            ClearContainer(self);
             NativeLayouts.qm._Copy_tag copyTag = default(NativeLayouts.qm._Copy_tag);
-            abjd(self, _Right, copyTag);
+            CopyContainer(self, _Right, copyTag);
         }
         return self;
     }

@@ -184,14 +184,7 @@ internal partial class Module1
     internal static extern unsafe int TryRemoveDrawProfile(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void aagk(void* param0, ulong param1);
-
-    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* aagn(ulong param0);
-
-
-    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void aawv(void* param0);
+    internal static extern unsafe void DestroySentryBase(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe CGrLine* CopyGrLine(void* param0, void* param1);
@@ -245,7 +238,7 @@ internal partial class Module1
     internal static extern unsafe void DisposeRevitLineStyle(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void abjd(NativeLayouts.qm* param0, NativeLayouts.qm* param1, NativeLayouts.qm._Copy_tag param2);
+    internal static extern unsafe void CopyContainer(NativeLayouts.qm* param0, NativeLayouts.qm* param1, NativeLayouts.qm._Copy_tag param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe CGrCliDcParams* CopyGrCliDcParams(void* param0, void* param1);
@@ -275,7 +268,7 @@ internal partial class Module1
     internal static extern unsafe Element GetTextDcElement(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void abwy(void* param0);
+    internal static extern unsafe void DeleteBuffer(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -297,12 +290,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool acdz(CTsSecurityClient* param0);
 
-
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void pie(void* param0, ulong param1, ulong param2, ulong param3);
-
-    [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void* pjs(ulong param0, ulong param1, ulong param2);
+    internal static extern unsafe void* AllocateNodes(ulong param0, ulong param1, ulong param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void pqs(void* param0);
@@ -317,19 +306,19 @@ internal partial class Module1
     internal static extern unsafe double qtq(double param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void qvy(void* param0);
+    internal static extern unsafe void DisposeJsonNodeBase(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void rap(void* param0);
+    internal static extern unsafe void TidyAsmUnitDataVector(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void rca(void* param0);
+    internal static extern unsafe void TidyTagInfoVector(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void rce(void* param0);
+    internal static extern unsafe void TidyLongVector(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void rcl(void* param0, void* param1, void* param2, NativeLayouts.TagInfoAllocator* param3, NativeLayouts._General_ptr_iterator_tag param4, NativeLayouts._Unused_parameter param5);
+    internal static extern unsafe void UninitializedMoveTagInfo(void* param0, void* param1, void* param2, NativeLayouts.TagInfoAllocator* param3, NativeLayouts._General_ptr_iterator_tag param4, NativeLayouts._Unused_parameter param5);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void rfh();
@@ -344,7 +333,7 @@ internal partial class Module1
     internal static extern unsafe global::Cysarex.Vehicle.CSqlDbQuery* vkf(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void vky(void* param0);
+    internal static extern unsafe void TidyStringList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void vtr();
@@ -353,7 +342,7 @@ internal partial class Module1
     internal static extern unsafe void vtu(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void vux(void* param0);
+    internal static extern unsafe void TidyDirectoryList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0);
@@ -362,10 +351,10 @@ internal partial class Module1
     internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void wet(void* param0);
+    internal static extern unsafe void TidyEntryList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void wez(void* param0);
+    internal static extern unsafe void ClearContainer(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void wou(void* param0);
