@@ -90,12 +90,12 @@ internal unsafe partial class Module1
 		// default. This also keeps a zero friction from making the denominator zero.
 		if (friction < 0.001)
 		{
-			friction = qtp(speed);
+			friction = GetDefaultFriction(speed);
 		}
 		// Only a negative superelevation is replaced. Zero is a valid value and is kept as given.
 		if (superelevation < 0.0)
 		{
-			superelevation = qtq(speed);
+			superelevation = GetDefaultSuperelevation(speed);
 		}
 		return speed * 12.96 * speed / ((friction + superelevation) * 127.0);
 	}
@@ -250,22 +250,22 @@ internal unsafe partial class Module1
 
 	internal static void RegisterSecondCleanup()
 	{
-		_atexit_m((delegate*<void>)(&rfh));
+		_atexit_m((delegate*<void>)(&SecondCleanup));
 	}
 
 	internal static void RegisterThirdCleanup()
 	{
-		_atexit_m((delegate*<void>)(&rfq));
+		_atexit_m((delegate*<void>)(&ThirdCleanup));
 	}
 
 	internal static void DestroyAssembly2d(global::Cysarex.Draw.CAssembly2d* _this)
 	{
-		pqs((global::Cysarex.Draw.CDrawableObj*)_this);
+		DisposeDrawableObj((global::Cysarex.Draw.CDrawableObj*)_this);
 	}
 
 	internal static void DestroySteeringAngle2d(global::Cysarex.Vehicle.Draw.CVehicleSteeringAngle2d* _this)
 	{
-		pqs((global::Cysarex.Draw.CDrawableObj*)_this);
+		DisposeDrawableObj((global::Cysarex.Draw.CDrawableObj*)_this);
 	}
 
 	internal static void FreeTaskMemString(global::ATL.TaskMemStringHolder* holder)
@@ -303,7 +303,7 @@ internal unsafe partial class Module1
 
 	internal static global::Cysarex.Data.IAssemblyDataQuery* CreateDataQuery(global::Cysarex.Vehicle.RevitDB.CVehcileSourceHandle* _this, global::Cysarex.Data.CSourceSession* pCurrentSession)
 	{
-		// A 16-byte block is allocated and then constructed by vkf. If vkf throws, the flag stays
+		// A 16-byte block is allocated and then constructed by ConstructSqlDbQuery. If ConstructSqlDbQuery throws, the flag stays
 		// false and the finally block frees the raw block, so nothing leaks. On success, ownership
 		// passes to the caller.
 		global::Cysarex.Vehicle.CSqlDbQuery* cSqlDbQuery = (global::Cysarex.Vehicle.CSqlDbQuery*)@new(16uL);
@@ -313,7 +313,7 @@ internal unsafe partial class Module1
 		{
 			if (cSqlDbQuery != null)
 			{
-				result = vkf(cSqlDbQuery, pCurrentSession);
+				result = ConstructSqlDbQuery(cSqlDbQuery, pCurrentSession);
 			}
 			else
 			{
@@ -334,7 +334,7 @@ internal unsafe partial class Module1
 	internal static global::Cysarex.Data.IAssemblyUnitDataQuery* CreateUnitDataQuery(global::Cysarex.Vehicle.RevitDB.CVehcileSourceHandle* _this, global::Cysarex.Data.CSourceSession* pCurrentSession)
 	{
 		// This follows the same allocate, construct, and free-on-throw pattern as CreateDataQuery.
-		// The block is 16 bytes and the constructor is vig.
+		// The block is 16 bytes and the constructor is ConstructSqlDbUnitQuery.
 		global::Cysarex.Vehicle.CSqlDbUnitQuery* cSqlDbUnitQuery = (global::Cysarex.Vehicle.CSqlDbUnitQuery*)@new(16uL);
 		bool flag = false;
 		global::Cysarex.Vehicle.CSqlDbUnitQuery* result;
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
 		{
 			if (cSqlDbUnitQuery != null)
 			{
-				result = vig(cSqlDbUnitQuery, pCurrentSession);
+				result = ConstructSqlDbUnitQuery(cSqlDbUnitQuery, pCurrentSession);
 			}
 			else
 			{
@@ -574,7 +574,7 @@ internal unsafe partial class Module1
 
 	internal static void RegisterFourthCleanup()
 	{
-		_atexit_m((delegate*<void>)(&vtr));
+		_atexit_m((delegate*<void>)(&FourthCleanup));
 	}
 
 	internal static void DestroyDirectory(global::Cysarex.CDirectory* _this)
@@ -621,7 +621,7 @@ internal unsafe partial class Module1
 
 		if (previous != null)
 		{
-			wou(previous);
+			DisposeRevitProperties(previous);
 			@delete((void*)previous, 8uL);
 		}
 		*(long*)_this = (long)cAtRevitProperties2;
@@ -629,21 +629,21 @@ internal unsafe partial class Module1
 
 	internal static void OnDocumentChanged(object pObj, DocumentChangedEventArgs pArgs)
 	{
-		vuh(pObj);
+		OnDocumentEvent(pObj);
 	}
 
 	internal static void OnDocumentOpened(object pObj, DocumentOpenedEventArgs pArgs)
 	{
-		// Opening or creating a document runs aasy first and then the shared handler. A document
+		// Opening or creating a document runs PrepareDocument first and then the shared handler. A document
 		// change runs only the shared handler.
-		aasy();
-		vuh(pObj);
+		PrepareDocument();
+		OnDocumentEvent(pObj);
 	}
 
 	internal static void OnDocumentCreated(object pObj, DocumentCreatedEventArgs pArgs)
 	{
-		aasy();
-		vuh(pObj);
+		PrepareDocument();
+		OnDocumentEvent(pObj);
 	}
 
 	[DebuggerStepThrough]
@@ -729,7 +729,7 @@ internal unsafe partial class Module1
 		global::CAtRevitApp* ptr = (global::CAtRevitApp*)*(long*)pointer;
 		if (ptr != null)
 		{
-			vtu(ptr);
+			DisposeRevitApp(ptr);
 			@delete((void*)ptr, 64uL);
 		}
 	}
@@ -783,7 +783,7 @@ internal unsafe partial class Module1
 
 	internal static global::CAtRevitProperties* ConstructRevitProperties(global::CAtRevitProperties* _this)
 	{
-		// Allocates the 72-byte draw context. If wel throws, the finally block frees it, and _this
+		// Allocates the 72-byte draw context. If ConstructDrawContext throws, the finally block frees it, and _this
 		// is left unwritten.
 		global::CAtRevitDrawContext* ptr = (global::CAtRevitDrawContext*)@new(72uL);
 		bool flag = false;
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				ptr2 = wel(ptr);
+				ptr2 = ConstructDrawContext(ptr);
 			}
 			else
 			{
@@ -821,9 +821,9 @@ internal unsafe partial class Module1
 			if (ptr != null)
 			{
 				// The source properties hold the draw-context pointer in their first word. That
-				// context is passed to wel as the one to copy.
+				// context is passed to ConstructDrawContext as the one to copy.
 				global::CAtRevitDrawContext* other = (global::CAtRevitDrawContext*)*(long*)properties;
-				ptr2 = wel(ptr, other);
+				ptr2 = ConstructDrawContext(ptr, other);
 			}
 			else
 			{
@@ -851,7 +851,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				ptr2 = wel(ptr, drawContext);
+				ptr2 = ConstructDrawContext(ptr, drawContext);
 			}
 			else
 			{

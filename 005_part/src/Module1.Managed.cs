@@ -38,13 +38,13 @@ internal unsafe partial class Module1
     /// the native document context in a GCHandle, the way the handles in this class hold managed
     /// objects.
     /// </summary>
-    internal static void vuh(object pObj)
+    internal static void OnDocumentEvent(object pObj)
     {
         GCHandle handle = GCHandle.Alloc(pObj);
         try
         {
             long slot = (long)GCHandle.ToIntPtr(handle);
-            vuh(GetDrawContext(), (ApplicationHandle*)&slot);
+            NotifyDocumentEvent(GetDrawContext(), (ApplicationHandle*)&slot);
         }
         finally
         {
@@ -99,10 +99,10 @@ internal unsafe partial class Module1
     internal static extern int _atexit_m(delegate*<void> param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void vuh(CAtRevitDrawContext* param0, ApplicationHandle* param1);
+    internal static extern void NotifyDocumentEvent(CAtRevitDrawContext* param0, ApplicationHandle* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void aasy();
+    internal static extern void PrepareDocument();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void ActivateRevitView(CAtRevitDrawContext* param0, DocumentHandle* param1);

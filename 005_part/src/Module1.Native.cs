@@ -294,16 +294,16 @@ internal partial class Module1
     internal static extern unsafe void* AllocateNodes(ulong param0, ulong param1, ulong param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void pqs(void* param0);
+    internal static extern unsafe void DisposeDrawableObj(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void FillColorList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe double qtp(double param0);
+    internal static extern unsafe double GetDefaultFriction(double param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe double qtq(double param0);
+    internal static extern unsafe double GetDefaultSuperelevation(double param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void DisposeJsonNodeBase(void* param0);
@@ -321,34 +321,34 @@ internal partial class Module1
     internal static extern unsafe void UninitializedMoveTagInfo(void* param0, void* param1, void* param2, NativeLayouts.TagInfoAllocator* param3, NativeLayouts._General_ptr_iterator_tag param4, NativeLayouts._Unused_parameter param5);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void rfh();
+    internal static extern void SecondCleanup();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void rfq();
+    internal static extern void ThirdCleanup();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbUnitQuery* vig(void* param0, void* param1);
+    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbUnitQuery* ConstructSqlDbUnitQuery(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbQuery* vkf(void* param0, void* param1);
+    internal static extern unsafe global::Cysarex.Vehicle.CSqlDbQuery* ConstructSqlDbQuery(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void TidyStringList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern void vtr();
+    internal static extern void FourthCleanup();
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void vtu(void* param0);
+    internal static extern unsafe void DisposeRevitApp(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void TidyDirectoryList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0);
+    internal static extern unsafe global::CAtRevitDrawContext* ConstructDrawContext(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe global::CAtRevitDrawContext* wel(void* param0, void* param1);
+    internal static extern unsafe global::CAtRevitDrawContext* ConstructDrawContext(void* param0, void* param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void TidyEntryList(void* param0);
@@ -357,7 +357,7 @@ internal partial class Module1
     internal static extern unsafe void ClearContainer(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void wou(void* param0);
+    internal static extern unsafe void DisposeRevitProperties(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe global::CTsSecurityPresenter* wrs(void* param0);

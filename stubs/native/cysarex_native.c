@@ -38,10 +38,10 @@ void EnableRibbon(draw_context *ctx) { if (ctx) ctx->ribbon_enabled = 1; }
 int IsRibbonEnabled(draw_context *ctx) { return ctx ? ctx->ribbon_enabled : 0; }
 
 /* Step before the shared handler when a document is opened or created. */
-void aasy(void) { GetDrawContext()->documents_prepared++; }
+void PrepareDocument(void) { GetDrawContext()->documents_prepared++; }
 
 /* Shared document handler: the sender comes as a GCHandle slot. */
-void vuh(draw_context *ctx, const int64_t *application)
+void NotifyDocumentEvent(draw_context *ctx, const int64_t *application)
 {
     ctx->document_events++;
     printf("  native document context: document event %d (application handle %s)\n",
