@@ -20,9 +20,9 @@ internal unsafe partial class Module1
 		{
 			num = 0.0;
 		}
-		// Differences smaller than the tolerance bda are snapped to exactly zero, so nearly equal
+		// Differences smaller than the tolerance AngleTolerance are snapped to exactly zero, so nearly equal
 		// angles always compare as equal.
-		if (global::System.Math.Abs(num) < bda)
+		if (global::System.Math.Abs(num) < AngleTolerance)
 		{
 			num = 0.0;
 		}
@@ -72,10 +72,10 @@ internal unsafe partial class Module1
 	{
 		double num = global::System.Math.Sin(steeringAngle);
 		// When the steering is near straight, sin approaches zero and the radius would blow up.
-		// Below the threshold bej, the fixed value bek is returned instead of dividing.
-		if (global::System.Math.Abs(num) < bej)
+		// Below the threshold MinSteeringSine, the fixed value MaxTurningRadius is returned instead of dividing.
+		if (global::System.Math.Abs(num) < MinSteeringSine)
 		{
-			return bek;
+			return MaxTurningRadius;
 		}
 		return global::System.Math.Abs(global::System.Math.Cos(steeringAngle) * displaywheelbase / num);
 	}
@@ -584,7 +584,7 @@ internal unsafe partial class Module1
 
 	internal static int GetModuleType()
 	{
-		return m_type;
+		return ModuleType;
 	}
 
 	internal static void SetRevitProperties(global::CAtRevitApp* _this, global::CAtRevitProperties* properties)
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
 
 	internal static global::Cysarex.Security.IStringLookup* GetStringLookup()
 	{
-		return htn;
+		return StringLookup;
 	}
 
 	/// <summary>

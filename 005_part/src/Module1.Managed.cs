@@ -13,25 +13,25 @@ internal unsafe partial class Module1
     internal static CTsSecurityPresenter* hva;
 
     [FixedAddressValueType]
-    internal static IStringLookup* htn;
+    internal static IStringLookup* StringLookup;
 
     [FixedAddressValueType]
-    internal static int m_type;
+    internal static int ModuleType;
 
     [FixedAddressValueType]
-    internal static double bda;
+    internal static double AngleTolerance;
 
     [FixedAddressValueType]
-    internal static double bej;
+    internal static double MinSteeringSine;
 
     [FixedAddressValueType]
-    internal static double bek;
+    internal static double MaxTurningRadius;
 
     /// <summary>
     /// Holds the view factory that CreateViewFactory hands to the security presenter.
     /// </summary>
     [FixedAddressValueType]
-    internal static ViewFactoryHandle* hvf;
+    internal static ViewFactoryHandle* ViewFactory;
 
     /// <summary>
     /// The shared handler of the document events: the sender (the host application) is passed to
@@ -75,12 +75,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetStringIdHandler(IStringIdHandler stringIdHandler)
     {
-        if (htn == null)
+        if (StringLookup == null)
         {
-            htn = (IStringLookup*)@new(8uL);
-            *(long*)htn = (long)(nint)GCHandle.Alloc(null);
+            StringLookup = (IStringLookup*)@new(8uL);
+            *(long*)StringLookup = (long)(nint)GCHandle.Alloc(null);
         }
-        SetStringIdHandler((StringIdHandlerHandle*)htn, stringIdHandler);
+        SetStringIdHandler((StringIdHandlerHandle*)StringLookup, stringIdHandler);
         SetSecurityStringLookup(GetSecurityPresenter(), GetStringLookup());
     }
 
@@ -90,9 +90,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void CreateViewFactory(CRevitViewFactoryRef factory)
     {
-        hvf = InitViewFactoryHandle((ViewFactoryHandle*)@new(8uL));
-        SetViewFactory(hvf, factory);
-        SetSecurityViewFactory(GetSecurityPresenter(), hvf);
+        ViewFactory = InitViewFactoryHandle((ViewFactoryHandle*)@new(8uL));
+        SetViewFactory(ViewFactory, factory);
+        SetSecurityViewFactory(GetSecurityPresenter(), ViewFactory);
     }
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]

@@ -23,7 +23,7 @@ public class LicensingTests
         reactor.OnShutdown(app);
 
         Assert.Equal(Result.Succeeded, result);
-        Assert.IsType<CRevitViewFactoryImp>(Module1.GetViewFactory(Module1.hvf));
+        Assert.IsType<CRevitViewFactoryImp>(Module1.GetViewFactory(Module1.ViewFactory));
         Assert.IsType<CRevitStringIdHandler>(Module1.GetStringIdHandler((StringIdHandlerHandle*)Host.GetSecurityStringLookup()));
         ITsSecurityRevitAppInfo appInfo = Assert.IsType<CAtSecurityRevitAppInfo>(ITsSecurityRevitAppInfo.AppInfo);
         Assert.Equal(CYSAREX.Properties.Resources.AT_REVIT, appInfo.GetProgramName());
