@@ -99,7 +99,7 @@ internal partial class Module1
 		DisposeProfileTree((ProfileTree*)self);
 	}
 
-	internal unsafe static void ReleaseGrBuffer(NativeRecordFive* self)
+	internal unsafe static void ReleaseGrBuffer(GrBuffer* self)
 	{
 		DisposeGrBuffer(self);
 	}
@@ -153,9 +153,9 @@ internal partial class Module1
 		ReleaseSharedEntry((SharedEntryPointer*)self);
 	}
 
-	internal unsafe static void ReleaseStdIterator(NativeRecordSix* self)
+	internal unsafe static void ReleaseStdIterator(StdIterator* self)
 	{
-		ReleaseNativeRecordSix(self);
+		DisposeStdIterator(self);
 	}
 
 	/// <summary>
@@ -1206,7 +1206,7 @@ internal partial class Module1
 	/// <summary>
 	/// The colour list is always released and 1 returned; no colours are applied to the factory.
 	/// </summary>
-	internal unsafe static int  ApplyColorList(CGrRevitFactory* self, NativeRecordThree* colorList)
+	internal unsafe static int  ApplyColorList(CGrRevitFactory* self, ColorList* colorList)
 	{
 		ReleaseColorList(colorList);
 		return 1;

@@ -14,7 +14,7 @@ internal partial class Module1
     /// wrap the product, so the size is pinned to ulong.MaxValue and handed to the large-block path
     /// instead of asking for a small wrapped size.
     /// </summary>
-    internal static unsafe GrJson.Reader.ErrorInfo* AllocateErrorInfoBlock(NativeLayouts.mt* self, ulong _Count)
+    internal static unsafe GrJson.Reader.ErrorInfo* AllocateErrorInfoBlock(NativeLayouts.ErrorInfoAllocator* self, ulong _Count)
     {
         ulong num = _Count * 64;
         void* result;
@@ -38,7 +38,7 @@ internal partial class Module1
         return (GrJson.Reader.ErrorInfo*)result;
     }
 
-    internal static unsafe void ReleaseVectorProxy(NativeLayouts.yo* self)
+    internal static unsafe void ReleaseVectorProxy(NativeLayouts.VectorProxy* self)
     {
     }
 
@@ -46,7 +46,7 @@ internal partial class Module1
     /// Same size rules as AllocateErrorInfoBlock, but with 8-byte pointer slots. The overflow limit
     /// 2305843009213693951 is ulong.MaxValue / 8.
     /// </summary>
-    internal static unsafe GrJson.Reader.ErrorInfo** AllocateErrorInfoPointers(NativeLayouts.ms* self, ulong _Count)
+    internal static unsafe GrJson.Reader.ErrorInfo** AllocateErrorInfoPointers(NativeLayouts.ErrorInfoPointerAllocator* self, ulong _Count)
     {
         ulong num = _Count * 8;
         void* result;
@@ -74,7 +74,7 @@ internal partial class Module1
     /// Same 8-byte slot rules as AllocateErrorInfoPointers. Counts above ulong.MaxValue / 8 are
     /// pinned to ulong.MaxValue.
     /// </summary>
-    internal static unsafe GrJson.Value** AllocateValuePointers(NativeLayouts.mv* self, ulong _Count)
+    internal static unsafe GrJson.Value** AllocateValuePointers(NativeLayouts.ValuePointerAllocator* self, ulong _Count)
     {
         ulong num = _Count * 8;
         void* result;
@@ -102,7 +102,7 @@ internal partial class Module1
     /// Same 8-byte slot rules as AllocateErrorInfoPointers. Counts above ulong.MaxValue / 8 are
     /// pinned to ulong.MaxValue.
     /// </summary>
-    internal static unsafe GrJson.Value*** AllocateValuePointerPointers(NativeLayouts.mu* self, ulong _Count)
+    internal static unsafe GrJson.Value*** AllocateValuePointerPointers(NativeLayouts.ValuePointerPointerAllocator* self, ulong _Count)
     {
         ulong num = _Count * 8;
         void* result;
@@ -130,7 +130,7 @@ internal partial class Module1
     /// Each proxy takes 16 bytes, so the overflow limit is ulong.MaxValue / 16
     /// (1152921504606846975). Larger counts are pinned to ulong.MaxValue.
     /// </summary>
-    internal static unsafe NativeLayouts._Container_proxy* AllocateContainerProxies(NativeLayouts.mw* self, ulong _Count)
+    internal static unsafe NativeLayouts._Container_proxy* AllocateContainerProxies(NativeLayouts.ContainerProxyAllocator* self, ulong _Count)
     {
         ulong num = _Count * 16;
         void* result;
@@ -154,9 +154,9 @@ internal partial class Module1
         return (NativeLayouts._Container_proxy*)result;
     }
 
-    internal static unsafe void DestroySentry(NativeLayouts.cx.sentry* self)
+    internal static unsafe void DestroySentry(NativeLayouts.IoStream.sentry* self)
     {
-        DestroySentryBase((NativeLayouts.cx._Sentry_base*)self);
+        DestroySentryBase((NativeLayouts.IoStream._Sentry_base*)self);
     }
 
     internal static void ClearCachedState()
@@ -253,16 +253,16 @@ internal partial class Module1
         return (CTsElement*)GetGrPolylineData(self);
     }
 
-    internal static unsafe void ClearCurveList(NativeLayouts.ol* self)
+    internal static unsafe void ClearCurveList(NativeLayouts.CurveList* self)
     {
         TidyCurveList(self);
     }
 
-    internal static unsafe void SetCurveRange(NativeLayouts.ol* self, IGrCurve** _First, IGrCurve** _Last)
+    internal static unsafe void SetCurveRange(NativeLayouts.CurveList* self, IGrCurve** _First, IGrCurve** _Last)
     {
     }
 
-    internal static unsafe ulong GetMaxCurveCount(NativeLayouts.ol* self)
+    internal static unsafe ulong GetMaxCurveCount(NativeLayouts.CurveList* self)
     {
         // 2305843009213693951 is ulong.MaxValue / 8, the most 8-byte curve pointers whose byte
         // size still fits in a ulong.
@@ -273,7 +273,7 @@ internal partial class Module1
     /// Same size rules as the other 8-byte allocators, so FreeCurveArray must be given the same
     /// count to release the block by the same path.
     /// </summary>
-    internal static unsafe IGrCurve** AllocateCurveArray(NativeLayouts.yt* self, ulong _Count)
+    internal static unsafe IGrCurve** AllocateCurveArray(NativeLayouts.CurveAllocator* self, ulong _Count)
     {
         ulong num = _Count * 8;
         void* result;
@@ -297,7 +297,7 @@ internal partial class Module1
         return (IGrCurve**)result;
     }
 
-    internal static unsafe void FreeCurveArray(NativeLayouts.yt* self, IGrCurve** _Ptr, ulong _Count)
+    internal static unsafe void FreeCurveArray(NativeLayouts.CurveAllocator* self, IGrCurve** _Ptr, ulong _Count)
     {
         // The byte size is recomputed as count * 8. Passing a count other than the one used to
         // allocate gives the wrong size.
@@ -309,7 +309,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ReleaseCurveArrayTail(NativeLayouts.yt* self, IGrCurve** _Ptr)
+    internal static unsafe void ReleaseCurveArrayTail(NativeLayouts.CurveAllocator* self, IGrCurve** _Ptr)
     {
     }
 
@@ -401,7 +401,7 @@ internal partial class Module1
         return (CTsElement*)GetGrCircleData(self);
     }
 
-    internal static unsafe int GetTextStyleIndex(CGrTextStyle* self, ATL.hn* styleName)
+    internal static unsafe int GetTextStyleIndex(CGrTextStyle* self, ATL.CString* styleName)
     {
         return 0;
     }
@@ -799,7 +799,7 @@ internal partial class Module1
     /// Runs DisposeRevitLineStyle on the line style and then frees its 80-byte block. A null pointer is skipped, so
     /// an empty holder can be destroyed safely.
     /// </summary>
-    internal static unsafe void DestroyLineStyle(NativeLayouts.ze* self)
+    internal static unsafe void DestroyLineStyle(NativeLayouts.LineStylePointer* self)
     {
         CGrRevitLineStyle* ptr = *(CGrRevitLineStyle**)self;
         if (ptr != null)
@@ -812,12 +812,12 @@ internal partial class Module1
     /// <summary>
     /// The self-assignment check keeps ClearContainer from clearing the source before CopyContainer copies it.
     /// </summary>
-    internal static unsafe NativeLayouts.qm* AssignContainerProxy(NativeLayouts.qm* self, NativeLayouts.qm* _Right)
+    internal static unsafe NativeLayouts.Container* AssignContainerProxy(NativeLayouts.Container* self, NativeLayouts.Container* _Right)
     {
         if (self != _Right)
         {
             ClearContainer(self);
-            NativeLayouts.qm._Copy_tag copyTag = default(NativeLayouts.qm._Copy_tag);
+            NativeLayouts.Container._Copy_tag copyTag = default(NativeLayouts.Container._Copy_tag);
             CopyContainer(self, _Right, copyTag);
         }
         return self;
@@ -1157,7 +1157,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe CGrLayer* CreateLayer(CGrFactory* self, ATL.hn* layerName)
+    internal static unsafe CGrLayer* CreateLayer(CGrFactory* self, ATL.CString* layerName)
     {
         return null;
     }
@@ -1167,7 +1167,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe CGrBlockLibrary* CreateBlockLibrary(CGrFactory* self, ATL.hn* libName)
+    internal static unsafe CGrBlockLibrary* CreateBlockLibrary(CGrFactory* self, ATL.CString* libName)
     {
         return null;
     }
@@ -1175,7 +1175,7 @@ internal partial class Module1
     /// <summary>
     /// Fills the list through FillColorList and always reports 1.
     /// </summary>
-    internal static unsafe int InitializeColorList(CGrFactory* self, NativeLayouts.NativeRecordThree* colorList)
+    internal static unsafe int InitializeColorList(CGrFactory* self, NativeLayouts.ColorList* colorList)
     {
         FillColorList(colorList);
         return 1;

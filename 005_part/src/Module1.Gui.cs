@@ -268,10 +268,10 @@ internal unsafe partial class Module1
     // ---- the vehicle library view (CAtRevitGuiViewRef) ----
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* GetDisplayTypeList(CAtRevitGuiView* param0);
+    internal static extern TStringVector* GetDisplayTypeList(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* GetDisplayTypeIdList(CAtRevitGuiView* param0);
+    internal static extern TStringVector* GetDisplayTypeIdList(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern char* GetCurrentDbPath(CAtRevitGuiView* param0);
@@ -280,19 +280,19 @@ internal unsafe partial class Module1
     internal static extern char* GetCurrentDbPassword(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* OnGroupByLibraryChecked(CAtRevitGuiView* param0);
+    internal static extern TStringVector* OnGroupByLibraryChecked(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* OnGroupByTypeChecked(CAtRevitGuiView* param0);
+    internal static extern TStringVector* OnGroupByTypeChecked(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* OnGroupByClassChecked(CAtRevitGuiView* param0);
+    internal static extern TStringVector* OnGroupByClassChecked(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* OnGroupByRegionChecked(CAtRevitGuiView* param0);
+    internal static extern TStringVector* OnGroupByRegionChecked(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern NativeBlock20* OnGroupByNumUnitsChecked(CAtRevitGuiView* param0);
+    internal static extern TStringVector* OnGroupByNumUnitsChecked(CAtRevitGuiView* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern int GetCreationUnitCode(CAtRevitGuiView* param0, char* param1, char* param2);

@@ -167,10 +167,10 @@ internal unsafe partial class Module1
     internal static extern ulong GetHelpTopicId(CAtRevitGuiView* param0, int param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern int GetStringVectorSize(NativeLayouts.NativeBlock20* param0);
+    internal static extern int GetStringVectorSize(NativeLayouts.TStringVector* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern char* GetStringVectorItem(NativeLayouts.NativeBlock20* param0, int param1);
+    internal static extern char* GetStringVectorItem(NativeLayouts.TStringVector* param0, int param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern void DestroyAsmDetails(Cysarex.Vehicle.CAsmDetails* param0);

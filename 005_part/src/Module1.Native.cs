@@ -154,7 +154,7 @@ internal partial class Module1
     internal static extern unsafe void ReleaseColorList(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void ReleaseNativeRecordSix(void* param0);
+    internal static extern unsafe void DisposeStdIterator(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void ReleaseSharedEntry(void* param0);
@@ -238,7 +238,7 @@ internal partial class Module1
     internal static extern unsafe void DisposeRevitLineStyle(void* param0);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void CopyContainer(NativeLayouts.qm* param0, NativeLayouts.qm* param1, NativeLayouts.qm._Copy_tag param2);
+    internal static extern unsafe void CopyContainer(NativeLayouts.Container* param0, NativeLayouts.Container* param1, NativeLayouts.Container._Copy_tag param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe CGrCliDcParams* CopyGrCliDcParams(void* param0, void* param1);

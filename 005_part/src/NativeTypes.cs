@@ -6,12 +6,12 @@
 namespace ATL
 {
     public struct CAtlComModule { }
+    public struct CString { }
     public struct ComHandleWrapper { }
     public struct ComObjectHandle { }
     public struct IAtlStringMgr { }
     public struct ShellItem { }
     public struct TaskMemStringHolder { }
-    public struct hn { }
 }
 public struct AcDbEntity { }
 public struct AcDbObject { }
@@ -118,6 +118,7 @@ public struct CategoryHandle { }
 public struct CategoryNameMapHandle { }
 public struct CodeConverter { }
 public struct Collator { }
+public struct ColorList { }
 public struct ColorPalette { }
 namespace Cysarex
 {
@@ -206,6 +207,7 @@ public struct FontHandle { }
 public struct GcHandleWrapper { }
 public struct GdiHandle { }
 public struct GrArc { }
+public struct GrBuffer { }
 public struct GrElementVector { }
 namespace GrJson
 {
@@ -266,6 +268,14 @@ namespace NativeLayouts
 {
     public struct AsmUnitDataAllocator { }
     public struct AsmUnitDataVector { }
+    public struct ColorList { }
+    public struct Container
+    {
+        public struct _Copy_tag { }
+    }
+    public struct ContainerProxyAllocator { }
+    public struct CurveAllocator { }
+    public struct CurveList { }
     public struct DirectoryList { }
     public struct DirectoryListConstIterator { }
     public struct DirectoryListData { }
@@ -282,16 +292,22 @@ namespace NativeLayouts
     public struct EntryListNode { }
     public struct EntryNodeAllocator { }
     public struct EntryNodeHolder { }
+    public struct ErrorInfoAllocator { }
+    public struct ErrorInfoPointerAllocator { }
     public struct IntAllocator { }
+    namespace IoStream
+    {
+        public struct _Sentry_base { }
+        public struct sentry { }
+    }
     public struct JsonNodeBase { }
     public struct JsonReaderWrapper { }
+    public struct LineStylePointer { }
     public struct LongAllocator { }
     public struct LongVector { }
     public struct MqBufferHandle { }
     public struct MrBufferHandle { }
     public struct MultibyteConverter { }
-    public struct NativeBlock20 { }
-    public struct NativeRecordThree { }
     public struct OutputString { }
     public struct RevitAppPointer { }
     public struct SeekableBuffer { }
@@ -311,8 +327,12 @@ namespace NativeLayouts
     public struct StringNodeHolder { }
     public struct StringStream { }
     public struct StringVector { }
+    public struct TStringVector { }
     public struct TagInfoAllocator { }
     public struct TagInfoVector { }
+    public struct ValuePointerAllocator { }
+    public struct ValuePointerPointerAllocator { }
+    public struct VectorProxy { }
     public struct WideConverter { }
     public struct WideningFacet { }
     public struct _Container_base12 { }
@@ -323,11 +343,6 @@ namespace NativeLayouts
     public struct _Not_a_node_tag { }
     public struct _Unused_parameter { }
     public struct codecvt_base { }
-    namespace cx
-    {
-        public struct _Sentry_base { }
-        public struct sentry { }
-    }
     public struct ios_base { }
     public struct locale
     {
@@ -335,23 +350,7 @@ namespace NativeLayouts
         public struct facet { }
         public struct id { }
     }
-    public struct ms { }
-    public struct mt { }
-    public struct mu { }
-    public struct mv { }
-    public struct mw { }
-    public struct ol { }
-    public struct qm
-    {
-        public struct _Copy_tag { }
-    }
-    public struct yo { }
-    public struct yt { }
-    public struct ze { }
 }
-public struct NativeRecordFive { }
-public struct NativeRecordSix { }
-public struct NativeRecordThree { }
 public struct NodeList { }
 public struct PenHandle { }
 public struct ProfileNode { }
@@ -373,6 +372,7 @@ public struct SharedEntryRef { }
 public struct ShellItem { }
 public struct ShellString { }
 public struct SplashScreenHandle { }
+public struct StdIterator { }
 public struct Stream { }
 public struct StreamBuffer { }
 public struct StringHandle { }

@@ -80,7 +80,7 @@ namespace AtRevitGuiWrapper
 		/// <summary>
 		/// Appends the strings of a native string vector to the list, in their order.
 		/// </summary>
-		public unsafe void TStringVectorToStringList(NativeLayouts.NativeBlock20* stringVector, List<string> stringList)
+		public unsafe void TStringVectorToStringList(NativeLayouts.TStringVector* stringVector, List<string> stringList)
 		{
 			int count = Module1.GetStringVectorSize(stringVector);
 			for (int i = 0; i < count; i++)

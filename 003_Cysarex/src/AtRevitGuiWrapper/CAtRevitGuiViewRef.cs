@@ -147,7 +147,7 @@ namespace AtRevitGuiWrapper
 		/// Each of these setters converts the native string vector into a new list and replaces the
 		/// stored list rather than appending to it.
 		/// </summary>
-		public unsafe void SetDisplayTypeIdListToDialog(NativeLayouts.NativeBlock20* idList)
+		public unsafe void SetDisplayTypeIdListToDialog(NativeLayouts.TStringVector* idList)
 		{
 			CAtRevitGuiHelperRef helper = new CAtRevitGuiHelperRef();
 			List<string> aList = new List<string>();
@@ -155,7 +155,7 @@ namespace AtRevitGuiWrapper
 			this.m_displayTypeIdList = aList;
 		}
 
-		public unsafe void SetDisplayTypeListToDialog(NativeLayouts.NativeBlock20* displayTypeList)
+		public unsafe void SetDisplayTypeListToDialog(NativeLayouts.TStringVector* displayTypeList)
 		{
 			CAtRevitGuiHelperRef helper = new CAtRevitGuiHelperRef();
 			List<string> aList = new List<string>();
@@ -163,7 +163,7 @@ namespace AtRevitGuiWrapper
 			this.m_displayTypeList = aList;
 		}
 
-		public unsafe void SetGroupListToDialog(NativeLayouts.NativeBlock20* groupList)
+		public unsafe void SetGroupListToDialog(NativeLayouts.TStringVector* groupList)
 		{
 			CAtRevitGuiHelperRef helper = new CAtRevitGuiHelperRef();
 			List<string> aList = new List<string>();
@@ -171,7 +171,7 @@ namespace AtRevitGuiWrapper
 			this.m_groupList = aList;
 		}
 
-		public unsafe void SetTypeIdListToDialog(NativeLayouts.NativeBlock20* idList)
+		public unsafe void SetTypeIdListToDialog(NativeLayouts.TStringVector* idList)
 		{
 			CAtRevitGuiHelperRef helper = new CAtRevitGuiHelperRef();
 			List<string> aList = new List<string>();
