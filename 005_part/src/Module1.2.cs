@@ -13,41 +13,41 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static double NormalizeAngleDifference(double angle1, double angle2)
 	{
-		double num = angle2 - angle1;
+		double difference = angle2 - angle1;
 		// A difference above 1e10 in magnitude is treated as zero, so the wrapping loops below
 		// never have to step through a huge number of 2pi turns.
-		if (global::System.Math.Abs(num) > 10000000000.0)
+		if (global::System.Math.Abs(difference) > 10000000000.0)
 		{
-			num = 0.0;
+			difference = 0.0;
 		}
 		// Differences smaller than the tolerance AngleTolerance are snapped to exactly zero, so nearly equal
 		// angles always compare as equal.
-		if (global::System.Math.Abs(num) < AngleTolerance)
+		if (global::System.Math.Abs(difference) < AngleTolerance)
 		{
-			num = 0.0;
+			difference = 0.0;
 		}
 		else
 		{
 			// Subtracting whole turns keeps the result at or below +pi. The upper bound is
 			// inclusive, so a difference of exactly pi is returned unchanged.
-			if (num > 6.2831853071795862 / 2.0)
+			if (difference > 6.2831853071795862 / 2.0)
 			{
-				while (num > 6.2831853071795862 / 2.0)
+				while (difference > 6.2831853071795862 / 2.0)
 				{
-					num -= 6.2831853071795862;
+					difference -= 6.2831853071795862;
 				}
 			}
 			// The lower bound is exclusive, so a difference of exactly -pi becomes +pi. This keeps
 			// a single representation for the half turn.
-			if (num <= 0.0 - 6.2831853071795862 / 2.0)
+			if (difference <= 0.0 - 6.2831853071795862 / 2.0)
 			{
-				while (num <= 0.0 - 6.2831853071795862 / 2.0)
+				while (difference <= 0.0 - 6.2831853071795862 / 2.0)
 				{
-					num += 6.2831853071795862;
+					difference += 6.2831853071795862;
 				}
 			}
 		}
-		return num;
+		return difference;
 	}
 
 	internal static void RegisterStaticCleanup()
@@ -70,14 +70,14 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static double GetTurningRadius(double steeringAngle, double displaywheelbase)
 	{
-		double num = global::System.Math.Sin(steeringAngle);
+		double sine = global::System.Math.Sin(steeringAngle);
 		// When the steering is near straight, sin approaches zero and the radius would blow up.
 		// Below the threshold MinSteeringSine, the fixed value MaxTurningRadius is returned instead of dividing.
-		if (global::System.Math.Abs(num) < MinSteeringSine)
+		if (global::System.Math.Abs(sine) < MinSteeringSine)
 		{
 			return MaxTurningRadius;
 		}
-		return global::System.Math.Abs(global::System.Math.Cos(steeringAngle) * displaywheelbase / num);
+		return global::System.Math.Abs(global::System.Math.Cos(steeringAngle) * displaywheelbase / sine);
 	}
 
 	/// <summary>
@@ -726,11 +726,11 @@ internal unsafe partial class Module1
 	internal static void DestroyRevitAppPointer(NativeLayouts.RevitAppPointer* pointer)
 	{
 		// A null pointer is skipped, so destroying an empty pointer does nothing.
-		global::CAtRevitApp* ptr = (global::CAtRevitApp*)*(long*)pointer;
-		if (ptr != null)
+		global::CAtRevitApp* app = (global::CAtRevitApp*)*(long*)pointer;
+		if (app != null)
 		{
-			DisposeRevitApp(ptr);
-			@delete((void*)ptr, 64uL);
+			DisposeRevitApp(app);
+			@delete((void*)app, 64uL);
 		}
 	}
 
@@ -785,18 +785,18 @@ internal unsafe partial class Module1
 	{
 		// Allocates the 72-byte draw context. If ConstructDrawContext throws, the finally block frees it, and _this
 		// is left unwritten.
-		global::CAtRevitDrawContext* ptr = (global::CAtRevitDrawContext*)@new(72uL);
+		global::CAtRevitDrawContext* block = (global::CAtRevitDrawContext*)@new(72uL);
 		bool flag = false;
-		global::CAtRevitDrawContext* ptr2;
+		global::CAtRevitDrawContext* context;
 		try
 		{
-			if (ptr != null)
+			if (block != null)
 			{
-				ptr2 = ConstructDrawContext(ptr);
+				context = ConstructDrawContext(block);
 			}
 			else
 			{
-				ptr2 = null;
+				context = null;
 			}
 			flag = true;
 		}
@@ -804,30 +804,30 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)ptr, 72uL);
+				@delete((void*)block, 72uL);
 			}
 		}
-		*(long*)_this = (long)ptr2;
+		*(long*)_this = (long)context;
 		return _this;
 	}
 
 	internal static global::CAtRevitProperties* ConstructRevitProperties(global::CAtRevitProperties* _this, global::CAtRevitProperties* properties)
 	{
-		global::CAtRevitDrawContext* ptr = (global::CAtRevitDrawContext*)@new(72uL);
+		global::CAtRevitDrawContext* block = (global::CAtRevitDrawContext*)@new(72uL);
 		bool flag = false;
-		global::CAtRevitDrawContext* ptr2;
+		global::CAtRevitDrawContext* context;
 		try
 		{
-			if (ptr != null)
+			if (block != null)
 			{
 				// The source properties hold the draw-context pointer in their first word. That
 				// context is passed to ConstructDrawContext as the one to copy.
 				global::CAtRevitDrawContext* other = (global::CAtRevitDrawContext*)*(long*)properties;
-				ptr2 = ConstructDrawContext(ptr, other);
+				context = ConstructDrawContext(block, other);
 			}
 			else
 			{
-				ptr2 = null;
+				context = null;
 			}
 			flag = true;
 		}
@@ -835,27 +835,27 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)ptr, 72uL);
+				@delete((void*)block, 72uL);
 			}
 		}
-		*(long*)_this = (long)ptr2;
+		*(long*)_this = (long)context;
 		return _this;
 	}
 
 	internal static global::CAtRevitProperties* ConstructRevitProperties(global::CAtRevitProperties* _this, global::CAtRevitDrawContext* drawContext)
 	{
-		global::CAtRevitDrawContext* ptr = (global::CAtRevitDrawContext*)@new(72uL);
+		global::CAtRevitDrawContext* block = (global::CAtRevitDrawContext*)@new(72uL);
 		bool flag = false;
-		global::CAtRevitDrawContext* ptr2;
+		global::CAtRevitDrawContext* context;
 		try
 		{
-			if (ptr != null)
+			if (block != null)
 			{
-				ptr2 = ConstructDrawContext(ptr, drawContext);
+				context = ConstructDrawContext(block, drawContext);
 			}
 			else
 			{
-				ptr2 = null;
+				context = null;
 			}
 			flag = true;
 		}
@@ -863,10 +863,10 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)ptr, 72uL);
+				@delete((void*)block, 72uL);
 			}
 		}
-		*(long*)_this = (long)ptr2;
+		*(long*)_this = (long)context;
 		return _this;
 	}
 

@@ -427,13 +427,13 @@ internal partial class Module1
 		CDirectorPathFollowForward* result;
 		try
 		{
-			CDirectorPathFollowForward* ptr = (CDirectorPathFollowForward*)@new(56UL);
+			CDirectorPathFollowForward* block = (CDirectorPathFollowForward*)@new(56UL);
 			bool flag = false;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					result = ConstructPathFollowForward(ptr);
+					result = ConstructPathFollowForward(block);
 					flag = true;
 				}
 				else
@@ -446,7 +446,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete(ptr, 56UL);
+					delete(block, 56UL);
 				}
 			}
 		}
@@ -466,13 +466,13 @@ internal partial class Module1
 		CDirectorPathFollowReverse* result;
 		try
 		{
-			CDirectorPathFollowReverse* ptr = (CDirectorPathFollowReverse*)@new(64UL);
+			CDirectorPathFollowReverse* block = (CDirectorPathFollowReverse*)@new(64UL);
 			bool flag = false;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					result = ConstructPathFollowReverse(ptr);
+					result = ConstructPathFollowReverse(block);
 					flag = true;
 				}
 				else
@@ -485,7 +485,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete(ptr, 64UL);
+					delete(block, 64UL);
 				}
 			}
 		}
@@ -504,13 +504,13 @@ internal partial class Module1
 		CCmdInsertProfile* result;
 		try
 		{
-			CCmdInsertProfile* ptr = (CCmdInsertProfile*)@new(184UL);
+			CCmdInsertProfile* block = (CCmdInsertProfile*)@new(184UL);
 			bool flag = false;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					result = ConstructInsertProfile(ptr);
+					result = ConstructInsertProfile(block);
 					flag = true;
 				}
 				else
@@ -523,7 +523,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete(ptr, 184UL);
+					delete(block, 184UL);
 				}
 			}
 		}
@@ -539,13 +539,13 @@ internal partial class Module1
 		CCmdRegenerate* result;
 		try
 		{
-			CCmdRegenerate* ptr = (CCmdRegenerate*)@new(56UL);
+			CCmdRegenerate* block = (CCmdRegenerate*)@new(56UL);
 			bool flag = false;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					result = ConstructRegenerate(ptr);
+					result = ConstructRegenerate(block);
 					flag = true;
 				}
 				else
@@ -558,7 +558,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete(ptr, 56UL);
+					delete(block, 56UL);
 				}
 			}
 		}
@@ -649,21 +649,21 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static CGrElement** AllocElementArray(ElementPointerAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 8UL;
+		ulong size = _Count * 8UL;
 		void* result;
 		if (2305843009213693951UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
 			// A zero count allocates nothing and returns null.
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (CGrElement**)result;
 	}
@@ -716,20 +716,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ElementBlockNode* AllocElementBlock(ElementBlockAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 40UL;
+		ulong size = _Count * 40UL;
 		void* result;
 		if (461168601842738790UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (ElementBlockNode*)result;
 	}
@@ -783,20 +783,20 @@ internal partial class Module1
 
 	internal unsafe static CTsEvent** AllocEventArray(EventPointerAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 8UL;
+		ulong size = _Count * 8UL;
 		void* result;
 		if (2305843009213693951UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (CTsEvent**)result;
 	}
@@ -845,20 +845,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static EventBufferNode* AllocStdEventBlock(EventBufferAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 56UL;
+		ulong size = _Count * 56UL;
 		void* result;
 		if (329406144173384850UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (EventBufferNode*)result;
 	}
@@ -873,20 +873,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static EventRecordNode* AllocStdRecordBlock(EventRecordAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 80UL;
+		ulong size = _Count * 80UL;
 		void* result;
 		if (230584300921369395UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (EventRecordNode*)result;
 	}
@@ -1008,20 +1008,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static JsonNode* AllocJsonNodes(JsonNodeAllocator* self, ulong _Count)
 	{
-		ulong num = _Count * 72UL;
+		ulong size = _Count * 72UL;
 		void* result;
 		if (256204778801521550UL < _Count)
 		{
-			num = ulong.MaxValue;
-			result = AllocateLargeBlock(num);
+			size = ulong.MaxValue;
+			result = AllocateLargeBlock(size);
 		}
-		else if (num >= 4096UL)
+		else if (size >= 4096UL)
 		{
-			result = AllocateLargeBlock(num);
+			result = AllocateLargeBlock(size);
 		}
 		else
 		{
-			result = ((num != 0UL) ? @new(num) : null);
+			result = ((size != 0UL) ? @new(size) : null);
 		}
 		return (JsonNode*)result;
 	}
@@ -1055,26 +1055,26 @@ internal partial class Module1
 		CGrElement* result;
 		try
 		{
-			CGrElementBlock* ptr = (CGrElementBlock*)@new(272UL);
-			CGrElementBlock* ptr2;
+			CGrElementBlock* block = (CGrElementBlock*)@new(272UL);
+			CGrElementBlock* clone;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					ptr2 = ConstructElementBlock(ptr, self);
+					clone = ConstructElementBlock(block, self);
 				}
 				else
 				{
-					ptr2 = null;
+					clone = null;
 				}
 			}
 			catch
 			{
-				delete(ptr, 272UL);
+				delete(block, 272UL);
 				throw;
 			}
-			CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-			result = (CGrElement*)ptr2;
+			CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+			result = (CGrElement*)clone;
 		}
 		catch
 		{
@@ -1111,18 +1111,18 @@ internal partial class Module1
 			if (type.Equals(typeof(DetailLine)))
 			{
 				Curve geometryCurve = ((CurveElement)pElement).GeometryCurve;
-				CGrLine* ptr = (CGrLine*)@new(208UL);
-				CGrLine* ptr2;
+				CGrLine* lineBlock = (CGrLine*)@new(208UL);
+				CGrLine* line;
 				try
 				{
-					ptr2 = ((ptr != null) ? ConstructGrLine(ptr, pElement, geometryCurve) : null);
+					line = ((lineBlock != null) ? ConstructGrLine(lineBlock, pElement, geometryCurve) : null);
 				}
 				catch
 				{
-					delete(ptr, 208UL);
+					delete(lineBlock, 208UL);
 					throw;
 				}
-				result = (CGrElement*)ptr2;
+				result = (CGrElement*)line;
 			}
 			else if (type.Equals(typeof(DetailArc)))
 			{
@@ -1131,69 +1131,69 @@ internal partial class Module1
 				// element instead of an arc.
 				if (geometryCurve2.IsBound)
 				{
-					GrArc* ptr3 = (GrArc*)@new(208UL);
-					GrArc* ptr4;
+					GrArc* arcBlock = (GrArc*)@new(208UL);
+					GrArc* arc;
 					try
 					{
-						ptr4 = ((ptr3 != null) ? ConstructGrArc(ptr3, pElement, geometryCurve2) : null);
+						arc = ((arcBlock != null) ? ConstructGrArc(arcBlock, pElement, geometryCurve2) : null);
 					}
 					catch
 					{
-						delete(ptr3, 208UL);
+						delete(arcBlock, 208UL);
 						throw;
 					}
-					result = (CGrElement*)ptr4;
+					result = (CGrElement*)arc;
 				}
 				else
 				{
 					// Lines, arcs and circles share the 208-byte allocation size; each delete
 					// below must use the size given to its own @new.
-					CGrCircle* ptr5 = (CGrCircle*)@new(208UL);
-					CGrCircle* ptr6;
+					CGrCircle* circleBlock = (CGrCircle*)@new(208UL);
+					CGrCircle* circle;
 					try
 					{
-						ptr6 = ((ptr5 != null) ? ConstructGrCircle(ptr5, pElement, geometryCurve2) : null);
+						circle = ((circleBlock != null) ? ConstructGrCircle(circleBlock, pElement, geometryCurve2) : null);
 					}
 					catch
 					{
-						delete(ptr5, 208UL);
+						delete(circleBlock, 208UL);
 						throw;
 					}
-					result = (CGrElement*)ptr6;
+					result = (CGrElement*)circle;
 				}
 			}
 			else if (type.Equals(typeof(Group)))
 			{
 				Group group = (Group)pElement;
 				// Groups use the same 272-byte block element that CloneElementBlock allocates.
-				CGrElementBlock* ptr7 = (CGrElementBlock*)@new(272UL);
-				CGrElementBlock* ptr8;
+				CGrElementBlock* groupBlock = (CGrElementBlock*)@new(272UL);
+				CGrElementBlock* elementBlock;
 				try
 				{
-					ptr8 = ((ptr7 != null) ? ConstructElementBlock(ptr7, group) : null);
+					elementBlock = ((groupBlock != null) ? ConstructElementBlock(groupBlock, group) : null);
 				}
 				catch
 				{
-					delete(ptr7, 272UL);
+					delete(groupBlock, 272UL);
 					throw;
 				}
-				result = (CGrElement*)ptr8;
+				result = (CGrElement*)elementBlock;
 			}
 			else if (type.Equals(typeof(TextNote)))
 			{
 				TextNote textNote = (TextNote)pElement;
-				CGrText* ptr9 = (CGrText*)@new(240UL);
-				CGrText* ptr10;
+				CGrText* textBlock = (CGrText*)@new(240UL);
+				CGrText* text;
 				try
 				{
-					ptr10 = ((ptr9 != null) ? ConstructGrText(ptr9, textNote) : null);
+					text = ((textBlock != null) ? ConstructGrText(textBlock, textNote) : null);
 				}
 				catch
 				{
-					delete(ptr9, 240UL);
+					delete(textBlock, 240UL);
 					throw;
 				}
-				result = (CGrElement*)ptr10;
+				result = (CGrElement*)text;
 			}
 		}
 		catch (Exception ex)
@@ -1221,13 +1221,13 @@ internal partial class Module1
 		CGrRevitUnits* result;
 		try
 		{
-			CGrRevitUnits* ptr = (CGrRevitUnits*)@new(16UL);
+			CGrRevitUnits* block = (CGrRevitUnits*)@new(16UL);
 			bool flag = false;
 			try
 			{
-				if (ptr != null)
+				if (block != null)
 				{
-					result = ConstructRevitUnits(ptr);
+					result = ConstructRevitUnits(block);
 					flag = true;
 				}
 				else
@@ -1240,7 +1240,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete(ptr, 16UL);
+					delete(block, 16UL);
 				}
 			}
 		}

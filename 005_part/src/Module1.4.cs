@@ -16,20 +16,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe GrJson.Reader.ErrorInfo* AllocateErrorInfoBlock(NativeLayouts.ErrorInfoAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 64;
+        ulong size = _Count * 64;
         void* result;
         if (288230376151711743uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -48,20 +48,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe GrJson.Reader.ErrorInfo** AllocateErrorInfoPointers(NativeLayouts.ErrorInfoPointerAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 8;
+        ulong size = _Count * 8;
         void* result;
         if (2305843009213693951uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -76,20 +76,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe GrJson.Value** AllocateValuePointers(NativeLayouts.ValuePointerAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 8;
+        ulong size = _Count * 8;
         void* result;
         if (2305843009213693951uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -104,20 +104,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe GrJson.Value*** AllocateValuePointerPointers(NativeLayouts.ValuePointerPointerAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 8;
+        ulong size = _Count * 8;
         void* result;
         if (2305843009213693951uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -132,20 +132,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe NativeLayouts._Container_proxy* AllocateContainerProxies(NativeLayouts.ContainerProxyAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 16;
+        ulong size = _Count * 16;
         void* result;
         if (1152921504606846975uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -179,21 +179,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrElement* CloneLine(CGrLine* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrLine* ptr2;
-        CGrLine* ptr = (CGrLine*)@new(208uL);
+        CGrLine* clone;
+        CGrLine* block = (CGrLine*)@new(208uL);
         bool flag = false;
         // If the copy call throws, flag stays false and the finally block frees the raw block with
         // the same 208-byte size, so nothing leaks. On success the block is owned by the returned
         // element.
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrLine(ptr, self);
+                clone = CopyGrLine(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -201,13 +201,13 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 208uL);
+                delete((void*)block, 208uL);
             }
         }
         // Runs only after construction has succeeded, so the id is never written into a freed
         // block.
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     internal static unsafe CTsElement* LineAsTsElement(CGrLine* self)
@@ -222,18 +222,18 @@ internal partial class Module1
 
     internal static unsafe CGrElement* ClonePolyline(CGrPolyline* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrPolyline* ptr2;
-        CGrPolyline* ptr = (CGrPolyline*)@new(192uL);
+        CGrPolyline* clone;
+        CGrPolyline* block = (CGrPolyline*)@new(192uL);
         bool flag = false;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrPolyline(ptr, self);
+                clone = CopyGrPolyline(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -241,11 +241,11 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 192uL);
+                delete((void*)block, 192uL);
             }
         }
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     internal static unsafe CTsElement* PolylineAsTsElement(CGrPolyline* self)
@@ -275,20 +275,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe IGrCurve** AllocateCurveArray(NativeLayouts.CurveAllocator* self, ulong _Count)
     {
-        ulong num = _Count * 8;
+        ulong size = _Count * 8;
         void* result;
         if (2305843009213693951uL < _Count)
         {
-            num = ulong.MaxValue;
-            result = AllocateLargeBlock(num);
+            size = ulong.MaxValue;
+            result = AllocateLargeBlock(size);
         }
-        else if (num >= 4096)
+        else if (size >= 4096)
         {
-            result = AllocateLargeBlock(num);
+            result = AllocateLargeBlock(size);
         }
-        else if (num != 0uL)
+        else if (size != 0uL)
         {
-            result = @new(num);
+            result = @new(size);
         }
         else
         {
@@ -329,18 +329,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrElement* CloneText(CGrText* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrText* ptr2;
-        CGrText* ptr = (CGrText*)@new(240uL);
+        CGrText* clone;
+        CGrText* block = (CGrText*)@new(240uL);
         bool flag = false;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrText(ptr, self);
+                clone = CopyGrText(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -348,11 +348,11 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 240uL);
+                delete((void*)block, 240uL);
             }
         }
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     internal static unsafe CTsElement* TextAsTsElement(CGrText* self)
@@ -370,18 +370,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrElement* CloneCircle(CGrCircle* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrCircle* ptr2;
-        CGrCircle* ptr = (CGrCircle*)@new(208uL);
+        CGrCircle* clone;
+        CGrCircle* block = (CGrCircle*)@new(208uL);
         bool flag = false;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrCircle(ptr, self);
+                clone = CopyGrCircle(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -389,11 +389,11 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 208uL);
+                delete((void*)block, 208uL);
             }
         }
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     internal static unsafe CTsElement* CircleAsTsElement(CGrCircle* self)
@@ -412,14 +412,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrTextStyle* CloneTextStyle(CGrTextStyle* self)
     {
-        CGrTextStyle* ptr = (CGrTextStyle*)@new(40uL);
+        CGrTextStyle* block = (CGrTextStyle*)@new(40uL);
         bool flag = false;
         CGrTextStyle* result;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                result = CopyGrTextStyle(ptr, self);
+                result = CopyGrTextStyle(block, self);
             }
             else
             {
@@ -431,7 +431,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 40uL);
+                delete((void*)block, 40uL);
             }
         }
         return result;
@@ -468,18 +468,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrElement* CloneArc(CGrArc* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrArc* ptr2;
-        CGrArc* ptr = (CGrArc*)@new(208uL);
+        CGrArc* clone;
+        CGrArc* block = (CGrArc*)@new(208uL);
         bool flag = false;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrArc(ptr, self);
+                clone = CopyGrArc(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -487,11 +487,11 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 208uL);
+                delete((void*)block, 208uL);
             }
         }
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     internal static unsafe void RegisterExitHandler()
@@ -801,11 +801,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyLineStyle(NativeLayouts.LineStylePointer* self)
     {
-        CGrRevitLineStyle* ptr = *(CGrRevitLineStyle**)self;
-        if (ptr != null)
+        CGrRevitLineStyle* lineStyle = *(CGrRevitLineStyle**)self;
+        if (lineStyle != null)
         {
-            DisposeRevitLineStyle(ptr);
-            delete((void*)ptr, 80uL);
+            DisposeRevitLineStyle(lineStyle);
+            delete((void*)lineStyle, 80uL);
         }
     }
 
@@ -926,14 +926,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CGrDcParams* CloneDcParams(CGrCliDcParams* self)
     {
-        CGrCliDcParams* ptr = (CGrCliDcParams*)@new(144uL);
+        CGrCliDcParams* block = (CGrCliDcParams*)@new(144uL);
         bool flag = false;
         CGrCliDcParams* result;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                result = CopyGrCliDcParams(ptr, self);
+                result = CopyGrCliDcParams(block, self);
             }
             else
             {
@@ -945,7 +945,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 144uL);
+                delete((void*)block, 144uL);
             }
         }
         return (CGrDcParams*)result;
@@ -1048,18 +1048,18 @@ internal partial class Module1
 
     internal static unsafe CGrElement* CloneGroup(CGrGroup* self, [MarshalAs(UnmanagedType.U1)] bool copyId)
     {
-        CGrGroup* ptr2;
-        CGrGroup* ptr = (CGrGroup*)@new(184uL);
+        CGrGroup* clone;
+        CGrGroup* block = (CGrGroup*)@new(184uL);
         bool flag = false;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                ptr2 = CopyGrGroup(ptr, self);
+                clone = CopyGrGroup(block, self);
             }
             else
             {
-                ptr2 = null;
+                clone = null;
             }
             flag = true;
         }
@@ -1067,11 +1067,11 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)ptr, 184uL);
+                delete((void*)block, 184uL);
             }
         }
-        CopyElementId((CGrElement*)self, copyId, (CGrElement*)ptr2);
-        return (CGrElement*)ptr2;
+        CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
+        return (CGrElement*)clone;
     }
 
     /// <summary>
