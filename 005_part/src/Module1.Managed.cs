@@ -1,6 +1,6 @@
-// Module1 members that the add-in's classes call and that no decompiled piece holds: the native
-// globals, the managed handlers that hand Revit's events to the native layer, and the functions
-// of the native document context, settings and licence presenter.
+// Module1 members that the add-in's classes call: the native globals, the managed handlers that
+// hand Revit's events to the native layer, and the functions of the native document context,
+// settings and licence presenter.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

@@ -1,6 +1,6 @@
-// Declarations of the native functions that the decompiled Module1 calls and no file of the
-// first commit declares. They bind to the native library (CysarexNative); its stand-in in
-// stubs/native gives plain answers. Names and signatures follow the call sites.
+// Declarations of the native functions that Module1 calls. They bind to the native library
+// (CysarexNative); its stand-in in stubs/native gives plain answers. Names and signatures follow
+// the call sites.
 using System;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;

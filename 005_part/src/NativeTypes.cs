@@ -1,6 +1,6 @@
-// Opaque declarations of the native C++ classes that the decompiled Module1 names.
-// The native layer is absent: these carry no layout, only the names the code uses
-// (and, for enums, the members it uses). Pointers to them come from the native stand-in.
+// Opaque declarations of the native C++ classes that Module1 names. They carry no layout, only
+// the names the code uses (and, for enums, the members it uses). Pointers to them come from the
+// native library (CysarexNative).
 #pragma warning disable CS0169, CS8981
 
 namespace ATL
