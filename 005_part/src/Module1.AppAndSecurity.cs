@@ -20,8 +20,8 @@ internal unsafe partial class Module1
 		{
 			difference = 0.0;
 		}
-		// Differences smaller than the tolerance AngleTolerance are snapped to exactly zero, so nearly equal
-		// angles always compare as equal.
+		// Differences smaller than AngleTolerance are snapped to exactly zero, so nearly equal angles
+		// always compare as equal.
 		if (global::System.Math.Abs(difference) < AngleTolerance)
 		{
 			difference = 0.0;
@@ -30,18 +30,18 @@ internal unsafe partial class Module1
 		{
 			// Subtracting whole turns keeps the result at or below +pi. The upper bound is
 			// inclusive, so a difference of exactly pi is returned unchanged.
-			if (difference > 6.2831853071795862 / 2.0)
+			if (difference > global::System.Math.PI)
 			{
-				while (difference > 6.2831853071795862 / 2.0)
+				while (difference > global::System.Math.PI)
 				{
 					difference -= 6.2831853071795862;
 				}
 			}
 			// The lower bound is exclusive, so a difference of exactly -pi becomes +pi. This keeps
 			// a single representation for the half turn.
-			if (difference <= 0.0 - 6.2831853071795862 / 2.0)
+			if (difference <= -global::System.Math.PI)
 			{
-				while (difference <= 0.0 - 6.2831853071795862 / 2.0)
+				while (difference <= -global::System.Math.PI)
 				{
 					difference += 6.2831853071795862;
 				}
@@ -53,7 +53,7 @@ internal unsafe partial class Module1
 	internal static void RegisterStaticCleanup()
 	{
 		// Hands StaticCleanup to the runtime's exit list, so it runs once at process shutdown.
-		_atexit_m((delegate*<void>)(&StaticCleanup));
+		_atexit_m(&StaticCleanup);
 	}
 
 	internal static void StaticCleanup()
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateAsmUnitData(NativeLayouts.AsmUnitDataAllocator* allocator, global::Cysarex.Vehicle.CAsmUnitData* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 512uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 512uL, 8uL);
 	}
 
 	internal static global::Cysarex.Vehicle.CAsmUnitData* UnfancyAsmUnitData(global::Cysarex.Vehicle.CAsmUnitData* _Ptr)
@@ -181,19 +181,17 @@ internal unsafe partial class Module1
 
 	internal static void MoveTagInfoRange(NativeLayouts.TagInfoVector* vector, global::Cysarex.Thread._tagInfo* _First, global::Cysarex.Thread._tagInfo* _Last, global::Cysarex.Thread._tagInfo* _Dest)
 	{
-		NativeLayouts._Unused_parameter unusedParameter = default;
-		NativeLayouts._General_ptr_iterator_tag iteratorTag = default;
-		UninitializedMoveTagInfo(_First, _Last, _Dest, (NativeLayouts.TagInfoAllocator*)vector, iteratorTag, unusedParameter);
+		UninitializedMoveTagInfo(_First, _Last, _Dest, (NativeLayouts.TagInfoAllocator*)vector, default, default);
 	}
 
 	internal static void DeallocateTagInfo(NativeLayouts.TagInfoAllocator* allocator, global::Cysarex.Thread._tagInfo* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 32uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 32uL, 8uL);
 	}
 
 	internal static void DeallocateLongs(NativeLayouts.LongAllocator* allocator, long* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 8uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 8uL, 8uL);
 	}
 
 	internal static global::Cysarex.Thread._tagInfo* UnfancyTagInfo(global::Cysarex.Thread._tagInfo* _Ptr)
@@ -240,22 +238,22 @@ internal unsafe partial class Module1
 
 	internal static void FreeDirectoryNode(NativeLayouts.DirectoryNodeHolder* holder, NativeLayouts.DirectoryListNode* _Pnode)
 	{
-		DeallocateNodes((void*)_Pnode, 1uL, 72uL, 8uL);
+		DeallocateNodes(_Pnode, 1uL, 72uL, 8uL);
 	}
 
 	internal static void DeallocateDirectoryNodes(NativeLayouts.DirectoryNodeAllocator* allocator, NativeLayouts.DirectoryListNode* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 72uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 72uL, 8uL);
 	}
 
 	internal static void RegisterSecondCleanup()
 	{
-		_atexit_m((delegate*<void>)(&SecondCleanup));
+		_atexit_m(&SecondCleanup);
 	}
 
 	internal static void RegisterThirdCleanup()
 	{
-		_atexit_m((delegate*<void>)(&ThirdCleanup));
+		_atexit_m(&ThirdCleanup);
 	}
 
 	internal static void DestroyAssembly2d(global::Cysarex.Draw.CAssembly2d* _this)
@@ -277,7 +275,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateInts(NativeLayouts.IntAllocator* allocator, int* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 4uL, 4uL);
+		DeallocateNodes(_Ptr, _Count, 4uL, 4uL);
 	}
 
 	internal static void FreeComHandle(global::ATL.ComHandleWrapper* wrapper)
@@ -325,7 +323,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)cSqlDbQuery, 16uL);
+				@delete(cSqlDbQuery, 16uL);
 			}
 		}
 		return (global::Cysarex.Data.IAssemblyDataQuery*)result;
@@ -354,7 +352,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)cSqlDbUnitQuery, 16uL);
+				@delete(cSqlDbUnitQuery, 16uL);
 			}
 		}
 		return (global::Cysarex.Data.IAssemblyUnitDataQuery*)result;
@@ -383,7 +381,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateStrings(NativeLayouts.StringAllocator* allocator, NativeLayouts.StringHandle* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 32uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 32uL, 8uL);
 	}
 
 	internal static NativeLayouts.StringListIterator* InitStringListIterator(NativeLayouts.StringListIterator* iterator, NativeLayouts.StringListNode* _Pnode, NativeLayouts.StringListData* _Plist)
@@ -394,7 +392,7 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateStringNodes(NativeLayouts.StringNodeAllocator* allocator, NativeLayouts.StringListNode* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 64uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 64uL, 8uL);
 	}
 
 	internal static NativeLayouts.StringHandle* UnfancyString(NativeLayouts.StringHandle* _Ptr)
@@ -408,7 +406,7 @@ internal unsafe partial class Module1
 
 	internal static void FreeStringNode(NativeLayouts.StringNodeHolder* holder, NativeLayouts.StringListNode* _Pnode)
 	{
-		DeallocateNodes((void*)_Pnode, 1uL, 64uL, 8uL);
+		DeallocateNodes(_Pnode, 1uL, 64uL, 8uL);
 	}
 
 	internal static void FreeNativeBuffer(global::msclr.interop.details.NativeBuffer* buffer)
@@ -574,7 +572,7 @@ internal unsafe partial class Module1
 
 	internal static void RegisterFourthCleanup()
 	{
-		_atexit_m((delegate*<void>)(&FourthCleanup));
+		_atexit_m(&FourthCleanup);
 	}
 
 	internal static void DestroyDirectory(global::Cysarex.CDirectory* _this)
@@ -615,14 +613,14 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)cAtRevitProperties, 8uL);
+				@delete(cAtRevitProperties, 8uL);
 			}
 		}
 
 		if (previous != null)
 		{
 			DisposeRevitProperties(previous);
-			@delete((void*)previous, 8uL);
+			@delete(previous, 8uL);
 		}
 		*(long*)_this = (long)cAtRevitProperties2;
 	}
@@ -730,7 +728,7 @@ internal unsafe partial class Module1
 		if (app != null)
 		{
 			DisposeRevitApp(app);
-			@delete((void*)app, 64uL);
+			@delete(app, 64uL);
 		}
 	}
 
@@ -768,17 +766,17 @@ internal unsafe partial class Module1
 
 	internal static void DeallocateEntryNodes(NativeLayouts.EntryNodeAllocator* allocator, NativeLayouts.EntryListNode* _Ptr, ulong _Count)
 	{
-		DeallocateNodes((void*)_Ptr, _Count, 40uL, 8uL);
+		DeallocateNodes(_Ptr, _Count, 40uL, 8uL);
 	}
 
 	internal static void FreeEntryNode(NativeLayouts.EntryNodeHolder* holder, NativeLayouts.EntryListNode* _Pnode)
 	{
-		DeallocateNodes((void*)_Pnode, 1uL, 40uL, 8uL);
+		DeallocateNodes(_Pnode, 1uL, 40uL, 8uL);
 	}
 
 	internal static void FreeNewEntryNode(NativeLayouts.EntryListBase* list, NativeLayouts.EntryListNode* _Newnode)
 	{
-		DeallocateNodes((void*)_Newnode, 1uL, 40uL, 8uL);
+		DeallocateNodes(_Newnode, 1uL, 40uL, 8uL);
 	}
 
 	internal static global::CAtRevitProperties* ConstructRevitProperties(global::CAtRevitProperties* _this)
@@ -804,7 +802,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)block, 72uL);
+				@delete(block, 72uL);
 			}
 		}
 		*(long*)_this = (long)context;
@@ -835,7 +833,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)block, 72uL);
+				@delete(block, 72uL);
 			}
 		}
 		*(long*)_this = (long)context;
@@ -863,7 +861,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				@delete((void*)block, 72uL);
+				@delete(block, 72uL);
 			}
 		}
 		*(long*)_this = (long)context;

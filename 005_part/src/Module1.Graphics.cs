@@ -201,7 +201,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 208uL);
+                delete(block, 208uL);
             }
         }
         // Runs only after construction has succeeded, so the id is never written into a freed
@@ -241,7 +241,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 192uL);
+                delete(block, 192uL);
             }
         }
         CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
@@ -301,7 +301,7 @@ internal partial class Module1
     {
         // The byte size is recomputed as count * 8. Passing a count other than the one used to
         // allocate gives the wrong size.
-        DeallocateBlock((void*)_Ptr, _Count * 8);
+        DeallocateBlock(_Ptr, _Count * 8);
     }
 
     internal static unsafe IGrCurve** CurveArrayBegin(IGrCurve** _Ptr)
@@ -348,7 +348,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 240uL);
+                delete(block, 240uL);
             }
         }
         CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
@@ -389,7 +389,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 208uL);
+                delete(block, 208uL);
             }
         }
         CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
@@ -431,7 +431,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 40uL);
+                delete(block, 40uL);
             }
         }
         return result;
@@ -487,7 +487,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 208uL);
+                delete(block, 208uL);
             }
         }
         CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
@@ -497,7 +497,7 @@ internal partial class Module1
     internal static unsafe void RegisterExitHandler()
     {
         // Registers ExitHandler to run at managed process exit.
-        _atexit_m((delegate* <void>)(&ExitHandler));
+        _atexit_m(&ExitHandler);
     }
 
     /// <summary>
@@ -619,7 +619,7 @@ internal partial class Module1
     internal static unsafe void RegisterPostExitHandler()
     {
         // Registers PostExitHandler to run at managed process exit.
-        _atexit_m((delegate* <void>)(&PostExitHandler));
+        _atexit_m(&PostExitHandler);
     }
 
     /// <summary>
@@ -805,7 +805,7 @@ internal partial class Module1
         if (lineStyle != null)
         {
             DisposeRevitLineStyle(lineStyle);
-            delete((void*)lineStyle, 80uL);
+            delete(lineStyle, 80uL);
         }
     }
 
@@ -945,7 +945,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 144uL);
+                delete(block, 144uL);
             }
         }
         return (CGrDcParams*)result;
@@ -1067,7 +1067,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*)block, 184uL);
+                delete(block, 184uL);
             }
         }
         CopyElementId((CGrElement*)self, copyId, (CGrElement*)clone);
@@ -1084,7 +1084,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterGroupExitHandler()
     {
-        _atexit_m((delegate* <void>)(&GroupExitHandler));
+        _atexit_m(&GroupExitHandler);
     }
 
     internal static unsafe CGrElement* CreateElementFromObject(CGrFactory* self, AcDbObject* @object)
