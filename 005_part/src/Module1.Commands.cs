@@ -1131,8 +1131,8 @@ internal partial class Module1
 				// element instead of an arc.
 				if (geometryCurve2.IsBound)
 				{
-					GrArc* arcBlock = (GrArc*)@new(208UL);
-					GrArc* arc;
+					CGrArc* arcBlock = (CGrArc*)@new(208UL);
+					CGrArc* arc;
 					try
 					{
 						arc = ((arcBlock != null) ? ConstructGrArc(arcBlock, pElement, geometryCurve2) : null);

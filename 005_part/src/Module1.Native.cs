@@ -38,7 +38,7 @@ internal partial class Module1
     internal static extern unsafe CGrElementBlock* ConstructElementBlock(void* param0, Group param1);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe GrArc* ConstructGrArc(void* param0, Element param1, Curve param2);
+    internal static extern unsafe CGrArc* ConstructGrArc(void* param0, Element param1, Curve param2);
 
     [DllImport("CysarexNative", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe CGrCircle* ConstructGrCircle(void* param0, Element param1, Curve param2);

@@ -206,7 +206,6 @@ public struct EventRecordNode { }
 public struct FontHandle { }
 public struct GcHandleWrapper { }
 public struct GdiHandle { }
-public struct GrArc { }
 public struct GrBuffer { }
 public struct GrElementVector { }
 namespace GrJson
