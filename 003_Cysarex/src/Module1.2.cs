@@ -289,7 +289,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal  static unsafe void FreeObjectHandleA(ObjectHandleA* handlePointer)
+	internal  static unsafe void FreeObjectHandleA(UiDocumentHandle* handlePointer)
 	{
 		// The stored 8-byte value is a GCHandle. It is freed and then zeroed, so a later Free on
 		// this slot would act on a zero handle rather than a released one.
@@ -301,7 +301,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal  static unsafe void FreeObjectHandleB(ObjectHandleB* handlePointer)
+	internal  static unsafe void FreeObjectHandleB(ApplicationHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;

@@ -10,13 +10,13 @@ internal partial class Module1
     /// The old object is destroyed and freed only after the new one is built, so it can be the
     /// source of the copy, and a throwing copy leaves the app pointing at it.
     /// </summary>
-    internal static unsafe void ResetAppProperties(CAtRevitApp* app, CAtRevitProperties* properties)
+    internal static unsafe void SetRevitProperties(CAtRevitApp* app, CAtRevitProperties* properties)
     {
         CAtRevitProperties* current = (CAtRevitProperties*)(*(long*)app);
-        // The new properties block is 8 bytes: one pointer-sized slot that CreatePropertiesFrom
+        // The new properties block is 8 bytes: one pointer-sized slot that ConstructRevitProperties
         // fills with a draw context address.
         CAtRevitProperties* memory = (CAtRevitProperties*)@new(8uL);
-        // This flag stays false only if CreatePropertiesFrom throws. The finally block then frees
+        // This flag stays false only if ConstructRevitProperties throws. The finally block then frees
         // the raw block, so a failed construction does not leak it.
         bool constructed = false;
         CAtRevitProperties* created;
@@ -24,7 +24,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                created = CreatePropertiesFrom(memory, properties);
+                created = ConstructRevitProperties(memory, properties);
                 constructed = true;
             }
             else
@@ -45,7 +45,7 @@ internal partial class Module1
         // A null slot means no properties were attached yet, so there is nothing to release.
         if (current != null)
         {
-            whi(current);
+            DisposeRevitProperties(current);
             // The size passed to delete must match the 8 bytes requested from @new for this type.
             delete(current, 8uL);
         }
@@ -58,26 +58,26 @@ internal partial class Module1
     /// </summary>
     internal static void OnDocumentChanged(object pObj, Autodesk.Revit.DB.Events.DocumentChangedEventArgs pArgs)
     {
-        Module1.vna(pObj);
+        Module1.OnDocumentEvent(pObj);
     }
 
     internal static void OnDocumentOpened(object pObj, Autodesk.Revit.DB.Events.DocumentOpenedEventArgs pArgs)
     {
-        // Opened and created documents run aajv before vna; a plain change runs only vna. Keep
+        // Opened and created documents run PrepareDocument before OnDocumentEvent; a plain change runs only OnDocumentEvent. Keep
         // this order if the handlers are merged.
-        Module1.aajv();
-        Module1.vna(pObj);
+        Module1.PrepareDocument();
+        Module1.OnDocumentEvent(pObj);
     }
 
     internal static void OnDocumentCreated(object pObj, Autodesk.Revit.DB.Events.DocumentCreatedEventArgs pArgs)
     {
-        Module1.aajv();
-        Module1.vna(pObj);
+        Module1.PrepareDocument();
+        Module1.OnDocumentEvent(pObj);
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ObjectHandleA* SetUiDocumentHandle(ObjectHandleA* holder, Autodesk.Revit.UI.UIDocument document)
+    internal static unsafe UiDocumentHandle* SetUiDocument(UiDocumentHandle* holder, Autodesk.Revit.UI.UIDocument document)
     {
         // The holder stores a GCHandle as a 64-bit integer. Retargeting the existing handle keeps
         // the same slot value, so native code holding the holder stays valid.
@@ -88,7 +88,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ObjectHandleB* SetApplicationHandle(ObjectHandleB* holder, Autodesk.Revit.ApplicationServices.Application application)
+    internal static unsafe ApplicationHandle* SetApplication(ApplicationHandle* holder, Autodesk.Revit.ApplicationServices.Application application)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = application;
@@ -97,7 +97,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe DocumentHandle* SetDocumentHandle(DocumentHandle* holder, Autodesk.Revit.DB.Document document)
+    internal static unsafe DocumentHandle* SetDocument(DocumentHandle* holder, Autodesk.Revit.DB.Document document)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = document;
@@ -105,7 +105,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.CSplashScreenInferace GetSplashScreen(nw* holder)
+    internal static unsafe Cysarex.CSplashScreenInferace GetSplashScreen(SplashScreenHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         // The cast throws InvalidCastException if the handle targets a different type, and returns
@@ -115,7 +115,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe nw* SetSplashScreen(nw* holder, Cysarex.CSplashScreenInferace screen)
+    internal static unsafe SplashScreenHandle* SetSplashScreen(SplashScreenHandle* holder, Cysarex.CSplashScreenInferace screen)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = screen;
@@ -124,7 +124,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeSplashScreenHandle(nw* holder)
+    internal static unsafe void FreeSplashScreenHandle(SplashScreenHandle* holder)
     {
         // Free must be called exactly once per Alloc. Zeroing the slot afterwards lets a later
         // read see an empty holder instead of a dangling handle value.
@@ -135,7 +135,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe nw* AllocSplashScreenHandle(nw* holder)
+    internal static unsafe SplashScreenHandle* InitSplashScreenHandle(SplashScreenHandle* holder)
     {
         // Allocates a normal (not pinned) handle with no target. Set* must be called before Get*
         // returns anything useful.
@@ -146,7 +146,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeTransactionHandle(er* holder)
+    internal static unsafe void FreeGcHandle(GcHandleWrapper* holder)
     {
         // Frees the transaction handle only. The Transaction object itself is not disposed here.
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
@@ -154,58 +154,58 @@ internal partial class Module1
         *(long*)holder = 0L;
     }
 
-    internal static unsafe void ReleaseAppBuffer(NativeLayouts.nx* buffer)
+    internal static unsafe void DestroyRevitAppPointer(NativeLayouts.RevitAppPointer* buffer)
     {
         // The buffer's first eight bytes hold the owned app pointer. A null pointer means
         // ownership was already moved out, for example by TransferOwnership.
         CAtRevitApp* app = (CAtRevitApp*)(*(long*)buffer);
         if (app != null)
         {
-            vmn(app);
+            DisposeRevitApp(app);
             // 64 bytes must match the size this app object was allocated with.
             delete(app, 64uL);
         }
     }
 
-    internal static unsafe void DisposeLqBuffer(NativeLayouts.lq* buffer)
+    internal static unsafe void FreeDirectoryNodeHolder(NativeLayouts.DirectoryNodeHolder* buffer)
     {
         // The count of 1 and element size of 72 describe a single 72-byte node. They must agree
         // with how the node was allocated.
-        pft((void*)(*(long*)buffer), 1uL, 72uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
     /// <summary>
     /// Moves the pointer and zeroes the source, so only the target owns it afterwards. This keeps
-    /// ReleaseAppBuffer on the source from freeing it a second time.
+    /// DestroyRevitAppPointer on the source from freeing it a second time.
     /// </summary>
-    internal static unsafe NativeLayouts.nv* TransferOwnership(NativeLayouts.nx* source, NativeLayouts.nv* target)
+    internal static unsafe NativeLayouts.nv* TransferOwnership(NativeLayouts.RevitAppPointer* source, NativeLayouts.nv* target)
     {
         *(long*)target = *(long*)source;
         *(long*)source = 0L;
         return target;
     }
 
-    internal static unsafe void DeleteDocBuffer(CAtRevitDoc* doc)
+    internal static unsafe void DestroyRevitDoc(CAtRevitDoc* doc)
     {
         delete((void*)(*(long*)doc), 16uL);
     }
 
-    internal static unsafe void DisposeOeBuffer(NativeLayouts.oe* buffer)
+    internal static unsafe void FreeEntryNodeHolder(NativeLayouts.EntryNodeHolder* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 40uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 40uL);
     }
 
     /// <summary>
     /// Copies the pointer only. Both slots then refer to the same memory, and only one of them may
     /// be freed.
     /// </summary>
-    internal static unsafe NativeLayouts.oc* CopyObPointer(NativeLayouts.StdStringBuffer* source, NativeLayouts.oc* target)
+    internal static unsafe NativeLayouts.EntryListIterator* GetEntryListBegin(NativeLayouts.EntryListBase* source, NativeLayouts.EntryListIterator* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe NativeLayouts.oi* SetOiPointer(NativeLayouts.oi* holder, int* value)
+    internal static unsafe NativeLayouts.EntryListConstIterator* InitEntryListIterator(NativeLayouts.EntryListConstIterator* holder, int* value)
     {
         *(long*)holder = (long)value;
         return holder;
@@ -215,10 +215,10 @@ internal partial class Module1
     /// Allocates a 72-byte draw context and stores its address in the properties slot. On
     /// allocation failure the slot receives null.
     /// </summary>
-    internal static unsafe CAtRevitProperties* CreateProperties(CAtRevitProperties* properties)
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* properties)
     {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
-        // Same guard as in ResetAppProperties: the raw block is freed only when construction
+        // Same guard as in SetRevitProperties: the raw block is freed only when construction
         // throws.
         bool constructed = false;
         CAtRevitDrawContext* context;
@@ -226,7 +226,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                context = vxd(memory);
+                context = ConstructDrawContext(memory);
                 constructed = true;
             }
             else
@@ -250,7 +250,7 @@ internal partial class Module1
     /// Builds a new draw context from the one held by other. other keeps its own context, so each
     /// properties object owns a separate one.
     /// </summary>
-    internal static unsafe CAtRevitProperties* CreatePropertiesFrom(CAtRevitProperties* properties, CAtRevitProperties* other)
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* properties, CAtRevitProperties* other)
     {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
         bool constructed = false;
@@ -262,7 +262,7 @@ internal partial class Module1
                 // Reads the context address stored in the first slot of other, which must
                 // therefore already be initialised.
                 CAtRevitDrawContext* drawContext = (CAtRevitDrawContext*)(*(long*)other);
-                context = vxd(memory, drawContext);
+                context = ConstructDrawContext(memory, drawContext);
                 constructed = true;
             }
             else
@@ -283,10 +283,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as CreatePropertiesFrom, but takes the source draw context directly instead of reading
+    /// Same as ConstructRevitProperties, but takes the source draw context directly instead of reading
     /// it out of a properties slot.
     /// </summary>
-    internal static unsafe CAtRevitProperties* CreatePropertiesWithContext(CAtRevitProperties* properties, CAtRevitDrawContext* drawContext)
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* properties, CAtRevitDrawContext* drawContext)
     {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72uL);
         bool constructed = false;
@@ -295,7 +295,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                context = vxd(memory, drawContext);
+                context = ConstructDrawContext(memory, drawContext);
                 constructed = true;
             }
             else
@@ -316,7 +316,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.Security.CRevitAuthorizationViewRef GetAuthorizationView(oj* holder)
+    internal static unsafe Cysarex.Security.CRevitAuthorizationViewRef GetAuthorizationView(AuthorizationViewHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Cysarex.Security.CRevitAuthorizationViewRef)handle.Target;
@@ -324,7 +324,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe oj* SetAuthorizationView(oj* holder, Cysarex.Security.CRevitAuthorizationViewRef view)
+    internal static unsafe AuthorizationViewHandle* SetAuthorizationView(AuthorizationViewHandle* holder, Cysarex.Security.CRevitAuthorizationViewRef view)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = view;
@@ -333,7 +333,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeAuthorizationView(oj* holder)
+    internal static unsafe void FreeAuthorizationViewHandle(AuthorizationViewHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Free();
@@ -342,7 +342,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe oj* AllocAuthorizationView(oj* holder)
+    internal static unsafe AuthorizationViewHandle* InitAuthorizationViewHandle(AuthorizationViewHandle* holder)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)holder = (long)value;
@@ -350,7 +350,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.Security.CRevitMessageDlgRef GetMessageDialog(ok* holder)
+    internal static unsafe Cysarex.Security.CRevitMessageDlgRef GetMessageDlg(MessageDlgHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Cysarex.Security.CRevitMessageDlgRef)handle.Target;
@@ -358,7 +358,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ok* SetMessageDialog(ok* holder, Cysarex.Security.CRevitMessageDlgRef dialog)
+    internal static unsafe MessageDlgHandle* SetMessageDlg(MessageDlgHandle* holder, Cysarex.Security.CRevitMessageDlgRef dialog)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = dialog;
@@ -367,7 +367,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeMessageDialog(ok* holder)
+    internal static unsafe void FreeMessageDlgHandle(MessageDlgHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Free();
@@ -376,7 +376,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ok* AllocMessageDialog(ok* holder)
+    internal static unsafe MessageDlgHandle* InitMessageDlgHandle(MessageDlgHandle* holder)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)holder = (long)value;
@@ -384,7 +384,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.Security.IStringIdHandler GetStringIdHandler(om* holder)
+    internal static unsafe Cysarex.Security.IStringIdHandler GetStringIdHandler(StringIdHandlerHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Cysarex.Security.IStringIdHandler)handle.Target;
@@ -392,7 +392,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe om* SetStringIdHandler(om* holder, Cysarex.Security.IStringIdHandler handler)
+    internal static unsafe StringIdHandlerHandle* SetStringIdHandler(StringIdHandlerHandle* holder, Cysarex.Security.IStringIdHandler handler)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = handler;
@@ -401,7 +401,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeStringIdHandler(om* holder)
+    internal static unsafe void FreeStringIdHandlerHandle(StringIdHandlerHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Free();
@@ -412,7 +412,7 @@ internal partial class Module1
     /// Allocates a new handle to the same target, so holder and other must each be freed
     /// separately. The handler object itself is shared, not copied.
     /// </summary>
-    internal static unsafe om* CloneStringIdHandler(om* holder, om* other)
+    internal static unsafe StringIdHandlerHandle* CopyStringIdHandlerHandle(StringIdHandlerHandle* holder, StringIdHandlerHandle* other)
     {
         GCHandle source = (GCHandle)new IntPtr(*(long*)other);
         IntPtr value = (IntPtr)GCHandle.Alloc(source.Target);
@@ -421,7 +421,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.Security.IStringIdHandler ReadStringIdHandler(om* holder)
+    internal static unsafe Cysarex.Security.IStringIdHandler ReadStringIdHandler(StringIdHandlerHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Cysarex.Security.IStringIdHandler)handle.Target;
@@ -431,28 +431,28 @@ internal partial class Module1
     /// These factory hooks always return null, so callers must handle the absence of a checkout,
     /// upgrade, move or about view.
     /// </summary>
-    internal static unsafe Cysarex.Security.ICheckoutView* NullCheckoutView(Cysarex.Security.CRevitViewFactory* factory)
+    internal static unsafe Cysarex.Security.ICheckoutView* CreateCheckoutView(Cysarex.Security.CRevitViewFactory* factory)
     {
         return null;
     }
 
-    internal static unsafe Cysarex.Security.IUpgradeLicenseView* NullUpgradeLicenseView(Cysarex.Security.CRevitViewFactory* factory)
+    internal static unsafe Cysarex.Security.IUpgradeLicenseView* CreateUpgradeLicenseView(Cysarex.Security.CRevitViewFactory* factory)
     {
         return null;
     }
 
-    internal static unsafe Cysarex.Security.IMoveProgramView* NullMoveProgramView(Cysarex.Security.CRevitViewFactory* factory)
+    internal static unsafe Cysarex.Security.IMoveProgramView* CreateMoveProgramView(Cysarex.Security.CRevitViewFactory* factory)
     {
         return null;
     }
 
-    internal static unsafe Cysarex.Security.ILicenseAboutView* NullLicenseAboutView(Cysarex.Security.CRevitViewFactory* factory)
+    internal static unsafe Cysarex.Security.ILicenseAboutView* CreateLicenseAboutView(Cysarex.Security.CRevitViewFactory* factory)
     {
         return null;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Cysarex.Security.CRevitViewFactoryRef GetViewFactory(oo* holder)
+    internal static unsafe Cysarex.Security.CRevitViewFactoryRef GetViewFactory(ViewFactoryHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Cysarex.Security.CRevitViewFactoryRef)handle.Target;
@@ -460,7 +460,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe oo* SetViewFactory(oo* holder, Cysarex.Security.CRevitViewFactoryRef factory)
+    internal static unsafe ViewFactoryHandle* SetViewFactory(ViewFactoryHandle* holder, Cysarex.Security.CRevitViewFactoryRef factory)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = factory;
@@ -469,7 +469,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeViewFactory(oo* holder)
+    internal static unsafe void FreeViewFactoryHandle(ViewFactoryHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Free();
@@ -478,7 +478,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe oo* AllocViewFactory(oo* holder)
+    internal static unsafe ViewFactoryHandle* InitViewFactoryHandle(ViewFactoryHandle* holder)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)holder = (long)value;
@@ -487,7 +487,7 @@ internal partial class Module1
 
     internal static unsafe Cysarex.Security.IStringLookup* GetStringLookup()
     {
-        return Module1.hrc;
+        return Module1.StringLookup;
     }
 
     /// <summary>
@@ -638,7 +638,7 @@ internal partial class Module1
 
     internal static unsafe void FreeQbBuffer(NativeLayouts.qb* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 72uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
     internal static unsafe void DestroyPathFollowForward(CCmdPathFollowForward* command)
@@ -663,12 +663,12 @@ internal partial class Module1
 
     internal static unsafe void FreeQrBuffer(NativeLayouts.qr* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 72uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
     internal static unsafe void FreeQrNode(NativeLayouts.qr* buffer, NativeLayouts.qs* node)
     {
-        pft(node, 1uL, 72uL);
+        DeallocateNodes(node, 1uL, 72uL);
     }
 
     internal static unsafe NativeLayouts.qp* CopyQkPointer(NativeLayouts.qk* source, NativeLayouts.qp* target)
@@ -725,7 +725,7 @@ internal partial class Module1
 
     internal static unsafe void FreeRfBuffer(NativeLayouts.rf* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 72uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
     internal static unsafe NativeLayouts.ri* CopyKwPointer(NativeLayouts.NativeBlock14* source, NativeLayouts.ri* target)
@@ -780,7 +780,7 @@ internal partial class Module1
 
     internal static unsafe void FreeRqBuffer(NativeLayouts.rq* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 40uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 40uL);
     }
 
     [SecuritySafeCritical]
@@ -818,7 +818,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Autodesk.Revit.DB.Transaction GetTransaction(er* holder)
+    internal static unsafe Autodesk.Revit.DB.Transaction GetTransaction(GcHandleWrapper* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Autodesk.Revit.DB.Transaction)handle.Target;
@@ -826,7 +826,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe er* SetTransaction(er* holder, Autodesk.Revit.DB.Transaction transaction)
+    internal static unsafe GcHandleWrapper* SetTransaction(GcHandleWrapper* holder, Autodesk.Revit.DB.Transaction transaction)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = transaction;
@@ -1008,7 +1008,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Autodesk.Revit.UI.UIDocument GetUiDocument(ObjectHandleA* holder)
+    internal static unsafe Autodesk.Revit.UI.UIDocument GetUiDocument(UiDocumentHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Autodesk.Revit.UI.UIDocument)handle.Target;
@@ -1027,12 +1027,12 @@ internal partial class Module1
 
     internal static unsafe void FreeTeBuffer(NativeLayouts.te* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 40uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 40uL);
     }
 
     internal static unsafe void FreeTfNode(NativeLayouts.te* buffer, NativeLayouts.tf* node)
     {
-        pft(node, 1uL, 40uL);
+        DeallocateNodes(node, 1uL, 40uL);
     }
 
     internal static unsafe NativeLayouts.tn* CopyTdPointer(NativeLayouts.td* source, NativeLayouts.tn* target)
@@ -1106,12 +1106,12 @@ internal partial class Module1
 
     internal static unsafe void FreeUmBuffer(NativeLayouts.um* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 56uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 56uL);
     }
 
     internal static unsafe void FreeUoBuffer(NativeLayouts.uo* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 80uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 80uL);
     }
 
     internal static unsafe void ResetCommandPlatform(CTsCommandPlatform* platform)
@@ -1205,7 +1205,7 @@ internal partial class Module1
 
     internal static unsafe void FreeVfBuffer(NativeLayouts.vf* buffer)
     {
-        pft((void*)(*(long*)buffer), 1uL, 72uL);
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
     internal static unsafe NativeLayouts.ux* CopyUzToUx(NativeLayouts.uz* source, NativeLayouts.ux* target)

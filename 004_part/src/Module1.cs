@@ -13,9 +13,9 @@ using Cysarex.Security;
 using Ts.Vehicle;
 
 internal partial class Module1 {
-    internal static unsafe Blob64_54* yog(ulong _Count, Blob64_54* hint) {
+    internal static unsafe NativeLayouts.StringListNode* AllocateStringNodes(ulong _Count, NativeLayouts.StringListNode* hint) {
         void* memory = null;
-        // A zero count allocates nothing and returns null without calling aewv. Callers must treat
+        // A zero count allocates nothing and returns null without calling ThrowBadAlloc. Callers must treat
         // null as an empty block here, not as a failure.
         if (_Count != 0ul) {
             // The cap is (2^64 - 1) / 64 rounded down, so _Count * 64 cannot wrap past ulong. At
@@ -27,16 +27,16 @@ internal partial class Module1 {
             // This branch covers both a count above the cap and an allocation that @new could not
             // satisfy.
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
-        return (Blob64_54*)memory;
+        return (NativeLayouts.StringListNode*)memory;
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe pd* ytk(pd* pThis) {
+    internal static unsafe MapReminderViewHandle* InitMapReminderViewHandle(MapReminderViewHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -44,7 +44,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ytl(pd* pThis) {
+    internal static unsafe void FreeMapReminderViewHandle(MapReminderViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -52,7 +52,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe pd* ytm(pd* pThis, CRevitMapReminderViewRef t) {
+    internal static unsafe MapReminderViewHandle* SetMapReminderView(MapReminderViewHandle* pThis, CRevitMapReminderViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -60,19 +60,19 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitMapReminderViewRef ytn(pd* pThis) {
+    internal static unsafe CRevitMapReminderViewRef GetMapReminderView(MapReminderViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitMapReminderViewRef)gcHandle.Target;
     }
 
-    internal static unsafe void yto(msclr.interop.details.pe* pThis) {
-        aexc(*(long*)pThis);
+    internal static unsafe void FreeNativeBuffer(msclr.interop.details.NativeBuffer* pThis) {
+        DeleteBuffer(*(long*)pThis);
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe pf* yty(pf* pThis) {
+    internal static unsafe RentalExtendViewHandle* InitRentalExtendViewHandle(RentalExtendViewHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -80,7 +80,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ytz(pf* pThis) {
+    internal static unsafe void FreeRentalExtendViewHandle(RentalExtendViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -88,7 +88,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe pf* yua(pf* pThis, CRevitRentalExtendViewRef t) {
+    internal static unsafe RentalExtendViewHandle* SetRentalExtendView(RentalExtendViewHandle* pThis, CRevitRentalExtendViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -96,7 +96,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitRentalExtendViewRef yub(pf* pThis) {
+    internal static unsafe CRevitRentalExtendViewRef GetRentalExtendView(RentalExtendViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitRentalExtendViewRef)gcHandle.Target;
@@ -104,7 +104,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe pg* yuc(pg* pThis) {
+    internal static unsafe RentalNotifyViewHandle* InitRentalNotifyViewHandle(RentalNotifyViewHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -112,7 +112,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void yud(pg* pThis) {
+    internal static unsafe void FreeRentalNotifyViewHandle(RentalNotifyViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -120,7 +120,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe pg* yue(pg* pThis, CRevitRentalNotifyViewRef t) {
+    internal static unsafe RentalNotifyViewHandle* SetRentalNotifyView(RentalNotifyViewHandle* pThis, CRevitRentalNotifyViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -128,7 +128,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitRentalNotifyViewRef yuf(pg* pThis) {
+    internal static unsafe CRevitRentalNotifyViewRef GetRentalNotifyView(RentalNotifyViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitRentalNotifyViewRef)gcHandle.Target;
@@ -136,7 +136,7 @@ internal partial class Module1 {
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ph* yuv(ph* pThis) {
+    internal static unsafe RequestAuthViewHandle* InitRequestAuthViewHandle(RequestAuthViewHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -144,7 +144,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void yuw(ph* pThis) {
+    internal static unsafe void FreeRequestAuthViewHandle(RequestAuthViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -152,7 +152,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ph* yux(ph* pThis, CRevitRequestAuthViewRef t) {
+    internal static unsafe RequestAuthViewHandle* SetRequestAuthView(RequestAuthViewHandle* pThis, CRevitRequestAuthViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -160,34 +160,34 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitRequestAuthViewRef yuy(ph* pThis) {
+    internal static unsafe CRevitRequestAuthViewRef GetRequestAuthView(RequestAuthViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitRequestAuthViewRef)gcHandle.Target;
     }
 
-    internal static unsafe void yvg() {
-        _atexit_m(&yvh);
+    internal static unsafe void RegisterFourthCleanup() {
+        _atexit_m(&FourthCleanup);
     }
 
-    internal static int yvp() {
-        return Module1.m_type;
+    internal static int GetModuleType() {
+        return Module1.ModuleType;
     }
 
     /// <summary>
     /// The old properties are destroyed and freed only after the copy is built, so they can be its
     /// source, and a throwing copy leaves the slot as it was.
     /// </summary>
-    internal static unsafe void yvs(CAtRevitApp* a, CAtRevitProperties* properties) {
+    internal static unsafe void SetRevitProperties(CAtRevitApp* a, CAtRevitProperties* properties) {
         CAtRevitProperties* existing = *(CAtRevitProperties**)a;
         CAtRevitProperties* memory = (CAtRevitProperties*)@new(8ul);
-        // The flag stays false only if zqi throws. In that case the finally block frees the raw
+        // The flag stays false only if ConstructRevitProperties throws. In that case the finally block frees the raw
         // block so it does not leak, and the exception still propagates.
         bool constructed = false;
         CAtRevitProperties* created;
         try {
             if (memory != null) {
-                created = zqi(memory, properties);
+                created = ConstructRevitProperties(memory, properties);
                 constructed = true;
             } else {
                 created = null;
@@ -199,7 +199,7 @@ internal partial class Module1 {
             }
         }
         if (existing != null) {
-            zqj(existing);
+            DisposeRevitProperties(existing);
             delete((void*)existing);
         }
         *(CAtRevitProperties**)a = created;
@@ -208,39 +208,39 @@ internal partial class Module1 {
     /// <summary>
     /// The event arguments are not used, and only the sender is passed on.
     /// </summary>
-    internal static void yvy(object pObj, DocumentChangedEventArgs pArgs) {
-        yvx(pObj);
+    internal static void OnDocumentChanged(object pObj, DocumentChangedEventArgs pArgs) {
+        OnDocumentEvent(pObj);
     }
 
     /// <summary>
-    /// Opened and created documents run adsu before the shared handler. Ordinary change events skip
-    /// it and go straight to yvx.
+    /// Opened and created documents run PrepareDocument before the shared handler. Ordinary change events skip
+    /// it and go straight to OnDocumentEvent.
     /// </summary>
-    internal static void yvz(object pObj, DocumentOpenedEventArgs pArgs) {
-        adsu();
-        yvx(pObj);
+    internal static void OnDocumentOpened(object pObj, DocumentOpenedEventArgs pArgs) {
+        PrepareDocument();
+        OnDocumentEvent(pObj);
     }
 
-    internal static void ywa(object pObj, DocumentCreatedEventArgs pArgs) {
-        adsu();
-        yvx(pObj);
+    internal static void OnDocumentCreated(object pObj, DocumentCreatedEventArgs pArgs) {
+        PrepareDocument();
+        OnDocumentEvent(pObj);
     }
 
     /// <summary>
-    /// yvk runs before the memory is released, so the app is torn down while it is still valid. A
+    /// DisposeRevitApp runs before the memory is released, so the app is torn down while it is still valid. A
     /// null app is skipped.
     /// </summary>
-    internal static unsafe void ywf(Blob8_122* pThis) {
+    internal static unsafe void DestroyRevitAppPointer(NativeLayouts.RevitAppPointer* pThis) {
         CAtRevitApp* app = *(CAtRevitApp**)pThis;
         if (app != null) {
-            yvk(app);
+            DisposeRevitApp(app);
             delete((void*)app);
         }
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ywg(ev* pThis) {
+    internal static unsafe void FreeGcHandle(GcHandleWrapper* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -248,7 +248,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe pl* ywh(pl* pThis) {
+    internal static unsafe SplashScreenHandle* InitSplashScreenHandle(SplashScreenHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -256,7 +256,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ywi(pl* pThis) {
+    internal static unsafe void FreeSplashScreenHandle(SplashScreenHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -264,7 +264,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe pl* ywj(pl* pThis, CSplashScreenInferace t) {
+    internal static unsafe SplashScreenHandle* SetSplashScreen(SplashScreenHandle* pThis, CSplashScreenInferace t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -272,7 +272,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CSplashScreenInferace ywk(pl* pThis) {
+    internal static unsafe CSplashScreenInferace GetSplashScreen(SplashScreenHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CSplashScreenInferace)gcHandle.Target;
@@ -280,7 +280,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe kx* ywl(kx* pThis, Document t) {
+    internal static unsafe DocumentHandle* SetDocument(DocumentHandle* pThis, Document t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -289,7 +289,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ky* ywm(ky* pThis, Autodesk.Revit.ApplicationServices.Application t) {
+    internal static unsafe ApplicationHandle* SetApplication(ApplicationHandle* pThis, Autodesk.Revit.ApplicationServices.Application t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -298,29 +298,29 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe kz* ywn(kz* pThis, UIDocument t) {
+    internal static unsafe UiDocumentHandle* SetUiDocument(UiDocumentHandle* pThis, UIDocument t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
         return pThis;
     }
 
-    internal static unsafe void ywo(Blob16_21* pThis) {
+    internal static unsafe void FreeDirectoryNodeHolder(NativeLayouts.DirectoryNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
-    internal static unsafe void ywv(CAtRevitDoc* a) {
+    internal static unsafe void DestroyRevitDoc(CAtRevitDoc* a) {
         delete(*(void**)a);
     }
 
-    internal static unsafe void zgi(Blob16_23* pThis) {
+    internal static unsafe void FreeEntryNodeHolder(NativeLayouts.EntryNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
     /// <summary>
     /// Only the first 8 bytes are copied into result, which is the node pointer of the iterator.
     /// </summary>
-    internal static unsafe Blob8_47* zgj(std.pp* pThis, Blob8_47* result) {
+    internal static unsafe NativeLayouts.EntryListIterator* GetEntryListBegin(NativeLayouts.EntryListBase* pThis, NativeLayouts.EntryListIterator* result) {
         *(long*)result = *(long*)pThis;
         return result;
     }
@@ -330,19 +330,19 @@ internal partial class Module1 {
         return *(long*)pThis == *(long*)_Right;
     }
 
-    internal static unsafe void zgp(Blob16_03* pThis, Blob40_58* _Pnode) {
+    internal static unsafe void FreeEntryNode(NativeLayouts.EntryNodeHolder* pThis, NativeLayouts.EntryListNode* _Pnode) {
         delete((void*)_Pnode);
     }
 
     /// <summary>
     /// Only the node pointer is kept in the iterator.
     /// </summary>
-    internal static unsafe Blob8_70* zgu(Blob8_70* pThis, Blob40_58* _Pnode, Blob16_82* _Plist) {
-        *(Blob40_58**)pThis = _Pnode;
+    internal static unsafe NativeLayouts.EntryListConstIterator* InitEntryListIterator(NativeLayouts.EntryListConstIterator* pThis, NativeLayouts.EntryListNode* _Pnode, NativeLayouts.EntryListData* _Plist) {
+        *(NativeLayouts.EntryListNode**)pThis = _Pnode;
         return pThis;
     }
 
-    internal static unsafe Blob40_58* zgx(ulong _Count, Blob40_58* hint) {
+    internal static unsafe NativeLayouts.EntryListNode* AllocateEntryNodes(ulong _Count, NativeLayouts.EntryListNode* hint) {
         void* memory = null;
         // A zero count returns null without reporting an error, as in the 64-byte variant.
         if (_Count != 0ul) {
@@ -352,35 +352,35 @@ internal partial class Module1 {
                 memory = @new(_Count * 40ul);
             }
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
-        return (Blob40_58*)memory;
+        return (NativeLayouts.EntryListNode*)memory;
     }
 
-    internal static unsafe void zha(std.pp* pThis, Blob40_58* _Newnode) {
+    internal static unsafe void FreeNewEntryNode(NativeLayouts.EntryListBase* pThis, NativeLayouts.EntryListNode* _Newnode) {
         delete((void*)_Newnode);
     }
 
     /// <summary>
-    /// Each zqi overload owns a newly allocated 72-byte draw context. The source context in the
+    /// Each ConstructRevitProperties overload owns a newly allocated 72-byte draw context. The source context in the
     /// copying overloads is only read, never shared.
     /// </summary>
-    internal static unsafe CAtRevitProperties* zqi(CAtRevitProperties* pThis) {
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* pThis) {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72ul);
         bool constructed = false;
         CAtRevitDrawContext* context;
         try {
             if (memory != null) {
-                context = zfz(memory);
+                context = ConstructDrawContext(memory);
                 constructed = true;
             } else {
                 context = null;
                 constructed = true;
             }
         } finally {
-            // The 72-byte block is released only when zfz throws. On success it becomes owned
+            // The 72-byte block is released only when ConstructDrawContext throws. On success it becomes owned
             // through pThis.
             if (!constructed) {
                 delete((void*)memory);
@@ -391,14 +391,14 @@ internal partial class Module1 {
     }
 
     [SpecialName]
-    internal static unsafe CAtRevitProperties* zqi(CAtRevitProperties* pThis, CAtRevitProperties* properties) {
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* pThis, CAtRevitProperties* properties) {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72ul);
         bool constructed = false;
         CAtRevitDrawContext* context;
         try {
             if (memory != null) {
                 CAtRevitDrawContext* source = *(CAtRevitDrawContext**)properties;
-                context = zfz(memory, source);
+                context = ConstructDrawContext(memory, source);
                 constructed = true;
             } else {
                 context = null;
@@ -413,13 +413,13 @@ internal partial class Module1 {
         return pThis;
     }
 
-    internal static unsafe CAtRevitProperties* zqi(CAtRevitProperties* pThis, CAtRevitDrawContext* drawContext) {
+    internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* pThis, CAtRevitDrawContext* drawContext) {
         CAtRevitDrawContext* memory = (CAtRevitDrawContext*)@new(72ul);
         bool constructed = false;
         CAtRevitDrawContext* context;
         try {
             if (memory != null) {
-                context = zfz(memory, drawContext);
+                context = ConstructDrawContext(memory, drawContext);
                 constructed = true;
             } else {
                 context = null;
@@ -436,7 +436,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe qe* zrg(qe* pThis) {
+    internal static unsafe AuthorizationViewHandle* InitAuthorizationViewHandle(AuthorizationViewHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -444,7 +444,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void zrh(qe* pThis) {
+    internal static unsafe void FreeAuthorizationViewHandle(AuthorizationViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -452,7 +452,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe qe* zri(qe* pThis, CRevitAuthorizationViewRef t) {
+    internal static unsafe AuthorizationViewHandle* SetAuthorizationView(AuthorizationViewHandle* pThis, CRevitAuthorizationViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -460,7 +460,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitAuthorizationViewRef zrj(qe* pThis) {
+    internal static unsafe CRevitAuthorizationViewRef GetAuthorizationView(AuthorizationViewHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitAuthorizationViewRef)gcHandle.Target;
@@ -468,7 +468,7 @@ internal partial class Module1 {
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe qf* zrq(qf* pThis) {
+    internal static unsafe MessageDlgHandle* InitMessageDlgHandle(MessageDlgHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -476,7 +476,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void zrr(qf* pThis) {
+    internal static unsafe void FreeMessageDlgHandle(MessageDlgHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -484,7 +484,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe qf* zrs(qf* pThis, CRevitMessageDlgRef t) {
+    internal static unsafe MessageDlgHandle* SetMessageDlg(MessageDlgHandle* pThis, CRevitMessageDlgRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -492,7 +492,7 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitMessageDlgRef zrt(qf* pThis) {
+    internal static unsafe CRevitMessageDlgRef GetMessageDlg(MessageDlgHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitMessageDlgRef)gcHandle.Target;
@@ -503,7 +503,7 @@ internal partial class Module1 {
     /// slot then owns and frees its own handle, and freeing one leaves the other valid.
     /// </summary>
     [SpecialName]
-    internal static unsafe qh* zsb(qh* pThis, qh* r) {
+    internal static unsafe StringIdHandlerHandle* CopyStringIdHandlerHandle(StringIdHandlerHandle* pThis, StringIdHandlerHandle* r) {
         // r must already hold a live handle. The cast from IntPtr to GCHandle throws if the slot
         // was freed or never set.
         IntPtr handle = new IntPtr(*(void**)r);
@@ -515,7 +515,7 @@ internal partial class Module1 {
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void zsc(qh* pThis) {
+    internal static unsafe void FreeStringIdHandlerHandle(StringIdHandlerHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -523,7 +523,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe qh* zsd(qh* pThis, IStringIdHandler t) {
+    internal static unsafe StringIdHandlerHandle* SetStringIdHandler(StringIdHandlerHandle* pThis, IStringIdHandler t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -531,14 +531,14 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IStringIdHandler zse(qh* pThis) {
+    internal static unsafe IStringIdHandler GetStringIdHandler(StringIdHandlerHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (IStringIdHandler)gcHandle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IStringIdHandler zsi(qh* pThis) {
+    internal static unsafe IStringIdHandler ReadStringIdHandler(StringIdHandlerHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (IStringIdHandler)gcHandle.Target;
@@ -547,25 +547,25 @@ internal partial class Module1 {
     /// <summary>
     /// This factory never supplies a checkout view, so callers receive null.
     /// </summary>
-    internal static unsafe ICheckoutView* zsr(CRevitViewFactory* pThis) {
+    internal static unsafe ICheckoutView* CreateCheckoutView(CRevitViewFactory* pThis) {
         return null;
     }
 
-    internal static unsafe IUpgradeLicenseView* zsu(CRevitViewFactory* pThis) {
+    internal static unsafe IUpgradeLicenseView* CreateUpgradeLicenseView(CRevitViewFactory* pThis) {
         return null;
     }
 
-    internal static unsafe IMoveProgramView* zsv(CRevitViewFactory* pThis) {
+    internal static unsafe IMoveProgramView* CreateMoveProgramView(CRevitViewFactory* pThis) {
         return null;
     }
 
-    internal static unsafe ILicenseAboutView* zsw(CRevitViewFactory* pThis) {
+    internal static unsafe ILicenseAboutView* CreateLicenseAboutView(CRevitViewFactory* pThis) {
         return null;
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe qi* zsz(qi* pThis) {
+    internal static unsafe ViewFactoryHandle* InitViewFactoryHandle(ViewFactoryHandle* pThis) {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
@@ -573,7 +573,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void zta(qi* pThis) {
+    internal static unsafe void FreeViewFactoryHandle(ViewFactoryHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         ((GCHandle)handle).Free();
         *(void**)pThis = null;
@@ -581,7 +581,7 @@ internal partial class Module1 {
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe qi* ztb(qi* pThis, CRevitViewFactoryRef t) {
+    internal static unsafe ViewFactoryHandle* SetViewFactory(ViewFactoryHandle* pThis, CRevitViewFactoryRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         gcHandle.Target = (object)t;
@@ -589,14 +589,14 @@ internal partial class Module1 {
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CRevitViewFactoryRef ztc(qi* pThis) {
+    internal static unsafe CRevitViewFactoryRef GetViewFactory(ViewFactoryHandle* pThis) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
         return (CRevitViewFactoryRef)gcHandle.Target;
     }
 
-    internal static unsafe IStringLookup* ztd() {
-        return Module1.jkc;
+    internal static unsafe IStringLookup* GetStringLookup() {
+        return Module1.StringLookup;
     }
 
     /// <summary>
@@ -727,7 +727,7 @@ internal partial class Module1 {
 
     internal static unsafe Blob72_59* aagu(ulong _Count, Blob72_59* hint) {
         void* memory = null;
-        // A zero count yields null and skips aewv.
+        // A zero count yields null and skips ThrowBadAlloc.
         if (_Count != 0ul) {
             // The cap is (2^64 - 1) / 72 rounded down, so _Count * 72 cannot overflow. The 734,
             // 800 and 861 checks use the same rule for their element sizes.
@@ -735,7 +735,7 @@ internal partial class Module1 {
                 memory = @new(_Count * 72ul);
             }
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -792,7 +792,7 @@ internal partial class Module1 {
                 memory = @new(_Count * 72ul);
             }
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -865,7 +865,7 @@ internal partial class Module1 {
                 memory = @new(_Count * 72ul);
             }
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -932,7 +932,7 @@ internal partial class Module1 {
                 memory = @new(_Count * 40ul);
             }
             if (memory == null) {
-                aewv();
+                ThrowBadAlloc();
                 return null;
             }
         }
