@@ -69,7 +69,7 @@ internal partial class Module1
 	/// Copies the 8-byte handle value without clearing source, so both locations then hold the same
 	/// handle.
 	/// </summary>
-	internal  static unsafe NativeLayouts.StdHandleRef* CopyGpPointer(NativeLayouts.StdHandleSource* source, NativeLayouts.StdHandleRef* destination)
+	internal  static unsafe NativeLayouts.StdHandleRef* CopyElementVectorPointer(GrElementVector* source, NativeLayouts.StdHandleRef* destination)
 	{
 		*(long*)destination = *(long*)source;
 		return destination;
@@ -390,7 +390,7 @@ internal partial class Module1
 		return _Iosbase;
 	}
 
-	internal  static unsafe NativeLayouts.StdValueDest* CopyValuePointer(NativeLayouts.NativeBlock20* source, NativeLayouts.StdValueDest* destination)
+	internal  static unsafe NativeLayouts.StdValueDest* CopyValuePointer(NativeLayouts.TStringVector* source, NativeLayouts.StdValueDest* destination)
 	{
 		*(long*)destination = *(long*)source;
 		return destination;

@@ -611,18 +611,18 @@ internal partial class Module1
         Module1.abtv(Module1.abvh(), updateLicense);
     }
 
-    internal static void DoNothing()
+    internal static void ResetState()
     {
     }
 
     internal static unsafe void ClearDrawProfileTable(CDrawProfileTable* table)
     {
-        Module1.xir((CDrawProfile*)table);
+        Module1.DisposeDrawProfile((CDrawProfile*)table);
     }
 
-    internal static unsafe void ClearPathBuffer(boost.pc* buffer)
+    internal static unsafe void DisposeRangeList(boost.RangeList* buffer)
     {
-        Module1.wms(buffer);
+        Module1.DisposeRangeListCore(buffer);
     }
 
     internal static unsafe NativeLayouts.py* CopyPwPointer(NativeLayouts.pw* source, NativeLayouts.py* target)
@@ -631,53 +631,53 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe void ClearFnList(NativeLayouts.NativeBlock20* list)
+    internal static unsafe void ReleaseGrBuffer(NativeLayouts.TStringVector* list)
     {
-        Module1.wxh(list);
+        Module1.DisposeGrBuffer(list);
     }
 
-    internal static unsafe void FreeQbBuffer(NativeLayouts.qb* buffer)
-    {
-        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
-    }
-
-    internal static unsafe void DestroyPathFollowForward(CCmdPathFollowForward* command)
-    {
-        Module1.wwk((CCmdPathFollow*)command);
-    }
-
-    internal static unsafe void DestroyPathFollowReverse(CCmdPathFollowReverse* command)
-    {
-        Module1.wwk((CCmdPathFollow*)command);
-    }
-
-    internal static unsafe void DestroyRegenerate(CCmdRegenerate* command)
-    {
-        Module1.zye((CTsDirectorBase*)command);
-    }
-
-    internal static unsafe void ClearQm(NativeLayouts.NativeBlock21* list)
-    {
-        Module1.xiz(list);
-    }
-
-    internal static unsafe void FreeQrBuffer(NativeLayouts.qr* buffer)
+    internal static unsafe void FreeStdNodeBuffer(ProfileNodeHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
-    internal static unsafe void FreeQrNode(NativeLayouts.qr* buffer, NativeLayouts.qs* node)
+    internal static unsafe void DisposePathFollowForward(CCmdPathFollowForward* command)
+    {
+        Module1.DisposeCmdPathFollow((CCmdPathFollow*)command);
+    }
+
+    internal static unsafe void DisposePathFollowReverse(CCmdPathFollowReverse* command)
+    {
+        Module1.DisposeCmdPathFollow((CCmdPathFollow*)command);
+    }
+
+    internal static unsafe void DisposeRegenerate(CCmdRegenerate* command)
+    {
+        Module1.DisposeDirectorBase((CTsDirectorBase*)command);
+    }
+
+    internal static unsafe void ReleaseStdIterator(StdIterator* list)
+    {
+        Module1.DisposeStdIterator(list);
+    }
+
+    internal static unsafe void FreeStdHeader(ListNodeHolder* buffer)
+    {
+        DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
+    }
+
+    internal static unsafe void FreeStdSingleNodeHeader(ListNodeHolder* buffer, ListNode* node)
     {
         DeallocateNodes(node, 1uL, 72uL);
     }
 
-    internal static unsafe NativeLayouts.qp* CopyQkPointer(NativeLayouts.qk* source, NativeLayouts.qp* target)
+    internal static unsafe SharedEntryRef* CopyStdPointer(SharedEntryPointer* source, SharedEntryRef* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe NativeLayouts.qw* SetQwPointer(NativeLayouts.qw* holder, NativeLayouts.bj* value)
+    internal static unsafe StringIterator* InitStdStringIterator(StringIterator* holder, StringHandle* value)
     {
         *(long*)holder = (long)value;
         return holder;
@@ -685,45 +685,45 @@ internal partial class Module1
 
     internal static unsafe void ClearDrawProfileVehicle(CDrawProfileVehicle* vehicle)
     {
-        Module1.xir((CDrawProfile*)vehicle);
+        Module1.DisposeDrawProfile((CDrawProfile*)vehicle);
     }
 
     /// <summary>
-    /// Returns the count from xis. Only when it reaches zero is the table torn down by xit and then
-    /// xkr. Any non-zero count leaves the object alive, so callers must not touch it after a zero
+    /// Returns the count from TryRemoveDrawProfile. Only when it reaches zero is the table torn down by RemoveDrawProfileElements and then
+    /// RemoveDrawProfileTableRows. Any non-zero count leaves the object alive, so callers must not touch it after a zero
     /// result.
     /// </summary>
-    internal static unsafe int ReleaseDrawProfileTable(CDrawProfileTable* table)
+    internal static unsafe int TryRemoveDrawProfileTable(CDrawProfileTable* table)
     {
-        int count = Module1.xis((CDrawProfile*)table);
+        int count = Module1.TryRemoveDrawProfile((CDrawProfile*)table);
         if (count == 0)
         {
-            Module1.xit((CDrawProfile*)table);
-            Module1.xkr(table);
+            Module1.RemoveDrawProfileElements((CDrawProfile*)table);
+            Module1.RemoveDrawProfileTableRows(table);
         }
         return count;
     }
 
     /// <summary>
-    /// Like ReleaseDrawProfileTable, but at zero only xit runs. No xkr step is taken for vehicles.
+    /// Like TryRemoveDrawProfileTable, but at zero only RemoveDrawProfileElements runs. No RemoveDrawProfileTableRows step is taken for vehicles.
     /// </summary>
-    internal static unsafe int ReleaseDrawProfileVehicle(CDrawProfileVehicle* vehicle)
+    internal static unsafe int TryRemoveDrawProfileVehicle(CDrawProfileVehicle* vehicle)
     {
-        int count = Module1.xis((CDrawProfile*)vehicle);
+        int count = Module1.TryRemoveDrawProfile((CDrawProfile*)vehicle);
         if (count == 0)
         {
-            Module1.xit((CDrawProfile*)vehicle);
+            Module1.RemoveDrawProfileElements((CDrawProfile*)vehicle);
         }
         return count;
     }
 
-    internal static unsafe NativeLayouts.rb* CopyRdPointer(NativeLayouts.rd* source, NativeLayouts.rb* target)
+    internal static unsafe TreeCursor* CopyStdIterator(TreeBase* source, TreeCursor* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe void FreeRfBuffer(NativeLayouts.rf* buffer)
+    internal static unsafe void FreeStdBuffer(TreeNodeHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
@@ -744,47 +744,47 @@ internal partial class Module1
     /// The presenter's first eight bytes are passed as the native object address to the database
     /// and vehicle calls below.
     /// </summary>
-    internal static unsafe void SetDbPath(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* dbPath)
+    internal static unsafe void SetDatabasePath(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, StringHandle* dbPath)
     {
-        ypz(*(long*)presenter, dbPath);
+        SetPresenterDatabasePath(*(long*)presenter, dbPath);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsDbConnected(AtRevitGuiNative.CAtRevitGuiPresenter* presenter)
+    internal static unsafe bool HasDatabaseConnection(AtRevitGuiNative.CAtRevitGuiPresenter* presenter)
     {
-        return yqm(*(long*)presenter);
+        return PresenterHasDatabaseConnection(*(long*)presenter);
     }
 
-    internal static unsafe void SetDbPassword(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* dbPass)
+    internal static unsafe void SetDatabasePassword(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, StringHandle* dbPass)
     {
-        yqa(*(long*)presenter, dbPass);
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CheckVehicleLibrary(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* vehicle, NativeLayouts.bj* library, Cysarex.Engine.CAssembly* vehicleData)
-    {
-        return yqt(*(long*)presenter, vehicle, library, vehicleData);
+        SetPresenterDatabasePassword(*(long*)presenter, dbPass);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CheckVehicleUnit(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, NativeLayouts.bj* vehicle, NativeLayouts.bj* library, int* unitIndex, Cysarex.Vehicle.CAsmUnitDrawDetails* unitData)
+    internal static unsafe bool LoadVehicleAssembly(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, StringHandle* vehicle, StringHandle* library, Cysarex.Engine.CAssembly* vehicleData)
     {
-        return yqu(*(long*)presenter, vehicle, library, unitIndex, unitData);
+        return LoadPresenterVehicleAssembly(*(long*)presenter, vehicle, library, vehicleData);
     }
 
-    internal static unsafe NativeLayouts.rm* CopyRoPointer(NativeLayouts.ro* source, NativeLayouts.rm* target)
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool LoadAssemblyUnitDetails(AtRevitGuiNative.CAtRevitGuiPresenter* presenter, StringHandle* vehicle, StringHandle* library, int* unitIndex, Cysarex.Vehicle.CAsmUnitDrawDetails* unitData)
+    {
+        return LoadPresenterAssemblyUnitDetails(*(long*)presenter, vehicle, library, unitIndex, unitData);
+    }
+
+    internal static unsafe MapCursor* CopyStdMapIterator(MapTree* source, MapCursor* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe void FreeRqBuffer(NativeLayouts.rq* buffer)
+    internal static unsafe void FreeStdSetBuffer(MapNodeHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 40uL);
     }
 
     [SecuritySafeCritical]
-    internal static unsafe AtRevitGuiWrapper.CAtRevitGuiViewRef GetGuiView(rt* holder)
+    internal static unsafe AtRevitGuiWrapper.CAtRevitGuiViewRef GetViewRef(ViewRefHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (AtRevitGuiWrapper.CAtRevitGuiViewRef)handle.Target;
@@ -792,7 +792,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe rt* SetGuiView(rt* holder, AtRevitGuiWrapper.CAtRevitGuiViewRef view)
+    internal static unsafe ViewRefHandle* SetViewRef(ViewRefHandle* holder, AtRevitGuiWrapper.CAtRevitGuiViewRef view)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Target = view;
@@ -801,7 +801,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeGuiView(rt* holder)
+    internal static unsafe void FreeViewRef(ViewRefHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         handle.Free();
@@ -810,7 +810,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe rt* AllocGuiView(rt* holder)
+    internal static unsafe ViewRefHandle* AllocViewRef(ViewRefHandle* holder)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)holder = (long)value;
@@ -846,7 +846,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                director = wyc(memory);
+                director = ConstructPathFollowForward(memory);
                 constructed = true;
             }
             else
@@ -874,7 +874,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                director = wyl(memory);
+                director = ConstructPathFollowReverse(memory);
                 constructed = true;
             }
             else
@@ -906,7 +906,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                command = wmf(memory);
+                command = ConstructInsertProfile(memory);
                 constructed = true;
             }
             else
@@ -934,7 +934,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                command = wyy(memory);
+                command = ConstructRegenerate(memory);
                 constructed = true;
             }
             else
@@ -954,19 +954,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Registers zvx to run at process exit. Calling this more than once registers it more than
+    /// Registers CleanupDraw to run at process exit. Calling this more than once registers it more than
     /// once.
     /// </summary>
-    internal static unsafe void RegisterFirstExitCleanup()
+    internal static unsafe void RegisterDrawCleanup()
     {
-        _atexit_m(&zvx);
+        _atexit_m(&CleanupDraw);
     }
 
     /// <summary>
     /// The lock functions are fixed stubs: status, owner and request results are always 0, and
-    /// IsLockHeld always returns true, so locking never blocks a caller.
+    /// IsDocumentLocked always returns true, so locking never blocks a caller.
     /// </summary>
-    internal static unsafe int GetLockStatus(CGrRevitLockDoc* lockDoc)
+    internal static unsafe int GetLockState(CGrRevitLockDoc* lockDoc)
     {
         return 0;
     }
@@ -976,61 +976,61 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int RequestLock(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceLock)
+    internal static unsafe int LockDocument(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceLock)
     {
         return 0;
     }
 
-    internal static unsafe int ReleaseLock(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceUnlock)
+    internal static unsafe int UnlockDocument(CGrRevitLockDoc* lockDoc, [MarshalAs(UnmanagedType.U1)] bool forceUnlock)
     {
         return 0;
     }
 
-    internal static unsafe int RefreshLock(CGrRevitLockDoc* lockDoc)
+    internal static unsafe int GetLockStatus(CGrRevitLockDoc* lockDoc)
     {
         return 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsLockHeld(CGrRevitLockDoc* lockDoc)
+    internal static unsafe bool IsDocumentLocked(CGrRevitLockDoc* lockDoc)
     {
         return true;
     }
 
-    internal static unsafe void RegisterSecondExitCleanup()
+    internal static unsafe void RegisterGrCleanup()
     {
-        _atexit_m(&zxx);
+        _atexit_m(&CleanupGr);
     }
 
-    internal static unsafe void FireRevitEvent(CTsRevitEvent* revitEvent)
+    internal static unsafe void DisposeRevitEvent(CTsRevitEvent* revitEvent)
     {
-        Module1.aaab((CTsEvent*)revitEvent);
+        Module1.DisposeEvent((CTsEvent*)revitEvent);
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Autodesk.Revit.UI.UIDocument GetUiDocument(UiDocumentHandle* holder)
+    internal static unsafe Autodesk.Revit.UI.UIDocument GetActiveUIDocument(UiDocumentHandle* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(long*)holder);
         return (Autodesk.Revit.UI.UIDocument)handle.Target;
     }
 
-    internal static unsafe NativeLayouts.tr* CopyGpPointer(NativeLayouts.StdHandleSource* source, NativeLayouts.tr* target)
+    internal static unsafe NativeLayouts.tr* CopyElementVectorPointer(GrElementVector* source, NativeLayouts.tr* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe void ClearGp(NativeLayouts.StdHandleSource* source)
+    internal static unsafe void ClearElementList(GrElementVector* source)
     {
-        Module1.aaao(source);
+        Module1.TidyElementVector(source);
     }
 
-    internal static unsafe void FreeTeBuffer(NativeLayouts.te* buffer)
+    internal static unsafe void FreeStdVector(ElementBlockHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 40uL);
     }
 
-    internal static unsafe void FreeTfNode(NativeLayouts.te* buffer, NativeLayouts.tf* node)
+    internal static unsafe void FreeElementBlockNode(ElementBlockHolder* buffer, ElementBlockNode* node)
     {
         DeallocateNodes(node, 1uL, 40uL);
     }
@@ -1045,24 +1045,24 @@ internal partial class Module1
     /// Only this platform call forwards to native code. The other command-platform members have no
     /// effect or return 0.
     /// </summary>
-    internal static unsafe void ClearCommandPlatform(CTsRevitCommandPlatform* platform)
+    internal static unsafe void DisposeCommandPlatform(CTsRevitCommandPlatform* platform)
     {
-        Module1.aado((CTsCommandPlatform*)platform);
+        Module1.DisposeCommandPlatformBase((CTsCommandPlatform*)platform);
     }
 
-    internal static unsafe void InitializeCommandPlatform(CTsRevitCommandPlatform* platform)
-    {
-    }
-
-    internal static unsafe void RegisterCommandTable(CTsRevitCommandPlatform* platform, int* pCommandTable)
+    internal static unsafe void InitCommandPlatform(CTsRevitCommandPlatform* platform)
     {
     }
 
-    internal static unsafe void ShutdownCommandPlatform(CTsRevitCommandPlatform* platform)
+    internal static unsafe void LoadCommandTable(CTsRevitCommandPlatform* platform, int* pCommandTable)
     {
     }
 
-    internal static unsafe int AddCommand(CTsRevitCommandPlatform* platform, CTsDirectorBase* pCommand)
+    internal static unsafe void ResetCommandPlatform(CTsRevitCommandPlatform* platform)
+    {
+    }
+
+    internal static unsafe int RegisterCommand(CTsRevitCommandPlatform* platform, CTsDirectorBase* pCommand)
     {
         return 0;
     }
@@ -1072,24 +1072,24 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int FindCommandByAbbrev(CTsRevitCommandPlatform* platform, ATL.AtlStyleName* abbrev)
+    internal static unsafe int GetCommandAbbrev(CTsRevitCommandPlatform* platform, ATL.ShellItem* abbrev)
     {
         return 0;
     }
 
-    internal static unsafe void RegisterCommandPlatformCleanup()
-    {
-        _atexit_m(&aabm);
-    }
-
-    internal static unsafe void ClearTu(NativeLayouts.tu* list)
-    {
-        Module1.aabv(list);
-    }
-
     internal static unsafe void RegisterCommandCleanup()
     {
-        _atexit_m(&aacb);
+        _atexit_m(&CleanupCommand);
+    }
+
+    internal static unsafe void ClearEventList(EventList* list)
+    {
+        Module1.TidyEventList(list);
+    }
+
+    internal static unsafe void RegisterEventCleanup()
+    {
+        _atexit_m(&CleanupEvent);
     }
 
     internal static unsafe NativeLayouts.tv* CopyUePointer(NativeLayouts.ue* source, NativeLayouts.tv* target)
@@ -1104,61 +1104,61 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe void FreeUmBuffer(NativeLayouts.um* buffer)
+    internal static unsafe void FreeStdEventBuffer(EventBufferHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 56uL);
     }
 
-    internal static unsafe void FreeUoBuffer(NativeLayouts.uo* buffer)
+    internal static unsafe void FreeStdEventHeader(EventRecordHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 80uL);
     }
 
-    internal static unsafe void ResetCommandPlatform(CTsCommandPlatform* platform)
+    internal static unsafe void ResetPlatformState(CTsCommandPlatform* platform)
     {
     }
 
-    internal static unsafe void ClearCommandQueue(CTsCommandPlatform* platform)
+    internal static unsafe void ShutdownPlatform(CTsCommandPlatform* platform)
     {
     }
 
-    internal static unsafe void LoadCommands(CTsCommandPlatform* platform, int* cmds)
+    internal static unsafe void LoadPlatformCommands(CTsCommandPlatform* platform, int* cmds)
     {
     }
 
-    internal static unsafe void LoadCommandTable(CTsCommandPlatform* platform, int* pCommandTable)
+    internal static unsafe void LoadPlatformTable(CTsCommandPlatform* platform, int* pCommandTable)
     {
     }
 
     /// <summary>
-    /// The JSON readers look up key with aczq and overwrite *val unconditionally. A missing key
-    /// therefore yields whatever aczq and the converter produce, not the caller's previous value.
+    /// The JSON readers look up key with GetJsonMemberByKey and overwrite *val unconditionally. A missing key
+    /// therefore yields whatever GetJsonMemberByKey and the converter produce, not the caller's previous value.
     /// </summary>
-    internal static unsafe void ReadIntValue(GrJson.Value* root, NativeLayouts.bj* key, int* val)
+    internal static unsafe void ReadJsonValue(GrJson.Value* root, StringHandle* key, int* val)
     {
-        *val = aafe(aczq(root, key));
+        *val = GetJsonInt(GetJsonMemberByKey(root, key));
     }
 
-    internal static unsafe void ReadUIntValue(GrJson.Value* root, NativeLayouts.bj* key, uint* val)
+    internal static unsafe void ReadJsonValue(GrJson.Value* root, StringHandle* key, uint* val)
     {
-        *val = aaff(aczq(root, key));
+        *val = GetJsonUInt(GetJsonMemberByKey(root, key));
     }
 
-    internal static unsafe void ReadDoubleValue(GrJson.Value* root, NativeLayouts.bj* key, double* val)
+    internal static unsafe void ReadJsonValue(GrJson.Value* root, StringHandle* key, double* val)
     {
-        *val = aafg(aczq(root, key));
+        *val = GetJsonDouble(GetJsonMemberByKey(root, key));
     }
 
-    internal static unsafe void ReadBoolValue(GrJson.Value* root, NativeLayouts.bj* key, bool* val)
+    internal static unsafe void ReadJsonValue(GrJson.Value* root, StringHandle* key, bool* val)
     {
-        *val = aafh(aczq(root, key));
+        *val = GetJsonBool(GetJsonMemberByKey(root, key));
     }
 
     /// <summary>
     /// A null string is ignored. The allocator argument is not used; the memory is released with
     /// free.
     /// </summary>
-    internal static unsafe void ReleaseStringValue(GrJson.DefaultValueAllocator* allocator, char* value)
+    internal static unsafe void ReleaseJsonString(GrJson.DefaultValueAllocator* allocator, char* value)
     {
         if (value != null)
         {
@@ -1166,49 +1166,49 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe GrJson.Value* GetIteratorValue(GrJson.ValueIteratorBase* iterator)
+    internal static unsafe GrJson.Value* GetJsonFirstValue(GrJson.ValueIteratorBase* iterator)
     {
         // The value sits 48 bytes past the address stored in the iterator's first slot. This
         // offset depends on the native node layout.
         return (GrJson.Value*)(*(long*)iterator + 48L);
     }
 
-    internal static unsafe void DisposeValueIterator(GrJson.ValueIteratorBase* iterator)
+    internal static unsafe void DisposeJsonIterator(GrJson.ValueIteratorBase* iterator)
     {
-        Module1.aagf((NativeLayouts.va*)iterator);
+        Module1.DisposeJsonNodeIterator((JsonNodeIterator*)iterator);
     }
 
-    internal static unsafe GrJson.Value.CommentInfo* ResetCommentInfo(GrJson.Value.CommentInfo* comment)
+    internal static unsafe GrJson.Value.CommentInfo* ClearJsonComment(GrJson.Value.CommentInfo* comment)
     {
         *(long*)comment = 0L;
         return comment;
     }
 
-    internal static unsafe char* GetStringData(GrJson.Value* value)
+    internal static unsafe char* GetJsonStringValue(GrJson.Value* value)
     {
         // Returns the raw pointer held in the value's first slot. It is valid only while the value
         // holds a string.
         return (char*)(*(long*)value);
     }
 
-    internal static unsafe GrJson.Value* FindMember(GrJson.Value* value, char* key)
+    internal static unsafe GrJson.Value* GetJsonMember(GrJson.Value* value, char* key)
     {
-        // The false argument is passed to aafl with every lookup.
-        return Module1.aafl(value, key, false);
+        // The false argument is passed to ResolveJsonMember with every lookup.
+        return Module1.ResolveJsonMember(value, key, false);
     }
 
-    internal static unsafe NativeLayouts.uy* CopyUzToUy(NativeLayouts.uz* source, NativeLayouts.uy* target)
+    internal static unsafe JsonCursor* CopyStdJsonIterator(JsonTree* source, JsonCursor* target)
     {
         *(long*)target = *(long*)source;
         return target;
     }
 
-    internal static unsafe void FreeVfBuffer(NativeLayouts.vf* buffer)
+    internal static unsafe void FreeJsonBuffer(JsonNodeHolder* buffer)
     {
         DeallocateNodes((void*)(*(long*)buffer), 1uL, 72uL);
     }
 
-    internal static unsafe NativeLayouts.ux* CopyUzToUx(NativeLayouts.uz* source, NativeLayouts.ux* target)
+    internal static unsafe NativeLayouts.ux* CopyJsonTreePointer(JsonTree* source, NativeLayouts.ux* target)
     {
         *(long*)target = *(long*)source;
         return target;
@@ -1218,8 +1218,8 @@ internal partial class Module1
     internal static unsafe bool RangeEquals(NativeLayouts.ux first1, NativeLayouts.ux last1, NativeLayouts.ux first2, NativeLayouts.io* predicate)
     {
         // The ux arguments are passed to aaha as va.
-        NativeLayouts.va last = last1;
-        NativeLayouts.va second = first2;
+        JsonNodeIterator last = last1;
+        JsonNodeIterator second = first2;
         return aaha(first1, last, second, predicate);
     }
 

@@ -687,16 +687,16 @@ internal partial class Module1 {
         afdo(affa(), updateLicense);
     }
 
-    internal static unsafe void zvn(CDrawProfileTable* a) {
-        aasf((CDrawProfile*)a);
+    internal static unsafe void ClearDrawProfileTable(CDrawProfileTable* a) {
+        DisposeDrawProfile((CDrawProfile*)a);
     }
 
-    internal static unsafe void zvo(boost.qu* pThis) {
-        zvq(pThis);
+    internal static unsafe void DisposeRangeList(boost.RangeList* pThis) {
+        DisposeRangeListCore(pThis);
     }
 
     internal static unsafe void aafr(std.rq* pThis) {
-        sns((std.az*)pThis, true, (ulong)0L);
+        sns((StringHandle*)pThis, true, (ulong)0L);
     }
 
     /// <summary>
@@ -711,21 +711,21 @@ internal partial class Module1 {
         return pThis;
     }
 
-    internal static unsafe void aagg(Blob16_24* pThis) {
+    internal static unsafe void FreeStdNodeBuffer(ProfileNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
-    internal static unsafe Blob8_71* aagn(Blob8_71* pThis, Blob72_59* _Pnode, Blob16_83* _Plist) {
-        *(Blob72_59**)pThis = _Pnode;
+    internal static unsafe ProfileNodeIterator* InitStdIterator(ProfileNodeIterator* pThis, ProfileNode* _Pnode, ProfileNodeList* _Plist) {
+        *(ProfileNode**)pThis = _Pnode;
         return pThis;
     }
 
-    internal static unsafe Blob8_103* aago(Blob8_103* pThis, std.az* _Parg, std._Container_base0* _Pvector) {
-        *(std.az**)pThis = _Parg;
+    internal static unsafe StringIterator* InitStdStringIterator(StringIterator* pThis, StringHandle* _Parg, _Container_base0* _Pvector) {
+        *(StringHandle**)pThis = _Parg;
         return pThis;
     }
 
-    internal static unsafe Blob72_59* aagu(ulong _Count, Blob72_59* hint) {
+    internal static unsafe ProfileNode* AllocateProfileNodes(ulong _Count, ProfileNode* hint) {
         void* memory = null;
         // A zero count yields null and skips ThrowBadAlloc.
         if (_Count != 0ul) {
@@ -739,34 +739,34 @@ internal partial class Module1 {
                 return null;
             }
         }
-        return (Blob72_59*)memory;
+        return (ProfileNode*)memory;
     }
 
-    internal static unsafe void aaht(CCmdPathFollowForward* pThis) {
-        aafo((CCmdPathFollow*)pThis);
+    internal static unsafe void DisposePathFollowForward(CCmdPathFollowForward* pThis) {
+        DisposeCmdPathFollow((CCmdPathFollow*)pThis);
     }
 
-    internal static unsafe void aaic(CCmdPathFollowReverse* pThis) {
-        aafo((CCmdPathFollow*)pThis);
+    internal static unsafe void DisposePathFollowReverse(CCmdPathFollowReverse* pThis) {
+        DisposeCmdPathFollow((CCmdPathFollow*)pThis);
     }
 
-    internal static unsafe void aail(CCmdRegenerate* pThis) {
-        adhi((CTsDirectorBase*)pThis);
+    internal static unsafe void DisposeRegenerate(CCmdRegenerate* pThis) {
+        DisposeDirectorBase((CTsDirectorBase*)pThis);
     }
 
-    internal static unsafe void aasl(std.sp* pThis) {
-        aasv(pThis);
+    internal static unsafe void ReleaseStdIterator(StdIterator* pThis) {
+        DisposeStdIterator(pThis);
     }
 
     internal static unsafe void aaso(std.sq* pThis) {
-        sns((std.az*)pThis, true, (ulong)0L);
+        sns((StringHandle*)pThis, true, (ulong)0L);
     }
 
-    internal static unsafe void aasp(Blob16_25* pThis) {
+    internal static unsafe void FreeStdHeader(ListNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
-    internal static unsafe Blob8_49* aasr(std.so* pThis, Blob8_49* result) {
+    internal static unsafe SharedEntryRef* CopyStdPointer(SharedEntryPointer* pThis, SharedEntryRef* result) {
         *(long*)result = *(long*)pThis;
         return result;
     }
@@ -776,16 +776,16 @@ internal partial class Module1 {
         return *(long*)pThis == *(long*)_Right;
     }
 
-    internal static unsafe void aata(Blob16_05* pThis, Blob72_60* _Pnode) {
+    internal static unsafe void FreeStdSingleNodeHeader(ListNodeHolder* pThis, ListNode* _Pnode) {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe Blob8_72* aatg(Blob8_72* pThis, Blob72_60* _Pnode, Blob16_84* _Plist) {
-        *(Blob72_60**)pThis = _Pnode;
+    internal static unsafe ListNodeIterator* InitStdNodeIterator(ListNodeIterator* pThis, ListNode* _Pnode, NodeList* _Plist) {
+        *(ListNode**)pThis = _Pnode;
         return pThis;
     }
 
-    internal static unsafe Blob72_60* aatk(ulong _Count, Blob72_60* hint) {
+    internal static unsafe ListNode* AllocateListNodes(ulong _Count, ListNode* hint) {
         void* memory = null;
         if (_Count != 0ul) {
             if (_Count <= 256204778801521550ul) {
@@ -796,51 +796,51 @@ internal partial class Module1 {
                 return null;
             }
         }
-        return (Blob72_60*)memory;
+        return (ListNode*)memory;
     }
 
     internal static unsafe std.td* aatq(std.td* pThis, std.td* _Right) {
         return _Right;
     }
 
-    internal static unsafe void aaud(CDrawProfileVehicle* a) {
-        aasf((CDrawProfile*)a);
+    internal static unsafe void ClearDrawProfileVehicle(CDrawProfileVehicle* a) {
+        DisposeDrawProfile((CDrawProfile*)a);
     }
 
     /// <summary>
-    /// Follow-up steps run only when aasg returns 0. The status is returned unchanged either way,
+    /// Follow-up steps run only when TryRemoveDrawProfile returns 0. The status is returned unchanged either way,
     /// so callers can see a non-zero result.
     /// </summary>
-    internal static unsafe int aauj(CDrawProfileTable* a) {
-        int status = aasg((CDrawProfile*)a);
+    internal static unsafe int TryRemoveDrawProfileTable(CDrawProfileTable* a) {
+        int status = TryRemoveDrawProfile((CDrawProfile*)a);
         if (status == 0) {
-            aash((CDrawProfile*)a);
-            aauk(a);
+            RemoveDrawProfileElements((CDrawProfile*)a);
+            RemoveDrawProfileTableRows(a);
         }
         return status;
     }
 
     /// <summary>
-    /// This is the same rule as for tables, but without the table-specific aauk step.
+    /// This is the same rule as for tables, but without the table-specific RemoveDrawProfileTableRows step.
     /// </summary>
-    internal static unsafe int aaus(CDrawProfileVehicle* a) {
-        int status = aasg((CDrawProfile*)a);
+    internal static unsafe int TryRemoveDrawProfileVehicle(CDrawProfileVehicle* a) {
+        int status = TryRemoveDrawProfile((CDrawProfile*)a);
         if (status == 0) {
-            aash((CDrawProfile*)a);
+            RemoveDrawProfileElements((CDrawProfile*)a);
         }
         return status;
     }
 
-    internal static unsafe Blob8_50* absw(std.tl* pThis, Blob8_50* result) {
+    internal static unsafe TreeCursor* CopyStdIterator(TreeBase* pThis, TreeCursor* result) {
         *(long*)result = *(long*)pThis;
         return result;
     }
 
     internal static unsafe void absy(std.tq* pThis) {
-        sns((std.az*)pThis, true, (ulong)0L);
+        sns((StringHandle*)pThis, true, (ulong)0L);
     }
 
-    internal static unsafe void absz(Blob16_26* pThis) {
+    internal static unsafe void FreeStdBuffer(TreeNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
@@ -849,16 +849,16 @@ internal partial class Module1 {
         return *(long*)pThis == *(long*)_Right;
     }
 
-    internal static unsafe void abtg(Blob16_06* pThis, Blob72_61* _Pnode) {
+    internal static unsafe void FreeStdTreeNode(TreeNodeHolder* pThis, TreeNode* _Pnode) {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe Blob8_73* abth(Blob8_73* pThis, Blob72_61* _Pnode, Blob16_85* _Plist) {
-        *(Blob72_61**)pThis = _Pnode;
+    internal static unsafe TreeNodeIterator* InitStdTreeIterator(TreeNodeIterator* pThis, TreeNode* _Pnode, TreeNodeList* _Plist) {
+        *(TreeNode**)pThis = _Pnode;
         return pThis;
     }
 
-    internal static unsafe Blob72_61* abtm(ulong _Count, Blob72_61* hint) {
+    internal static unsafe TreeNode* AllocateTreeNodes(ulong _Count, TreeNode* hint) {
         void* memory = null;
         if (_Count != 0ul) {
             if (_Count <= 256204778801521550ul) {
@@ -869,7 +869,7 @@ internal partial class Module1 {
                 return null;
             }
         }
-        return (Blob72_61*)memory;
+        return (TreeNode*)memory;
     }
 
     /// <summary>
@@ -881,37 +881,37 @@ internal partial class Module1 {
         return acax(_First, _Last, _Dest, _Al, category);
     }
 
-    internal static unsafe void acqd(CAtRevitGuiPresenter* pThis, std.az* dbPath) {
+    internal static unsafe void SetDatabasePath(CAtRevitGuiPresenter* pThis, StringHandle* dbPath) {
         // The first 8 bytes of the presenter are a handle passed to the native call, so the
         // presenter must be initialised before any of these forwarders run.
-        abzw(*(long*)pThis, dbPath);
+        SetPresenterDatabasePath(*(long*)pThis, dbPath);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool acqo(CAtRevitGuiPresenter* pThis) {
-        return acaj(*(long*)pThis);
+    internal static unsafe bool HasDatabaseConnection(CAtRevitGuiPresenter* pThis) {
+        return PresenterHasDatabaseConnection(*(long*)pThis);
     }
 
-    internal static unsafe void acqp(CAtRevitGuiPresenter* pThis, std.az* dbPass) {
-        abzx(*(long*)pThis, dbPass);
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool acqz(CAtRevitGuiPresenter* pThis, std.az* vehicle, std.az* library, CAssembly* vehicleData) {
-        return acaq(*(long*)pThis, vehicle, library, vehicleData);
+    internal static unsafe void SetDatabasePassword(CAtRevitGuiPresenter* pThis, StringHandle* dbPass) {
+        SetPresenterDatabasePassword(*(long*)pThis, dbPass);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool acra(CAtRevitGuiPresenter* pThis, std.az* vehicle, std.az* library, int* unitIndex, CAsmUnitDrawDetails* unitData) {
-        return acar(*(long*)pThis, vehicle, library, unitIndex, unitData);
+    internal static unsafe bool LoadVehicleAssembly(CAtRevitGuiPresenter* pThis, StringHandle* vehicle, StringHandle* library, CAssembly* vehicleData) {
+        return LoadPresenterVehicleAssembly(*(long*)pThis, vehicle, library, vehicleData);
     }
 
-    internal static unsafe Blob8_46* acrh(std.ud* pThis, Blob8_46* result) {
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool LoadAssemblyUnitDetails(CAtRevitGuiPresenter* pThis, StringHandle* vehicle, StringHandle* library, int* unitIndex, CAsmUnitDrawDetails* unitData) {
+        return LoadPresenterAssemblyUnitDetails(*(long*)pThis, vehicle, library, unitIndex, unitData);
+    }
+
+    internal static unsafe MapCursor* CopyStdMapIterator(MapTree* pThis, MapCursor* result) {
         *(long*)result = *(long*)pThis;
         return result;
     }
 
-    internal static unsafe void acrj(Blob16_22* pThis) {
+    internal static unsafe void FreeStdSetBuffer(MapNodeHolder* pThis) {
         delete(*(void**)pThis);
     }
 
@@ -920,12 +920,12 @@ internal partial class Module1 {
         return *(long*)pThis == *(long*)_Right;
     }
 
-    internal static unsafe Blob8_69* acrq(Blob8_69* pThis, Blob40_57* _Pnode, Blob16_81* _Plist) {
-        *(Blob40_57**)pThis = _Pnode;
+    internal static unsafe MapNodeIterator* InitStdSetIterator(MapNodeIterator* pThis, MapNode* _Pnode, MapNodeList* _Plist) {
+        *(MapNode**)pThis = _Pnode;
         return pThis;
     }
 
-    internal static unsafe Blob40_57* acrv(ulong _Count, Blob40_57* hint) {
+    internal static unsafe MapNode* AllocateMapNodes(ulong _Count, MapNode* hint) {
         void* memory = null;
         if (_Count != 0ul) {
             if (_Count <= 461168601842738790ul) {
@@ -936,6 +936,6 @@ internal partial class Module1 {
                 return null;
             }
         }
-        return (Blob40_57*)memory;
+        return (MapNode*)memory;
     }
 }
