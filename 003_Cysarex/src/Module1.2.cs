@@ -34,7 +34,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = aahk(memory, source);
+				copy = ConstructElementBlock(memory, source);
 				// Set after the constructor returns, so a throwing constructor leaves it false and
 				// the buffer is freed below.
 				constructed = true;
@@ -54,15 +54,15 @@ internal partial class Module1
 				delete(memory, 272uL);
 			}
 		}
-		// The id is copied only after construction has finished. CopyIdIfRequested is given the
+		// The id is copied only after construction has finished. CopyElementId is given the
 		// copy even when the copy is null.
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe CTsElement* ElementBlockToTsElement(CGrElementBlock* block)
+	internal  static unsafe CTsElement* GetElementBlockAsElement(CGrElementBlock* block)
 	{
-		return (CTsElement*)aaho(block);
+		return (CTsElement*)GetElementBlockData(block);
 	}
 
 	/// <summary>
@@ -75,14 +75,14 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal  static unsafe void RegisterExitCleanupA()
+	internal  static unsafe void RegisterFactoryCleanup()
 	{
-		_atexit_m((delegate*<void>)(&aaiw));
+		_atexit_m((delegate*<void>)(&CleanupFactory));
 	}
 
-	internal  static unsafe void DestroyRevitFactory(CGrRevitFactory* factory)
+	internal  static unsafe void DisposeRevitFactory(CGrRevitFactory* factory)
 	{
-		abci((CGrFactory*)factory);
+		DisposeGrFactory((CGrFactory*)factory);
 	}
 
 	/// <summary>
@@ -109,7 +109,7 @@ internal partial class Module1
 				{
 					if (lineMemory != null)
 					{
-						line = aaof(lineMemory, pElement,  lineCurve);
+						line = ConstructGrLine(lineMemory, pElement,  lineCurve);
 					}
 					else
 					{
@@ -133,14 +133,14 @@ internal partial class Module1
 				geometryCurve = ((CurveElement)(object)pElement).GeometryCurve;
 				if (geometryCurve.IsBound)
 				{
-					GraphicArc* arcMemory = (GraphicArc*)@new(208uL);
+					CGrArc* arcMemory = (CGrArc*)@new(208uL);
 					bool arcConstructed = false;
-					GraphicArc* arc;
+					CGrArc* arc;
 					try
 					{
 						if (arcMemory != null)
 						{
-							arc = aauv(arcMemory, pElement,  geometryCurve);
+							arc = ConstructGrArc(arcMemory, pElement,  geometryCurve);
 						}
 						else
 						{
@@ -166,7 +166,7 @@ internal partial class Module1
 					{
 						if (circleMemory != null)
 						{
-							circle = aath(circleMemory, pElement,  geometryCurve);
+							circle = ConstructGrCircle(circleMemory, pElement,  geometryCurve);
 						}
 						else
 						{
@@ -188,7 +188,7 @@ internal partial class Module1
 			{
 				group = (Group)(object)pElement;
 				// The 272-byte block size must match the one used by CloneElementBlock, since both
-				// construct the same type with aahk.
+				// construct the same type with ConstructElementBlock.
 				CGrElementBlock* blockMemory = (CGrElementBlock*)@new(272uL);
 				bool blockConstructed = false;
 				CGrElementBlock* block;
@@ -196,7 +196,7 @@ internal partial class Module1
 				{
 					if (blockMemory != null)
 					{
-						block = aahk(blockMemory,  group);
+						block = ConstructElementBlock(blockMemory,  group);
 					}
 					else
 					{
@@ -223,7 +223,7 @@ internal partial class Module1
 				{
 					if (textMemory != null)
 					{
-						text = aarx(textMemory,  textNote);
+						text = ConstructGrText(textMemory,  textNote);
 					}
 					else
 					{
@@ -250,9 +250,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal  static unsafe int GetColorList(CGrRevitFactory* factory, NativeLayouts.NativeBlock18* colorList)
+	internal  static unsafe int ApplyColorList(CGrRevitFactory* factory, NativeLayouts.ColorList* colorList)
 	{
-		prf(colorList);
+		ReleaseColorList(colorList);
 		return 1;
 	}
 
@@ -268,7 +268,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				units = abgl(memory);
+				units = ConstructRevitUnits(memory);
 				constructed = true;
 			}
 			else
@@ -289,7 +289,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal  static unsafe void FreeObjectHandleA(UiDocumentHandle* handlePointer)
+	internal  static unsafe void FreeUIDocument(UiDocumentHandle* handlePointer)
 	{
 		// The stored 8-byte value is a GCHandle. It is freed and then zeroed, so a later Free on
 		// this slot would act on a zero handle rather than a released one.
@@ -301,7 +301,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal  static unsafe void FreeObjectHandleB(ApplicationHandle* handlePointer)
+	internal  static unsafe void FreeDocumentHandle(ApplicationHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -321,7 +321,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal  static unsafe void FreeDocumentHandle(DocumentHandle* handlePointer)
+	internal  static unsafe void FreeDocumentRef(DocumentHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -351,7 +351,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal  static unsafe void FreeSchemaHandle(SchemaHandle* handlePointer)
+	internal  static unsafe void FreeSchemaRef(SchemaHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -370,23 +370,23 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal  static unsafe Element GetDcElement(CGrRevitDc* dc)
+	internal  static unsafe Element GetRevitDcElement(CGrRevitDc* dc)
 	{
 		return null;
 	}
 
-	internal  static unsafe NativeLayouts.ios_base* ApplyHex(NativeLayouts.ios_base* _Iosbase)
+	internal  static unsafe NativeLayouts.ios_base* SetStreamFlagsHex(NativeLayouts.ios_base* _Iosbase)
 	{
 		// Sets the hex flag (2048) within the base field mask (3584), which clears any decimal or
 		// octal flag.
-		abwa(_Iosbase, 2048, 3584);
+		SetStreamFlagsRange(_Iosbase, 2048, 3584);
 		return _Iosbase;
 	}
 
-	internal  static unsafe NativeLayouts.ios_base* ApplyUppercase(NativeLayouts.ios_base* _Iosbase)
+	internal  static unsafe NativeLayouts.ios_base* SetStreamFlags(NativeLayouts.ios_base* _Iosbase)
 	{
 		// Adds the uppercase flag (4) so hex digits print as capitals.
-		abwa(_Iosbase, 4);
+		SetStreamFlagsRange(_Iosbase, 4);
 		return _Iosbase;
 	}
 
@@ -396,24 +396,24 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal  static void EmptyA()
+	internal  static void ResetStaticState()
 	{
 	}
 
-	internal  static unsafe void ClearIterator(NativeLayouts._Iterator_base12* iterator)
+	internal  static unsafe void DisposeIteratorBase(NativeLayouts._Iterator_base12* iterator)
 	{
 	}
 
-	internal  static unsafe void DestroyStreamBuffer(NativeLayouts.StdStreamBuffer* buffer)
+	internal  static unsafe void ReleaseVectorProxy(NativeLayouts.VectorProxy* buffer)
 	{
 	}
 
-	internal  static unsafe void DestroySentry(NativeLayouts.StdStreamHost.sentry* sentry)
+	internal  static unsafe void DestroySentry(NativeLayouts.IoStream.sentry* sentry)
 	{
-		aanm((NativeLayouts.StdStreamHost._Sentry_base*)sentry);
+		DestroySentryBase((NativeLayouts.IoStream._Sentry_base*)sentry);
 	}
 
-	internal  static void EmptyB()
+	internal  static void ClearCachedState()
 	{
 	}
 
@@ -436,7 +436,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = aaof(memory, source);
+				copy = CopyGrLine(memory, source);
 				constructed = true;
 			}
 			else
@@ -452,13 +452,13 @@ internal partial class Module1
 				delete(memory, 208uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe CTsElement* LineToTsElement(CGrLine* line)
+	internal  static unsafe CTsElement* LineAsTsElement(CGrLine* line)
 	{
-		return (CTsElement*)aaoj(line);
+		return (CTsElement*)GetGrLineData(line);
 	}
 
 	internal  static unsafe CGrElement.ElementType GetPolylineElementType(CGrPolyline* polyline)
@@ -475,7 +475,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = aaps(memory, source);
+				copy = CopyGrPolyline(memory, source);
 				constructed = true;
 			}
 			else
@@ -491,30 +491,30 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe CTsElement* PolylineToTsElement(CGrPolyline* polyline)
+	internal  static unsafe CTsElement* PolylineAsTsElement(CGrPolyline* polyline)
 	{
-		return (CTsElement*)aapw(polyline);
+		return (CTsElement*)GetGrPolylineData(polyline);
 	}
 
-	internal  static unsafe NativeLayouts.StdBufferDestWd* CopyBufferPointer(NativeLayouts.NativeBlock02* source, NativeLayouts.StdBufferDestWd* destination)
+	internal  static unsafe NativeLayouts.StdBufferDestWd* CopyCurveListPointer(NativeLayouts.CurveList* source, NativeLayouts.StdBufferDestWd* destination)
 	{
 		*(long*)destination = *(long*)source;
 		return destination;
 	}
 
-	internal  static unsafe NativeLayouts.StdBufferDestWe* CopyBufferPointer(NativeLayouts.NativeBlock02* source, NativeLayouts.StdBufferDestWe* destination)
+	internal  static unsafe NativeLayouts.StdBufferDestWe* CopyCurveListPointer(NativeLayouts.CurveList* source, NativeLayouts.StdBufferDestWe* destination)
 	{
 		*(long*)destination = *(long*)source;
 		return destination;
 	}
 
-	internal  static unsafe void DestroyBuffer(NativeLayouts.NativeBlock02* buffer)
+	internal  static unsafe void ClearCurveList(NativeLayouts.CurveList* buffer)
 	{
-		aarm(buffer);
+		TidyCurveList(buffer);
 	}
 
 	internal  static unsafe CGrElement.ElementType GetTextElementType(CGrText* text)
@@ -523,7 +523,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal  static unsafe bool TextContainsPoint(CGrText* text, CTsPoint* Pt, CTsPoint* root)
+	internal  static unsafe bool HitTestText(CGrText* text, CTsPoint* Pt, CTsPoint* root)
 	{
 		return false;
 	}
@@ -537,7 +537,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = aarx(memory, source);
+				copy = CopyGrText(memory, source);
 				constructed = true;
 			}
 			else
@@ -553,13 +553,13 @@ internal partial class Module1
 				delete(memory, 240uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe CTsElement* TextToTsElement(CGrText* text)
+	internal  static unsafe CTsElement* TextAsTsElement(CGrText* text)
 	{
-		return (CTsElement*)aasb(text);
+		return (CTsElement*)GetGrTextData(text);
 	}
 
 	internal  static unsafe CGrElement.ElementType GetCircleElementType(CGrCircle* circle)
@@ -576,7 +576,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = aath(memory, source);
+				copy = CopyGrCircle(memory, source);
 				constructed = true;
 			}
 			else
@@ -592,16 +592,16 @@ internal partial class Module1
 				delete(memory, 208uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe CTsElement* CircleToTsElement(CGrCircle* circle)
+	internal  static unsafe CTsElement* CircleAsTsElement(CGrCircle* circle)
 	{
-		return (CTsElement*)aatl(circle);
+		return (CTsElement*)GetGrCircleData(circle);
 	}
 
-	internal  static unsafe int GetTextStyleName(CGrTextStyle* style, ATL.AtlStyleName* styleName)
+	internal  static unsafe int GetTextStyleIndex(CGrTextStyle* style, ATL.CString* styleName)
 	{
 		return 0;
 	}
@@ -618,7 +618,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = aaub(memory, source);
+				result = CopyGrTextStyle(memory, source);
 				constructed = true;
 			}
 			else
@@ -637,42 +637,42 @@ internal partial class Module1
 		return result;
 	}
 
-	internal  static unsafe int GetTextStyleId(CGrTextStyle* style)
+	internal  static unsafe int GetTextStyleFlags(CGrTextStyle* style)
 	{
 		return 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal  static unsafe bool IsTextStyleSet(CGrTextStyle* style)
+	internal  static unsafe bool IsTextStyleUnderlined(CGrTextStyle* style)
 	{
 		return false;
 	}
 
-	internal  static unsafe CGrElement.ElementType GetArcElementType(GraphicArc* arc)
+	internal  static unsafe CGrElement.ElementType GetArcElementType(CGrArc* arc)
 	{
 		return CGrElement.ElementType.EtArc;
 	}
 
-	internal  static unsafe IGrCurve.eCurveType GetArcCurveType(GraphicArc* arc)
+	internal  static unsafe IGrCurve.eCurveType GetArcCurveType(CGrArc* arc)
 	{
 		return IGrCurve.eCurveType.eCurveArc;
 	}
 
-	internal  static unsafe CTsElement* ArcToTsElement(GraphicArc* arc)
+	internal  static unsafe CTsElement* ArcAsTsElement(CGrArc* arc)
 	{
-		return (CTsElement*)aauy(arc);
+		return (CTsElement*)GetGrArcData(arc);
 	}
 
-	internal  static unsafe CGrElement* CloneArc(GraphicArc* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
+	internal  static unsafe CGrElement* CloneArc(CGrArc* source, [MarshalAs(UnmanagedType.U1)] bool copyId)
 	{
-		GraphicArc* copy;
-		GraphicArc* memory = (GraphicArc*)@new(208uL);
+		CGrArc* copy;
+		CGrArc* memory = (CGrArc*)@new(208uL);
 		bool constructed = false;
 		try
 		{
 			if (memory != null)
 			{
-				copy = aauv(memory, source);
+				copy = CopyGrArc(memory, source);
 				constructed = true;
 			}
 			else
@@ -688,20 +688,20 @@ internal partial class Module1
 				delete(memory, 208uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
-	internal  static unsafe void RegisterExitCleanupB()
+	internal  static unsafe void RegisterExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&aawl));
+		_atexit_m((delegate*<void>)(&ExitHandler));
 	}
 
 	/// <summary>
 	/// Maps palette indexes 1 to 8 to packed colour values. Any other index, 0 or negative
-	/// included, gives 0. IndexFromColor is the inverse for these eight values.
+	/// included, gives 0. GetColorIndex is the inverse for these eight values.
 	/// </summary>
-	internal  static unsafe uint ColorFromIndex(CGrColor* colorTable, int index)
+	internal  static unsafe uint GetColorByIndex(CGrColor* colorTable, int index)
 	{
 		if (index == 1)
 		{
@@ -738,7 +738,7 @@ internal partial class Module1
 	/// <summary>
 	/// colorTable is not read, so the mapping is fixed whatever table is passed.
 	/// </summary>
-	internal  static unsafe int IndexFromColor(CGrColor* colorTable, uint color)
+	internal  static unsafe int GetColorIndex(CGrColor* colorTable, uint color)
 	{
 		if (color == 255)
 		{
@@ -781,7 +781,7 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal  static unsafe int GetElementFlag(CGrElement* element)
+	internal  static unsafe int GetElementDepth(CGrElement* element)
 	{
 		return 1;
 	}
@@ -790,21 +790,21 @@ internal partial class Module1
 	/// Copies the id from source onto pElement only when copyId is true; otherwise the copy keeps
 	/// whatever id its constructor gave it.
 	/// </summary>
-	internal  static unsafe void CopyIdIfRequested(CGrElement* source, [MarshalAs(UnmanagedType.U1)] bool copyId, CGrElement* pElement)
+	internal  static unsafe void CopyElementId(CGrElement* source, [MarshalAs(UnmanagedType.U1)] bool copyId, CGrElement* pElement)
 	{
 		if (copyId)
 		{
-			aaxf(pElement, source);
+			AssignElementId(pElement, source);
 		}
 	}
 
-	internal  static unsafe void RegisterExitCleanupC()
+	internal  static unsafe void RegisterPostExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&aays));
+		_atexit_m((delegate*<void>)(&PostExitHandler));
 	}
 
 	[SecuritySafeCritical]
-	internal  static unsafe Dictionary<string, GraphicsStyle> GetStyleDictionary(DictionaryHandle* handlePointer)
+	internal  static unsafe Dictionary<string, GraphicsStyle> GetGraphicsStylesFromHandle(GraphicsStylesHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -813,7 +813,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal  static unsafe void FreeDictionaryHandle(DictionaryHandle* handlePointer)
+	internal  static unsafe void FreeGraphicsStylesHandle(GraphicsStylesHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -851,7 +851,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal  static unsafe CategoryNameMapHandle* AllocCategoryNameMapHandle(CategoryNameMapHandle* handlePointer)
+	internal  static unsafe CategoryNameMapHandle* AllocateCategoryNameMapHandle(CategoryNameMapHandle* handlePointer)
 	{
 		// Allocates an empty strong handle and stores it in the slot. The slot owns it until the
 		// matching Free call.
@@ -869,7 +869,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal  static unsafe Category GetCategoryObject(CategoryHandle* handlePointer)
+	internal  static unsafe Category GetCategoryTarget(CategoryHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -898,7 +898,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal  static unsafe CategoryHandle* AllocCategoryHandle(CategoryHandle* handlePointer)
+	internal  static unsafe CategoryHandle* AllocateCategoryHandle(CategoryHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = (global::System.IntPtr)GCHandle.Alloc(null);
 		*(long*)handlePointer = (long)intPtr.ToPointer();
@@ -935,46 +935,46 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal  static unsafe CategoriesHandle* AllocCategoriesHandle(CategoriesHandle* handlePointer)
+	internal  static unsafe CategoriesHandle* AllocateCategoriesHandle(CategoriesHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = (global::System.IntPtr)GCHandle.Alloc(null);
 		*(long*)handlePointer = (long)intPtr.ToPointer();
 		return handlePointer;
 	}
 
-	internal  static unsafe void DeleteLineStyle(NativeLayouts.StdLineStyleHandle* owner)
+	internal  static unsafe void DestroyLineStyle(NativeLayouts.LineStylePointer* owner)
 	{
 		// The slot holds a raw pointer to an 80-byte line style. A null slot is a no-op, and the
 		// slot is not cleared after deletion.
 		CGrRevitLineStyle* lineStyle = (CGrRevitLineStyle*)(*(long*)owner);
 		if (lineStyle != null)
 		{
-			aazr(lineStyle);
+			DisposeRevitLineStyle(lineStyle);
 			delete(lineStyle, 80uL);
 		}
 	}
 
-	internal  static unsafe NativeLayouts.StdStringBuffer* AssignStringBuffer(NativeLayouts.StdStringBuffer* target, NativeLayouts.StdStringBuffer* _Right)
+	internal  static unsafe NativeLayouts.Container* AssignContainerProxy(NativeLayouts.Container* target, NativeLayouts.Container* _Right)
 	{
 		// Self-assignment is skipped because target is cleared before copying, which would destroy
 		// the source data.
 		if (target != _Right)
 		{
-			vxr(target);
-			NativeLayouts.StdStringBuffer._Copy_tag copyTag = default;
-			aazv(target, _Right, copyTag);
+			ClearContainer(target);
+			NativeLayouts.Container._Copy_tag copyTag = default;
+			CopyContainer(target, _Right, copyTag);
 		}
 		return target;
 	}
 
-	internal  static unsafe NativeLayouts.StdHandleDestWo* MoveLineStyleHandle(NativeLayouts.StdLineStyleHandle* source, NativeLayouts.StdHandleDestWo* destination)
+	internal  static unsafe NativeLayouts.StdHandleDestWo* MoveLineStyleHandle(NativeLayouts.LineStylePointer* source, NativeLayouts.StdHandleDestWo* destination)
 	{
 		*(long*)destination = *(long*)source;
 		*(long*)source = 0L;
 		return destination;
 	}
 
-	internal  static unsafe void DestroyUnits(CGrUnits* units)
+	internal  static unsafe void ResetUnits(CGrUnits* units)
 	{
 	}
 
@@ -983,7 +983,7 @@ internal partial class Module1
 	/// 12 inches per foot. For example, 1 foot gives 12 × 25.4 = 304.8 mm, and 2 m gives 2000 /
 	/// 25.4 ≈ 78.74 in. Any unit pair not handled returns value unchanged.
 	/// </summary>
-	internal  static double ConvertUnits(CGrUnits.eUnitType inUnitType, double value, CGrUnits.eUnitType outUnitType)
+	internal  static double ConvertUnitValue(CGrUnits.eUnitType inUnitType, double value, CGrUnits.eUnitType outUnitType)
 	{
 		if (inUnitType == CGrUnits.eUnitType.EUT_inch)
 		{
@@ -1084,7 +1084,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = abad(memory, source);
+				result = CopyGrCliDcParams(memory, source);
 				constructed = true;
 			}
 			else
@@ -1104,7 +1104,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal  static unsafe System.Windows.Controls.Canvas GetCanvas(CanvasHandle* handlePointer)
+	internal  static unsafe System.Windows.Controls.Canvas GetCanvasTarget(CanvasHandle* handlePointer)
 	{
 		global::System.IntPtr intPtr = new global::System.IntPtr(*(long*)handlePointer);
 		GCHandle handle = (GCHandle)intPtr;
@@ -1184,12 +1184,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal  static unsafe bool IsGroupContainer(CGrGroup* group)
+	internal  static unsafe bool IsGroupSelectable(CGrGroup* group)
 	{
 		return true;
 	}
 
-	internal  static unsafe CTsElement* GroupToTsElement(CGrGroup* group)
+	internal  static unsafe CTsElement* GroupAsTsElement(CGrGroup* group)
 	{
 		return null;
 	}
@@ -1203,7 +1203,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				copy = abav(memory, source);
+				copy = CopyGrGroup(memory, source);
 				constructed = true;
 			}
 			else
@@ -1219,7 +1219,7 @@ internal partial class Module1
 				delete(memory, 184uL);
 			}
 		}
-		CopyIdIfRequested((CGrElement*)source, copyId, (CGrElement*)copy);
+		CopyElementId((CGrElement*)source, copyId, (CGrElement*)copy);
 		return (CGrElement*)copy;
 	}
 
@@ -1227,80 +1227,80 @@ internal partial class Module1
 	{
 		// Draws the group through the shared element routine with the boolean argument set to
 		// true.
-		return aaxj((CGrElement*)group, true, pDcParams);
+		return DrawElement((CGrElement*)group, true, pDcParams);
 	}
 
-	internal  static unsafe void RegisterExitCleanupD()
+	internal  static unsafe void RegisterGroupExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&abcf));
+		_atexit_m((delegate*<void>)(&GroupExitHandler));
 	}
 
-	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, AcDbObject* @object)
-	{
-		return null;
-	}
-
-	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, int* elementDescr)
+	internal  static unsafe CGrElement* CreateElementFromObject(CGrFactory* factory, AcDbObject* @object)
 	{
 		return null;
 	}
 
-	internal  static unsafe CGrElement* GetElementBySessionId(CGrFactory* factory, ulong sessionId)
+	internal  static unsafe CGrElement* CreateElementFromDescriptor(CGrFactory* factory, int* elementDescr)
 	{
 		return null;
 	}
 
-	internal  static unsafe CGrLine* GetLineBySessionId(CGrFactory* factory, ulong sessionId)
+	internal  static unsafe CGrElement* CreateElementBySession(CGrFactory* factory, ulong sessionId)
 	{
 		return null;
 	}
 
-	internal  static unsafe CGrElement* GetElementByPersistentId(CGrFactory* factory, ulong persistentId)
+	internal  static unsafe CGrLine* CreateLineBySession(CGrFactory* factory, ulong sessionId)
 	{
 		return null;
 	}
 
-	internal  static unsafe CGrElement* CreateElement(CGrFactory* factory, CTsPoint* point)
+	internal  static unsafe CGrElement* CreateElementByPersistentId(CGrFactory* factory, ulong persistentId)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateLineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrLine* pLine)
+	internal  static unsafe CGrElement* CreateElementAtPoint(CGrFactory* factory, CTsPoint* point)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateArcDc(CGrFactory* factory, CGrDcParams* pDcParams, GraphicArc* pArc)
+	internal  static unsafe CGrDc* CreateLineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrLine* pLine)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateCircleDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrCircle* pCircle)
+	internal  static unsafe CGrDc* CreateArcDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrArc* pArc)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreatePolylineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrPolyline* pPolyline)
+	internal  static unsafe CGrDc* CreateCircleDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrCircle* pCircle)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateElementBlockDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrElementBlock* pElementBlock)
+	internal  static unsafe CGrDc* CreatePolylineDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrPolyline* pPolyline)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateGroupDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrGroup* pGroup)
+	internal  static unsafe CGrDc* CreateElementBlockDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrElementBlock* pElementBlock)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateTextDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrText* pText)
+	internal  static unsafe CGrDc* CreateGroupDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrGroup* pGroup)
 	{
 		return null;
 	}
 
-	internal  static unsafe GraphicDc* CreateHatchDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrHatch* pHatch)
+	internal  static unsafe CGrDc* CreateTextDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrText* pText)
+	{
+		return null;
+	}
+
+	internal  static unsafe CGrDc* CreateHatchDc(CGrFactory* factory, CGrDcParams* pDcParams, CGrHatch* pHatch)
 	{
 		return null;
 	}
