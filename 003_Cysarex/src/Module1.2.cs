@@ -404,7 +404,7 @@ internal partial class Module1
 	{
 	}
 
-	internal  static unsafe void ReleaseVectorProxy(NativeLayouts.VectorProxy* buffer)
+	internal  static unsafe void ReleaseVectorProxy(NativeLayouts.VectorProxy* proxy)
 	{
 	}
 
@@ -512,9 +512,9 @@ internal partial class Module1
 		return destination;
 	}
 
-	internal  static unsafe void ClearCurveList(NativeLayouts.CurveList* buffer)
+	internal  static unsafe void ClearCurveList(NativeLayouts.CurveList* list)
 	{
-		TidyCurveList(buffer);
+		TidyCurveList(list);
 	}
 
 	internal  static unsafe CGrElement.ElementType GetTextElementType(CGrText* text)

@@ -620,9 +620,9 @@ internal partial class Module1
         Module1.DisposeDrawProfile((CDrawProfile*)table);
     }
 
-    internal static unsafe void DisposeRangeList(boost.RangeList* buffer)
+    internal static unsafe void DisposeRangeList(boost.RangeList* list)
     {
-        Module1.DisposeRangeListCore(buffer);
+        Module1.DisposeRangeListCore(list);
     }
 
     internal static unsafe NativeLayouts.py* CopyPwPointer(NativeLayouts.pw* source, NativeLayouts.py* target)
@@ -656,9 +656,9 @@ internal partial class Module1
         Module1.DisposeDirectorBase((CTsDirectorBase*)command);
     }
 
-    internal static unsafe void ReleaseStdIterator(StdIterator* list)
+    internal static unsafe void ReleaseStdIterator(StdIterator* iterator)
     {
-        Module1.DisposeStdIterator(list);
+        Module1.DisposeStdIterator(iterator);
     }
 
     internal static unsafe void FreeStdHeader(ListNodeHolder* buffer)
@@ -1217,7 +1217,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RangeEquals(NativeLayouts.ux first1, NativeLayouts.ux last1, NativeLayouts.ux first2, NativeLayouts.io* predicate)
     {
-        // The ux arguments are passed to aaha as va.
+        // The ux arguments are passed to aaha as JsonNodeIterator.
         JsonNodeIterator last = last1;
         JsonNodeIterator second = first2;
         return aaha(first1, last, second, predicate);

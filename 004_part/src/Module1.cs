@@ -178,8 +178,8 @@ internal partial class Module1 {
     /// The old properties are destroyed and freed only after the copy is built, so they can be its
     /// source, and a throwing copy leaves the slot as it was.
     /// </summary>
-    internal static unsafe void SetRevitProperties(CAtRevitApp* a, CAtRevitProperties* properties) {
-        CAtRevitProperties* existing = *(CAtRevitProperties**)a;
+    internal static unsafe void SetRevitProperties(CAtRevitApp* app, CAtRevitProperties* properties) {
+        CAtRevitProperties* existing = *(CAtRevitProperties**)app;
         CAtRevitProperties* memory = (CAtRevitProperties*)@new(8ul);
         // The flag stays false only if ConstructRevitProperties throws. In that case the finally block frees the raw
         // block so it does not leak, and the exception still propagates.
@@ -202,7 +202,7 @@ internal partial class Module1 {
             DisposeRevitProperties(existing);
             delete((void*)existing);
         }
-        *(CAtRevitProperties**)a = created;
+        *(CAtRevitProperties**)app = created;
     }
 
     /// <summary>
@@ -309,8 +309,8 @@ internal partial class Module1 {
         delete(*(void**)pThis);
     }
 
-    internal static unsafe void DestroyRevitDoc(CAtRevitDoc* a) {
-        delete(*(void**)a);
+    internal static unsafe void DestroyRevitDoc(CAtRevitDoc* doc) {
+        delete(*(void**)doc);
     }
 
     internal static unsafe void FreeEntryNodeHolder(NativeLayouts.EntryNodeHolder* pThis) {
@@ -687,8 +687,8 @@ internal partial class Module1 {
         afdo(affa(), updateLicense);
     }
 
-    internal static unsafe void ClearDrawProfileTable(CDrawProfileTable* a) {
-        DisposeDrawProfile((CDrawProfile*)a);
+    internal static unsafe void ClearDrawProfileTable(CDrawProfileTable* table) {
+        DisposeDrawProfile((CDrawProfile*)table);
     }
 
     internal static unsafe void DisposeRangeList(boost.RangeList* pThis) {
@@ -696,7 +696,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void aafr(std.rq* pThis) {
-        sns((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, (ulong)0L);
     }
 
     /// <summary>
@@ -759,7 +759,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void aaso(std.sq* pThis) {
-        sns((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, (ulong)0L);
     }
 
     internal static unsafe void FreeStdHeader(ListNodeHolder* pThis) {
@@ -803,19 +803,19 @@ internal partial class Module1 {
         return _Right;
     }
 
-    internal static unsafe void ClearDrawProfileVehicle(CDrawProfileVehicle* a) {
-        DisposeDrawProfile((CDrawProfile*)a);
+    internal static unsafe void ClearDrawProfileVehicle(CDrawProfileVehicle* vehicle) {
+        DisposeDrawProfile((CDrawProfile*)vehicle);
     }
 
     /// <summary>
     /// Follow-up steps run only when TryRemoveDrawProfile returns 0. The status is returned unchanged either way,
     /// so callers can see a non-zero result.
     /// </summary>
-    internal static unsafe int TryRemoveDrawProfileTable(CDrawProfileTable* a) {
-        int status = TryRemoveDrawProfile((CDrawProfile*)a);
+    internal static unsafe int TryRemoveDrawProfileTable(CDrawProfileTable* table) {
+        int status = TryRemoveDrawProfile((CDrawProfile*)table);
         if (status == 0) {
-            RemoveDrawProfileElements((CDrawProfile*)a);
-            RemoveDrawProfileTableRows(a);
+            RemoveDrawProfileElements((CDrawProfile*)table);
+            RemoveDrawProfileTableRows(table);
         }
         return status;
     }
@@ -823,10 +823,10 @@ internal partial class Module1 {
     /// <summary>
     /// This is the same rule as for tables, but without the table-specific RemoveDrawProfileTableRows step.
     /// </summary>
-    internal static unsafe int TryRemoveDrawProfileVehicle(CDrawProfileVehicle* a) {
-        int status = TryRemoveDrawProfile((CDrawProfile*)a);
+    internal static unsafe int TryRemoveDrawProfileVehicle(CDrawProfileVehicle* vehicle) {
+        int status = TryRemoveDrawProfile((CDrawProfile*)vehicle);
         if (status == 0) {
-            RemoveDrawProfileElements((CDrawProfile*)a);
+            RemoveDrawProfileElements((CDrawProfile*)vehicle);
         }
         return status;
     }
@@ -837,7 +837,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void absy(std.tq* pThis) {
-        sns((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, (ulong)0L);
     }
 
     internal static unsafe void FreeStdBuffer(TreeNodeHolder* pThis) {
