@@ -77,7 +77,7 @@ internal partial class Module1
 
 	internal  static unsafe void RegisterFactoryCleanup()
 	{
-		_atexit_m((delegate*<void>)(&CleanupFactory));
+		_atexit_m(&CleanupFactory);
 	}
 
 	internal  static unsafe void DisposeRevitFactory(CGrRevitFactory* factory)
@@ -95,13 +95,13 @@ internal partial class Module1
 		CGrElement* result = default;
 		try
 		{
-			Type type = ((object)pElement).GetType();
+			Type type = pElement.GetType();
 			Curve geometryCurve;
 			TextNote textNote;
 			Group group;
 			if (type.Equals(typeof(DetailLine)))
 			{
-				Curve lineCurve = ((CurveElement)(object)pElement).GeometryCurve;
+				Curve lineCurve = ((CurveElement)pElement).GeometryCurve;
 				CGrLine* lineMemory = (CGrLine*)@new(208uL);
 				bool lineConstructed = false;
 				CGrLine* line;
@@ -130,7 +130,7 @@ internal partial class Module1
 			{
 				// An unbound curve on a DetailArc is a full circle, so it becomes a circle element
 				// instead of an arc.
-				geometryCurve = ((CurveElement)(object)pElement).GeometryCurve;
+				geometryCurve = ((CurveElement)pElement).GeometryCurve;
 				if (geometryCurve.IsBound)
 				{
 					CGrArc* arcMemory = (CGrArc*)@new(208uL);
@@ -186,7 +186,7 @@ internal partial class Module1
 			}
 			else if (type.Equals(typeof(Group)))
 			{
-				group = (Group)(object)pElement;
+				group = (Group)pElement;
 				// The 272-byte block size must match the one used by CloneElementBlock, since both
 				// construct the same type with ConstructElementBlock.
 				CGrElementBlock* blockMemory = (CGrElementBlock*)@new(272uL);
@@ -215,7 +215,7 @@ internal partial class Module1
 			}
 			else if (type.Equals(typeof(TextNote)))
 			{
-				textNote = (TextNote)(object)pElement;
+				textNote = (TextNote)pElement;
 				CGrText* textMemory = (CGrText*)@new(240uL);
 				bool textConstructed = false;
 				CGrText* text;
@@ -694,7 +694,7 @@ internal partial class Module1
 
 	internal  static unsafe void RegisterExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&ExitHandler));
+		_atexit_m(&ExitHandler);
 	}
 
 	/// <summary>
@@ -800,7 +800,7 @@ internal partial class Module1
 
 	internal  static unsafe void RegisterPostExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&PostExitHandler));
+		_atexit_m(&PostExitHandler);
 	}
 
 	[SecuritySafeCritical]
@@ -1232,7 +1232,7 @@ internal partial class Module1
 
 	internal  static unsafe void RegisterGroupExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&GroupExitHandler));
+		_atexit_m(&GroupExitHandler);
 	}
 
 	internal  static unsafe CGrElement* CreateElementFromObject(CGrFactory* factory, AcDbObject* @object)

@@ -283,7 +283,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as ConstructRevitProperties, but takes the source draw context directly instead of reading
+    /// Same as the overload above, but takes the source draw context directly instead of reading
     /// it out of a properties slot.
     /// </summary>
     internal static unsafe CAtRevitProperties* ConstructRevitProperties(CAtRevitProperties* properties, CAtRevitDrawContext* drawContext)

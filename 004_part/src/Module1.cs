@@ -37,7 +37,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe MapReminderViewHandle* InitMapReminderViewHandle(MapReminderViewHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -55,7 +55,7 @@ internal partial class Module1 {
     internal static unsafe MapReminderViewHandle* SetMapReminderView(MapReminderViewHandle* pThis, CRevitMapReminderViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -73,7 +73,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe RentalExtendViewHandle* InitRentalExtendViewHandle(RentalExtendViewHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -91,7 +91,7 @@ internal partial class Module1 {
     internal static unsafe RentalExtendViewHandle* SetRentalExtendView(RentalExtendViewHandle* pThis, CRevitRentalExtendViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -105,7 +105,7 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     [SecuritySafeCritical]
     internal static unsafe RentalNotifyViewHandle* InitRentalNotifyViewHandle(RentalNotifyViewHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -123,7 +123,7 @@ internal partial class Module1 {
     internal static unsafe RentalNotifyViewHandle* SetRentalNotifyView(RentalNotifyViewHandle* pThis, CRevitRentalNotifyViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -137,7 +137,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe RequestAuthViewHandle* InitRequestAuthViewHandle(RequestAuthViewHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -155,7 +155,7 @@ internal partial class Module1 {
     internal static unsafe RequestAuthViewHandle* SetRequestAuthView(RequestAuthViewHandle* pThis, CRevitRequestAuthViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -195,12 +195,12 @@ internal partial class Module1 {
             }
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         if (existing != null) {
             DisposeRevitProperties(existing);
-            delete((void*)existing);
+            delete(existing);
         }
         *(CAtRevitProperties**)app = created;
     }
@@ -234,7 +234,7 @@ internal partial class Module1 {
         CAtRevitApp* app = *(CAtRevitApp**)pThis;
         if (app != null) {
             DisposeRevitApp(app);
-            delete((void*)app);
+            delete(app);
         }
     }
 
@@ -249,7 +249,7 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     [SecuritySafeCritical]
     internal static unsafe SplashScreenHandle* InitSplashScreenHandle(SplashScreenHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -267,7 +267,7 @@ internal partial class Module1 {
     internal static unsafe SplashScreenHandle* SetSplashScreen(SplashScreenHandle* pThis, CSplashScreenInferace t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -283,7 +283,7 @@ internal partial class Module1 {
     internal static unsafe DocumentHandle* SetDocument(DocumentHandle* pThis, Document t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -292,7 +292,7 @@ internal partial class Module1 {
     internal static unsafe ApplicationHandle* SetApplication(ApplicationHandle* pThis, Autodesk.Revit.ApplicationServices.Application t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -301,7 +301,7 @@ internal partial class Module1 {
     internal static unsafe UiDocumentHandle* SetUiDocument(UiDocumentHandle* pThis, UIDocument t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -331,7 +331,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void FreeEntryNode(NativeLayouts.EntryNodeHolder* pThis, NativeLayouts.EntryListNode* _Pnode) {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     /// <summary>
@@ -360,7 +360,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void FreeNewEntryNode(NativeLayouts.EntryListBase* pThis, NativeLayouts.EntryListNode* _Newnode) {
-        delete((void*)_Newnode);
+        delete(_Newnode);
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ internal partial class Module1 {
             // The 72-byte block is released only when ConstructDrawContext throws. On success it becomes owned
             // through pThis.
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         *(CAtRevitDrawContext**)pThis = context;
@@ -406,7 +406,7 @@ internal partial class Module1 {
             }
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         *(CAtRevitDrawContext**)pThis = context;
@@ -427,7 +427,7 @@ internal partial class Module1 {
             }
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
         *(CAtRevitDrawContext**)pThis = context;
@@ -437,7 +437,7 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     [SecuritySafeCritical]
     internal static unsafe AuthorizationViewHandle* InitAuthorizationViewHandle(AuthorizationViewHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -455,7 +455,7 @@ internal partial class Module1 {
     internal static unsafe AuthorizationViewHandle* SetAuthorizationView(AuthorizationViewHandle* pThis, CRevitAuthorizationViewRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -469,7 +469,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe MessageDlgHandle* InitMessageDlgHandle(MessageDlgHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -487,7 +487,7 @@ internal partial class Module1 {
     internal static unsafe MessageDlgHandle* SetMessageDlg(MessageDlgHandle* pThis, CRevitMessageDlgRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -526,7 +526,7 @@ internal partial class Module1 {
     internal static unsafe StringIdHandlerHandle* SetStringIdHandler(StringIdHandlerHandle* pThis, IStringIdHandler t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -566,7 +566,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe ViewFactoryHandle* InitViewFactoryHandle(ViewFactoryHandle* pThis) {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(void**)pThis = handle.ToPointer();
         return pThis;
     }
@@ -584,7 +584,7 @@ internal partial class Module1 {
     internal static unsafe ViewFactoryHandle* SetViewFactory(ViewFactoryHandle* pThis, CRevitViewFactoryRef t) {
         IntPtr handle = new IntPtr(*(void**)pThis);
         GCHandle gcHandle = (GCHandle)handle;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return pThis;
     }
 
@@ -696,7 +696,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void aafr(std.rq* pThis) {
-        TidyString((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, 0uL);
     }
 
     /// <summary>
@@ -759,7 +759,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void aaso(std.sq* pThis) {
-        TidyString((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, 0uL);
     }
 
     internal static unsafe void FreeStdHeader(ListNodeHolder* pThis) {
@@ -777,7 +777,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void FreeStdSingleNodeHeader(ListNodeHolder* pThis, ListNode* _Pnode) {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe ListNodeIterator* InitStdNodeIterator(ListNodeIterator* pThis, ListNode* _Pnode, NodeList* _Plist) {
@@ -837,7 +837,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void absy(std.tq* pThis) {
-        TidyString((StringHandle*)pThis, true, (ulong)0L);
+        TidyString((StringHandle*)pThis, true, 0uL);
     }
 
     internal static unsafe void FreeStdBuffer(TreeNodeHolder* pThis) {
@@ -850,7 +850,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void FreeStdTreeNode(TreeNodeHolder* pThis, TreeNode* _Pnode) {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe TreeNodeIterator* InitStdTreeIterator(TreeNodeIterator* pThis, TreeNode* _Pnode, TreeNodeList* _Plist) {
